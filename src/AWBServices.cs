@@ -16,7 +16,7 @@ namespace SeldaRix
             try
             {
                 string strsql = "select * from awb_series " +
-                    "where AWBType ='Ixveren' and CustType='' and CustCode=" + GlobalClass.C(strCustCode);
+                    "where AWBType ='Ixveren' and CustType='' and CustCode=" + GlobalClass.C(strCustCode,0);
 
                 SqlDataReader dr = GlobalClass.selectDataReader(strsql, sqlcon, sqltran);
 
@@ -39,7 +39,7 @@ namespace SeldaRix
             bool retVal = false;
             try
             {
-                string strsql = "select awbno from awbmaster where awbno=" + GlobalClass.C(AWBNo);
+                string strsql = "select awbno from awbmaster where awbno=" + GlobalClass.C(AWBNo,0);
                 SqlDataReader dr = GlobalClass.selectDataReader(strsql, sqlcon);
 
                 if (dr.HasRows)
@@ -78,7 +78,7 @@ namespace SeldaRix
                     strsql = "select max(AWBSrNoC) awbnoCur  from awb_series (tablockx) ";
 
                 if (isSeparateAWBSeriesApplicable(strCustCode, sqlcon, sqltran))
-                    strsql = strsql + " where AWBType ='Ixveren' and CustType ='' and CustCode=" + GlobalClass.C(strCustCode);
+                    strsql = strsql + " where AWBType ='Ixveren' and CustType ='' and CustCode=" + GlobalClass.C(strCustCode,0);
                 else
                     strsql = strsql + " where AWBType ='Ixveren' and CustType =''";
 
@@ -1130,7 +1130,7 @@ namespace SeldaRix
             {
                 if (ConnectionDAL.openConnection(ref sqlcon))
                 {
-                    string strsql = "select * from AwbPackageItemDetail where awbno=" + GlobalClass.C(strAWBNO) + " and pkgid="+GlobalClass.C(pkgid)+" order by  Crdt";
+                    string strsql = "select * from AwbPackageItemDetail where awbno=" + GlobalClass.C(strAWBNO,0) + " and pkgid="+GlobalClass.C(pkgid,0)+" order by  Crdt";
 
                     SQLSERVER dbsql = new SQLSERVER();
 
@@ -1249,7 +1249,7 @@ namespace SeldaRix
             {
                 string strsql = "select case when isnull(BillDate,'01/01/1900')='01/01/1900' then getdate() else BillDate end as BDate,";
                 strsql = strsql + "case when isnull(pickupDate,'01/01/1900')='01/01/1900' then getdate() else Pickupdate end as PDate ,case when isnull(PAllocationDate,'01/01/1900')='01/01/1900' then getdate() else PAllocationDate end as PADate, *";
-                strsql = strsql + " from AWBMaster where awbno =" + GlobalClass.C(strAWBNO);
+                strsql = strsql + " from AWBMaster where awbno =" + GlobalClass.C(strAWBNO,0);
 
                 SQLSERVER dbsql = new SQLSERVER();
 
@@ -1334,7 +1334,7 @@ namespace SeldaRix
             try
             {
                 strsql = "select  b.* , case when isnull(ApprovedDate,'01/01/1900') ='01/01/1900' then getdate() else   ApprovedDate  end as BDate from ";
-                strsql = strsql + " AWBChargeMaster b   where b.awbno =" + GlobalClass.C(strAWBNO);
+                strsql = strsql + " AWBChargeMaster b   where b.awbno =" + GlobalClass.C(strAWBNO,0);
 
                 dbsql = new SQLSERVER();
 
@@ -1398,7 +1398,7 @@ namespace SeldaRix
                 if (count == 0)
                 {
                     strsql = "select  b.PaymentMethod,BOEChargesAc=dbo.GetAdditionalRateFC('BOE',Sector,Billdate,Destination , ValueOfShipment, ValueCurrency ) ,EleDestChargesAc  =dbo.GetAdditionalRate('ERS',Sector,Billdate,Destination , 1 ) ,RestrDestChargesAc  =dbo.GetAdditionalRate('RDS',Sector,Billdate,Destination , 1 ),AcWeight=dbo.GetAWBRoundedWeight(b.awbno,b.Sector) ,Tariff =dbo.GetTariffAWB(b.awbno) ,Insu= dbo.GetInsuranceRate('INS',b.accountno,b.billdate,b.Sector,b.NoofPieces) ,  getdate()   as BDate ,RAC=dbo.RemoteExtenedCharges(awbno,'RAC'), EAC =dbo.RemoteExtenedCharges(awbno,'EAC') ,ANotes =isnull((select top 1 a.NoteDetail from  docnotesacc a where a.Notecode= b.awbno order by  id desc),'') ,fscrate= dbo.GetFuelRate(accountno,sector,billdate,'J',1)  from ";
-                    strsql = strsql + " AWBMASTER b   where b.awbno =" + GlobalClass.C(strAWBNO);
+                    strsql = strsql + " AWBMASTER b   where b.awbno =" + GlobalClass.C(strAWBNO,0);
 
                     dbsql = new SQLSERVER();
 
@@ -1463,7 +1463,7 @@ namespace SeldaRix
             try
             {
                 string strsql = "select BillDate as BDate, pickupDate PDate,* from ";
-                strsql = strsql + "AWBMaster where awbno =" + GlobalClass.C(strAWBNO);
+                strsql = strsql + "AWBMaster where awbno =" + GlobalClass.C(strAWBNO,0);
 
                 SQLSERVER dbsql = new SQLSERVER();
 
@@ -1532,7 +1532,7 @@ namespace SeldaRix
             try
             {
                 string strsql = "select BillDate as BDate, pickupDate PDate,* from ";
-                strsql = strsql + "AWBMaster where awbno =" + GlobalClass.C(strAWBNO);
+                strsql = strsql + "AWBMaster where awbno =" + GlobalClass.C(strAWBNO,0);
 
                 SQLSERVER dbsql = new SQLSERVER();
 
@@ -1605,7 +1605,7 @@ namespace SeldaRix
 
             try
             {
-                string strsql = "select * from  AWBDetail where awbno =" + GlobalClass.C(strAWBNO);
+                string strsql = "select * from  AWBDetail where awbno =" + GlobalClass.C(strAWBNO,0);
 
                 strOutString = "Reader :0 " + sqlcon.ConnectionString;
                 SQLSERVER dbsql = new SQLSERVER();
@@ -1671,7 +1671,7 @@ namespace SeldaRix
             try
             {
                 string strsql = "select * from AWBPkgDetail";
-                strsql = strsql + " where awbno =" + GlobalClass.C(strAWBNO) + " order by slno";
+                strsql = strsql + " where awbno =" + GlobalClass.C(strAWBNO,0) + " order by slno";
 
                 SQLSERVER dbsql = new SQLSERVER();
 
@@ -1723,7 +1723,7 @@ namespace SeldaRix
             try
             {
                 retVal = "select * from ";
-                retVal = retVal + " AwbPkgDetailAcc where awbno =" + GlobalClass.C(strAWBNO) + "order by slno";
+                retVal = retVal + " AwbPkgDetailAcc where awbno =" + GlobalClass.C(strAWBNO,0) + "order by slno";
 
                 dbsql = new SQLSERVER();
 
@@ -1772,7 +1772,7 @@ namespace SeldaRix
                 if (count == 0)
                 {
                     retVal = "select a.*, OGC=dbo.GetAdditionalRate('OGC',Sector,Billdate,Destination ,a.Girth ) , OSC=dbo.GetAdditionalRate('OSC',Sector,Billdate,Destination ,dbo.GetHigherSide( a.diml ,a.dimh , a.dimw  )  ) , OWC=dbo.GetAdditionalRate('OWC',Sector,Billdate,Destination ,case when b.agentcode='DHL' then a.Weight else a.ActWeight end) ,AGht=dbo.GtRoundedWeight(sector,a.ActWeight),DGht=dbo.GtRoundedWeight(sector,a.Dweight) ,Lt=dbo.GetLiterDimension( a.diml ,a.dimh , a.dimw  )   from ";
-                    retVal = retVal + " AWBPkgCustomerDimension  a,awbmaster b   where  a.awbno=b.awbno and b.awbno =" + GlobalClass.C(strAWBNO) + "order by slno";
+                    retVal = retVal + " AWBPkgCustomerDimension  a,awbmaster b   where  a.awbno=b.awbno and b.awbno =" + GlobalClass.C(strAWBNO,0) + "order by slno";
                     dbsql = new SQLSERVER();
 
                     dr = dbsql.ExecuteReader(retVal, sqlcon);
@@ -1843,7 +1843,7 @@ namespace SeldaRix
             try
             {
                 string strsql = "select * from ";
-                strsql = strsql + "AWBPkgDetail where awbno =" + GlobalClass.C(strAWBNO);
+                strsql = strsql + "AWBPkgDetail where awbno =" + GlobalClass.C(strAWBNO,0);
 
                 SQLSERVER dbsql = new SQLSERVER();
 
@@ -1885,7 +1885,7 @@ namespace SeldaRix
 
             try
             {
-                string strsql = "select * from  AWBDetail where awbno =" + GlobalClass.C(strAWBNO);
+                string strsql = "select * from  AWBDetail where awbno =" + GlobalClass.C(strAWBNO,0);
 
                 SQLSERVER dbsql = new SQLSERVER();
 
@@ -1944,7 +1944,7 @@ namespace SeldaRix
 
             try
             {
-                string strsql = "select * from  AWBDetail where awbno =" + GlobalClass.C(strAWBNO);
+                string strsql = "select * from  AWBDetail where awbno =" + GlobalClass.C(strAWBNO,0);
 
                 SQLSERVER dbsql = new SQLSERVER();
 
@@ -2004,7 +2004,7 @@ namespace SeldaRix
             try
             {
                 string strsql = "select * from ";
-                strsql = strsql + "AWBPkgDetail where awbno =" + GlobalClass.C(strAWBNO);
+                strsql = strsql + "AWBPkgDetail where awbno =" + GlobalClass.C(strAWBNO,0);
 
                 SQLSERVER dbsql = new SQLSERVER();
 
@@ -2477,7 +2477,7 @@ namespace SeldaRix
                 SQLSERVER dbsql = new SQLSERVER();
 
                 string strsql = "insert into AWBSeq (awbno) values(";
-                strsql = strsql + GlobalClass.C(strAWBNO) + ")";
+                strsql = strsql + GlobalClass.C(strAWBNO,0) + ")";
 
                 SqlCommand sqlcmd = new SqlCommand(strsql, sqlcon, sqltran);
 
@@ -2564,7 +2564,7 @@ namespace SeldaRix
                     ConnectionDAL.openConnection(ref consql);
                 }
 
-                strsql = "select  datediff(d,getdate(), " + GlobalClass.D(strCode) + " ) as Dt  ";
+                strsql = "select  datediff(d,getdate(), " + GlobalClass.D(strCode,0) + " ) as Dt  ";
 
                 SqlDataReader dr = GlobalClass.selectDataReader(strsql, consql, sqltran);
 
@@ -2724,7 +2724,7 @@ namespace SeldaRix
 
                             strSql += " from  awbactive  where 1=1  and ((DTAG='Y' and ServiceType='RTS') or DTAG ='N') and RTAG ='N' ";
 
-                            strSql = strSql + " and awbno =" + GlobalClass.C(awb);
+                            strSql = strSql + " and awbno =" + GlobalClass.C(awb,0);
 
                             DS = new DataSet();
                             DS = dbsql.ExecuteDataSet(strSql, CommandType.Text, null, sqlcon);
@@ -2798,7 +2798,7 @@ namespace SeldaRix
 
                             strSql += " from  awbactive  where 1=1  and ((DTAG='Y' and ServiceType='RTS') or DTAG ='N') and RTAG ='N' ";
 
-                            strSql = strSql + " and awbno =" + GlobalClass.C(awb);
+                            strSql = strSql + " and awbno =" + GlobalClass.C(awb,0);
 
                             DS = new DataSet();
                             DS = dbsql.ExecuteDataSet(strSql, CommandType.Text, null, sqlcon);
@@ -2860,7 +2860,7 @@ namespace SeldaRix
                 {
 
                     retVal = "select  * from ";
-                    retVal = retVal + " Awbcashchargedetails where awbno =" + GlobalClass.C(strAWBNO);
+                    retVal = retVal + " Awbcashchargedetails where awbno =" + GlobalClass.C(strAWBNO,0);
 
                     dbsql = new SQLSERVER();
 

@@ -90,8 +90,8 @@ namespace SeldaRix
                     // file name are copied into each result.
                     string sSql = "Select  trno ,trtype ,Adid as rowid ,filename ,doctype ,DocDescr";
                     sSql += " from quotattachments_MNF where  ";
-                    sSql += "   trno =" + GlobalClass.C(objReq.cl_TRNO);
-                    sSql += " and trtype =" + GlobalClass.C(objReq.cl_TRTYPE);
+                    sSql += "   trno =" + GlobalClass.C(objReq.cl_TRNO,0);
+                    sSql += " and trtype =" + GlobalClass.C(objReq.cl_TRTYPE,0);
                     sSql += " Order By Adid   ";
                     SQLSERVER objSQLAPI = new SQLSERVER();
                     SqlDataReader objSQLReader = objSQLAPI.ExecuteReader(sSql, sqlcon);
@@ -284,8 +284,8 @@ namespace SeldaRix
 
                     string sSql = "Select UserID, Date,Time,Tag";
                     sSql += " from UserWork where 1=1 ";
-                    sSql += " and Trcd =" + GlobalClass.C(DocId);
-                    sSql += " and TrNo =" + GlobalClass.C(DocNo);
+                    sSql += " and Trcd =" + GlobalClass.C(DocId,0);
+                    sSql += " and TrNo =" + GlobalClass.C(DocNo,0);
                     sSql += " Order By crupdate Desc ";
                     SQLSERVER objSQLAPI = new SQLSERVER();
                     SqlDataReader objSQLReader = objSQLAPI.ExecuteReader(sSql, sqlcon);
@@ -334,7 +334,7 @@ namespace SeldaRix
 
                     string sSql = "Select  *";
                     sSql += " from AwbExpenseBooking where  1=1";
-                    sSql += " and NoteCode =" + GlobalClass.C(objReq.cl_NoteCode);
+                    sSql += " and NoteCode =" + GlobalClass.C(objReq.cl_NoteCode,0);
                     sSql += " Order By NoteDate Desc  ,id desc";
                     SQLSERVER objSQLAPI = new SQLSERVER();
                     SqlDataReader objSQLReader = objSQLAPI.ExecuteReader(sSql, sqlcon);
@@ -390,9 +390,9 @@ namespace SeldaRix
                     string sSql = "Select ID, NoteDate, NoteDetail,CreatedBy,NoteGrp";
                     // Notes are narrowed to a company, a note type and a code; the string values
                     // are passed through GlobalClass.C before being joined into the SQL text.
-                    sSql += " from DocNotes where NoteComp =" + GlobalClass.C(objReq.cl_NoteComp);
-                    sSql += " and NoteType =" + GlobalClass.C(objReq.cl_NoteType);
-                    sSql += " and NoteCode =" + GlobalClass.C(objReq.cl_NoteCode);
+                    sSql += " from DocNotes where NoteComp =" + GlobalClass.C(objReq.cl_NoteComp,0);
+                    sSql += " and NoteType =" + GlobalClass.C(objReq.cl_NoteType,0);
+                    sSql += " and NoteCode =" + GlobalClass.C(objReq.cl_NoteCode,0);
                     sSql += " Order By NoteDate Desc  ,id desc";
                     SQLSERVER objSQLAPI = new SQLSERVER();
                     SqlDataReader objSQLReader = objSQLAPI.ExecuteReader(sSql, sqlcon);

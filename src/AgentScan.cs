@@ -156,6 +156,10 @@ namespace SeldaRix
         public string SlNo;
         public string PreparedBy;             
     }
+    public class ManifestDataList
+    {
+        public System.Collections.Generic.List<cl_ManifestData> ManifestData { get; set; }
+    }
     public class cl_ManifestData
     {
         public string Tr_Cod;

@@ -25,9 +25,9 @@ namespace SeldaRix
                 strSQLQuery += "FCAMT,FDAMT,DRAMT,CRAMT,SLNO,GRPCD,FCRTE,ADJAMT,BILLNO,BILLDT,REFNO,REFDT,";
                 strSQLQuery += "REFSLNO,MAUTAG,EMPCODE,VEHCODE,MCHCODE,ADD2ASSET,RECONDATE,";
                 strSQLQuery += "ac.Name AcName,ac.adjmtd,ac.PostingType ";
-                strSQLQuery = strSQLQuery + " FROM MLedger left join accmst ac on MLedger.ACCODE=ac.ACCODE WHERE MLedger.YRCD =" + GlobalClass.C(argAC_YRCD);
-                strSQLQuery = strSQLQuery + " AND MLedger.TRCD = " + GlobalClass.C(argGetFormID) + " AND MLedger.TRNO = " + GlobalClass.C(argTRNUMBR);
-                if (argSERL_COMPNY == true) strSQLQuery = strSQLQuery + " AND CompCode = " + GlobalClass.C(argCOMPANY);
+                strSQLQuery = strSQLQuery + " FROM MLedger left join accmst ac on MLedger.ACCODE=ac.ACCODE WHERE MLedger.YRCD =" + GlobalClass.C(argAC_YRCD,0);
+                strSQLQuery = strSQLQuery + " AND MLedger.TRCD = " + GlobalClass.C(argGetFormID,0) + " AND MLedger.TRNO = " + GlobalClass.C(argTRNUMBR,0);
+                if (argSERL_COMPNY == true) strSQLQuery = strSQLQuery + " AND CompCode = " + GlobalClass.C(argCOMPANY,0);
                 strSQLQuery = strSQLQuery + " AND SLNO > 0  Order By SLNO ";
 
                 
@@ -102,10 +102,10 @@ namespace SeldaRix
                         if ((GlobalClass.toString(dr["grpcd"]).PadLeft(3).Substring(0, 3) == "BNK") && (argGetFormID == "RCBK"))
                         {
                             strSQLQuery = "Select trno,trcd,slno,adjamt FROM PDC WHERE TRCD = 'RCPD'";
-                            if (argSERL_COMPNY == true) strSQLQuery = strSQLQuery + " AND CompCode = " + GlobalClass.C(argCOMPANY);
-                            if (argSERL_DIVISN == true) strSQLQuery = strSQLQuery + " AND CCode = " + GlobalClass.C(argDivision);
+                            if (argSERL_COMPNY == true) strSQLQuery = strSQLQuery + " AND CompCode = " + GlobalClass.C(argCOMPANY,0);
+                            if (argSERL_DIVISN == true) strSQLQuery = strSQLQuery + " AND CCode = " + GlobalClass.C(argDivision,0);
 
-                            strSQLQuery = strSQLQuery + " AND dTRNO = " + GlobalClass.C(argTRNUMBR) + " AND dSlNo = " + GlobalClass.C(GlobalClass.toString(dr["SlNo"]));
+                            strSQLQuery = strSQLQuery + " AND dTRNO = " + GlobalClass.C(argTRNUMBR,0) + " AND dSlNo = " + GlobalClass.C(GlobalClass.toString(dr["SlNo"]),0);
                             objRdr = GlobalClass.selectDataReader(strSQLQuery,sqlCON);
                             if (objRdr.HasRows == true)
                             {
@@ -129,10 +129,10 @@ namespace SeldaRix
 
 
                     strSQLQuery = "Select slno,yrcd1,trcd1,trno1,slno1,adjamt,adjamtf FROM DUE";
-                    strSQLQuery = strSQLQuery + " WHERE TRCD = " + GlobalClass.C(argGetFormID);
-                    if (argSERL_COMPNY == true) strSQLQuery = strSQLQuery + " AND CompCode = " + GlobalClass.C(argCOMPANY);
-                    if (argSERL_DIVISN == true) strSQLQuery = strSQLQuery + " AND CCode = " + GlobalClass.C(argDivision);
-                    strSQLQuery = strSQLQuery + " AND TRNO = " + GlobalClass.C(argTRNUMBR) + " Order By 1";
+                    strSQLQuery = strSQLQuery + " WHERE TRCD = " + GlobalClass.C(argGetFormID,0);
+                    if (argSERL_COMPNY == true) strSQLQuery = strSQLQuery + " AND CompCode = " + GlobalClass.C(argCOMPANY,0);
+                    if (argSERL_DIVISN == true) strSQLQuery = strSQLQuery + " AND CCode = " + GlobalClass.C(argDivision,0);
+                    strSQLQuery = strSQLQuery + " AND TRNO = " + GlobalClass.C(argTRNUMBR,0) + " Order By 1";
 
                     objRdr = GlobalClass.selectDataReader(strSQLQuery,sqlCON);
                     if (objRdr.HasRows == true)
@@ -339,7 +339,7 @@ namespace SeldaRix
                     }
 
 
-                    string[] strVals = GlobalClass.SEEK(xTrno, "TrNo", "OpBlSub", "YrCd =" + GlobalClass.C(xYrcd) + " and TrCd=" + GlobalClass.C(xTrcd), "TrNo", myConnection, myTrans);
+                    string[] strVals = GlobalClass.SEEK(xTrno, "TrNo", "OpBlSub", "YrCd =" + GlobalClass.C(xYrcd,0) + " and TrCd=" + GlobalClass.C(xTrcd,0), "TrNo", myConnection, myTrans);
                     if (strVals != null)
                     {
                         vTRCD = "OPEN";
@@ -392,7 +392,7 @@ namespace SeldaRix
 
                             strVals = null;
                            strVals = GlobalClass.SEEK(gdDue.gdTRCD, "trcd", "due", "yrcd='" + SqlText(GlobalClass.toString(gdDue.gdYRCD)) + "' and trno='" + SqlText(GlobalClass.toString(gdDue.gdTRNO)) + "' and slno='" + SqlText(GlobalClass.toString(gdDue.gdSLNO)) + "'", "refno,refdt,trdt", myConnection, myTrans);
-                            if (strVals.Length > 0)
+                            if (strVals != null)
                             {
                                 objDue.cl_refno = strVals[0];
                                 objDue.cl_refdt = strVals[1];
@@ -543,7 +543,7 @@ namespace SeldaRix
                     string vTRCD = "TRAN";
                     string[] strVals = GlobalClass.SEEK(xAccode, "accode", "accmst", "", "accode", myConnection, myTrans);
 
-                    if (strVals.Length == 0)
+                    if (strVals == null)
                     {
                         ConnectionDAL.closeConnection(ref myConnection);
                         strOutMessage = "Invalid A/C Code";
@@ -553,7 +553,7 @@ namespace SeldaRix
                     
                     strVals = null;
 
-                    strVals = GlobalClass.SEEK(xTrno, "TrNo", "OpBlSub", "YrCd =" + GlobalClass.C(xYrcd) + " and TrCd=" + GlobalClass.C(xTrcd), "", myConnection, myTrans);
+                    strVals = GlobalClass.SEEK(xTrno, "TrNo", "OpBlSub", "YrCd =" + GlobalClass.C(xYrcd,0) + " and TrCd=" + GlobalClass.C(xTrcd,0), "", myConnection, myTrans);
                     if (strVals != null)
                     {
                         vTRCD = "OPEN";

@@ -24,7 +24,7 @@ namespace SeldaRix
                     {
                     string strSQL;
 
-                    strSQL = "select CustCode,CustName from CustomerMast where CustCode=" + GlobalClass.C(strAccountNo);
+                    strSQL = "select CustCode,CustName from CustomerMast where CustCode=" + GlobalClass.C(strAccountNo,0);
                     if (GlobalClass.toString(strFilter) != "")
                         strSQL = strSQL + " and " + strFilter;
                     SQLSERVER objDB = new SQLSERVER();
@@ -177,7 +177,7 @@ namespace SeldaRix
 
 
                     strSQL = "select top 1 *  from  CustomerMast cust ";
-                    strSQL = strSQL + "where CustCode=" + GlobalClass.C(argCustCode);
+                    strSQL = strSQL + "where CustCode=" + GlobalClass.C(argCustCode,0);
 
 
                     SQLSERVER objDB = new SQLSERVER();
@@ -247,7 +247,7 @@ namespace SeldaRix
 
 
                     strSQL = "select * ,left(custemail ,100) as Cusmail from  CustomerMast cust where 1=1 ";
-                    strSQL = strSQL + " and CustCode=" + GlobalClass.C(strAccountNo);
+                    strSQL = strSQL + " and CustCode=" + GlobalClass.C(strAccountNo,0);
 
                     SQLSERVER objDB = new SQLSERVER();
                     DataSet objDataSet = new DataSet();
@@ -314,7 +314,7 @@ namespace SeldaRix
             try
             {
                 string strSQL = "select PayMode from CustomerMast ";
-                strSQL = strSQL + " where custcode=" + GlobalClass.C(strAccCode);
+                strSQL = strSQL + " where custcode=" + GlobalClass.C(strAccCode,0);
 
                 SQLSERVER objDB = new SQLSERVER();
                 SqlDataReader dr;
@@ -349,7 +349,7 @@ namespace SeldaRix
                     ConnectionDAL.openConnection(ref sqlcon);
                 }
                 string strSQL = "select CustCode  from CustomerMast ";
-                strSQL = strSQL + "where CustName=" + GlobalClass.C(objCustDtls.cl_CustName)+ " and CPerson="+GlobalClass.C(objCustDtls.cl_CPerson);
+                strSQL = strSQL + "where CustName=" + GlobalClass.C(objCustDtls.cl_CustName,0)+ " and CPerson="+GlobalClass.C(objCustDtls.cl_CPerson,0);
 
                 SQLSERVER objDB = new SQLSERVER();
                 SqlDataReader dr = objDB.ExecuteReader(strSQL, sqlcon, sqltran);

@@ -222,7 +222,7 @@ namespace SeldaRix
                 DataRow[] foundRows = dtTblDesign.Select("ColumnName='" + strField + "'");
                 DataRow dr = foundRows[0];
                 if (dr["DataType"].ToString() == "System.String")
-                    strData = GlobalClass.C(objValue);
+                    strData = GlobalClass.C(objValue,0);
                 else if (dr["DataType"].ToString() == "System.DateTime")
                     {
                     strData = GlobalClass.formatDate(objValue, "C");

@@ -596,7 +596,7 @@ namespace SeldaRix
 
 
 
-                string strSQL = "select * from Mainled where TrCd =" + GlobalClass.C(strTrnType) + " and TrNo =" + GlobalClass.C(strTrNo);
+                string strSQL = "select * from Mainled where TrCd =" + GlobalClass.C(strTrnType,0) + " and TrNo =" + GlobalClass.C(strTrNo,0);
 
 
 
@@ -677,7 +677,7 @@ namespace SeldaRix
             try
             {
 
-                strSQL = "select Sacc ,Grpcd ,Descr,Amount,MinAmount ,Ratetype ,FromCountry  from TariffMastATA ,accmst where    TariffMastATA.Sacc =accmst.accode and  TariffMastATA.accode =" + GlobalClass.C(strTrnType) + " and Wtfrom <=" + GlobalClass.N(strDivision) + " and wtto >=" + GlobalClass.N(strDivision);
+                strSQL = "select Sacc ,Grpcd ,Descr,Amount,MinAmount ,Ratetype ,FromCountry  from TariffMastATA ,accmst where    TariffMastATA.Sacc =accmst.accode and  TariffMastATA.accode =" + GlobalClass.C(strTrnType,0) + " and Wtfrom <=" + GlobalClass.N(strDivision,0) + " and wtto >=" + GlobalClass.N(strDivision,0);
                 strSQL += "  order by TariffID ";
 
                 SQLSERVER objSQL = new SQLSERVER();
@@ -773,7 +773,7 @@ namespace SeldaRix
             try
             {
 
-                strSQL = "select Sacc ,Grpcd ,Descr,Amount,MinAmount ,Ratetype ,FromCountry,ToCountry,Wtfrom  from TariffMastOthService TariffMastATA ,accmst where    TariffMastATA.Sacc =accmst.accode and  TariffMastATA.accode =" + GlobalClass.C(strTrnType) + " and Wtfrom <=" + GlobalClass.N(strDivision) + " and wtto >=" + GlobalClass.N(strDivision);
+                strSQL = "select Sacc ,Grpcd ,Descr,Amount,MinAmount ,Ratetype ,FromCountry,ToCountry,Wtfrom  from TariffMastOthService TariffMastATA ,accmst where    TariffMastATA.Sacc =accmst.accode and  TariffMastATA.accode =" + GlobalClass.C(strTrnType,0) + " and Wtfrom <=" + GlobalClass.N(strDivision,0) + " and wtto >=" + GlobalClass.N(strDivision,0);
                 strSQL += "  order by TariffID ";
 
                 SQLSERVER objSQL = new SQLSERVER();
@@ -873,7 +873,7 @@ namespace SeldaRix
             try
             {
 
-                strSQL = "select * from Mledger where TrCd =" + GlobalClass.C(strTrnType) + " and TrNo =" + GlobalClass.C(strTrNo);
+                strSQL = "select * from Mledger where TrCd =" + GlobalClass.C(strTrnType,0) + " and TrNo =" + GlobalClass.C(strTrNo,0);
                 strSQL += " and SlNo <>0  and  SlNo < 5000  order by slno";
 
                 SQLSERVER objSQL = new SQLSERVER();
@@ -940,10 +940,10 @@ namespace SeldaRix
                 }
 
                 strSQL2 = "Select slno,yrcd1,trcd1,trno1,slno1,adjamt,adjamtf FROM DUE";
-                strSQL2 = strSQL2 + " WHERE TRCD = " + GlobalClass.C(strTrnType);
+                strSQL2 = strSQL2 + " WHERE TRCD = " + GlobalClass.C(strTrnType,0);
                 if (GlobalClass.toString(strDivision) != "")
-                    strSQL2 = strSQL2 + " AND CCode = " + GlobalClass.C(strDivision);
-                strSQL2 = strSQL2 + " AND TRNO = " + GlobalClass.C(strTrNo) + " Order By 1";
+                    strSQL2 = strSQL2 + " AND CCode = " + GlobalClass.C(strDivision,0);
+                strSQL2 = strSQL2 + " AND TRNO = " + GlobalClass.C(strTrNo,0) + " Order By 1";
 
                 SqlDataReader objDR = objSQL.ExecuteReader(strSQL2, sqlcon);
 

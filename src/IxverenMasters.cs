@@ -27,7 +27,7 @@ namespace SeldaRix
                     {
                         if (ValidateData(objReqData.RequestData, out strOutMessage))
                         {
-                            if (DMCreation.insert(objReqData.RequestData, sqlCon) > 0)
+                            if (DMCreation.insert(objReqData.RequestData, sqlCon, null) > 0)
                             {
                                 objMastersResponse.Code = "1";
                                 objMastersResponse.Message = "SUCCESS";
@@ -68,7 +68,7 @@ namespace SeldaRix
                     {
                         if (ValidateDataLocation(objReqData.RequestData, out strOutMessage))
                         {
-                            if (DMCreation.insert(objReqData.RequestData, sqlCon) > 0)
+                            if (DMCreation.insert(objReqData.RequestData, sqlCon, null) > 0)
                             {
                                 objMastersResponse.Code = "1";
                                 objMastersResponse.Message = "SUCCESS";
@@ -253,7 +253,7 @@ namespace SeldaRix
                             obj[1] = new tbl_LocMaster();
                             obj[1].cl_CodeType = objReqData.RequestData.cl_CodeType;
                             obj[1].cl_CodeID = objReqData.RequestData.cl_CodeID;
-                            if (DMCreation.update(obj, sqlCon) > 0)
+                            if (DMCreation.update(obj, sqlCon, null) > 0)
                             {
                                 objMastersResponse.Code = "1";
                                 objMastersResponse.Message = "SUCCESS";
@@ -297,7 +297,7 @@ namespace SeldaRix
 
                             objCodeMast.cl_CodeType = objReqData.RequestData.cl_CodeType;
                             objCodeMast.cl_CodeID = objReqData.RequestData.cl_CodeID;
-                            if (DMCreation.delete(objCodeMast, sqlCon) > 0)
+                            if (DMCreation.delete(objCodeMast, sqlCon, null) > 0)
                             {
                                 objMastersResponse.Code = "1";
                                 objMastersResponse.Message = "SUCCESS";
@@ -345,7 +345,7 @@ namespace SeldaRix
                             obj[1] = new tbl_CodeMast();
                             obj[1].cl_CodeType = objReqData.RequestData.cl_CodeType;
                             obj[1].cl_CodeID = objReqData.RequestData.cl_CodeID;
-                            if (DMCreation.update(obj, sqlCon) > 0)
+                            if (DMCreation.update(obj, sqlCon, null) > 0)
                             {
                                 objMastersResponse.Code = "1";
                                 objMastersResponse.Message = "SUCCESS";
@@ -389,7 +389,7 @@ namespace SeldaRix
 
                             objCodeMast.cl_CodeType = objReqData.RequestData.cl_CodeType;
                             objCodeMast.cl_CodeID = objReqData.RequestData.cl_CodeID;
-                            if (DMCreation.delete(objCodeMast, sqlCon) > 0)
+                            if (DMCreation.delete(objCodeMast, sqlCon, null) > 0)
                             {
                                 objMastersResponse.Code = "1";
                                 objMastersResponse.Message = "SUCCESS";
@@ -424,7 +424,7 @@ namespace SeldaRix
                 if (ConnectionDAL.openConnection(ref sqlCon))
                 {
                     string strQry = "select  * from LocMaster where ";
-                    strQry += " CodeType=" + GlobalClass.C(argCodeType) + " and CodeID=" + GlobalClass.C(argCodeID);
+                    strQry += " CodeType=" + GlobalClass.C(argCodeType,0) + " and CodeID=" + GlobalClass.C(argCodeID,0);
                       
                     SQLSERVER objSQL = new SQLSERVER();
                     DataSet dsTariff = new DataSet();
@@ -469,7 +469,7 @@ namespace SeldaRix
                 if (ConnectionDAL.openConnection(ref sqlCon))
                 {
                     string strQry = "select isnull(CONVERT(VARCHAR(10), EffectDate, 103),'') as EffDate,* from codemast where ";
-                    strQry += " CodeType=" + GlobalClass.C(argCodeType) + " and CodeID=" + GlobalClass.C(argCodeID);
+                    strQry += " CodeType=" + GlobalClass.C(argCodeType,0) + " and CodeID=" + GlobalClass.C(argCodeID,0);
                      
                     SQLSERVER objSQL = new SQLSERVER();
                     DataSet dsTariff = new DataSet();
@@ -525,7 +525,7 @@ namespace SeldaRix
                 if (ConnectionDAL.openConnection(ref sqlCon))
                 {
                     string strQry = "select isnull(CONVERT(VARCHAR(10), EffectDate, 103),'') as EffDate,* from codemast where ";
-                    strQry += " CodeType=" + GlobalClass.C(argCodeType) ;
+                    strQry += " CodeType=" + GlobalClass.C(argCodeType,0) ;
                     if (Filter.Trim() != "") strQry += Filter;
                     strQry += " order by CodeName"; 
                     SQLSERVER objSQL = new SQLSERVER();
@@ -579,7 +579,7 @@ namespace SeldaRix
                 {
                     string strQry = "select CodeType,CodeID,CodeName  ";
 
-                    strQry += " from LocMaster where CodeType=" + GlobalClass.C(argCodeType) + " order by CodeName";
+                    strQry += " from LocMaster where CodeType=" + GlobalClass.C(argCodeType,0) + " order by CodeName";
 
                     SQLSERVER objSQL = new SQLSERVER();
                     DataSet dsTariff = new DataSet();
@@ -621,7 +621,7 @@ namespace SeldaRix
                 {
                     string strQry = "select CodeType,CodeID,CodeName,Category,Note,Desc1,Desc2,Desc3,Amt1,Amt2,EffectDate,IsActive ";
                                       
-                    strQry += " from codemast where CodeType=" + GlobalClass.C(argCodeType) + " order by CodeName";
+                    strQry += " from codemast where CodeType=" + GlobalClass.C(argCodeType,0) + " order by CodeName";
                      
                     SQLSERVER objSQL = new SQLSERVER();
                     DataSet dsTariff = new DataSet();
@@ -662,7 +662,7 @@ namespace SeldaRix
                 {
                     string strQry = "select CodeType,CodeID,CodeName,Category,Note,Desc1,Desc2,Desc3,Amt1,Amt2,EffectDate,IsActive ";
 
-                    strQry += " from codemast where CodeType=" + GlobalClass.C(argCodeType) + "  and amt3=1 order by codeid";
+                    strQry += " from codemast where CodeType=" + GlobalClass.C(argCodeType,0) + "  and amt3=1 order by codeid";
                     SQLSERVER objSQL = new SQLSERVER();
                     DataSet dsTariff = new DataSet();
                     dsTariff = objSQL.ExecuteDataSet(strQry, CommandType.Text, null, sqlCon);

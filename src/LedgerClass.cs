@@ -199,6 +199,27 @@ namespace SeldaRix
     }
 
     /// <summary>
+    /// One bill-matching entry: the matched document (year, code, number, serial), this voucher's
+    /// line serial (gdxSLNO), the amounts and the tag OB (loaded), NE (new) or DD (deleted).
+    /// </summary>
+    public class DueArray
+    {
+        public string gdYRCD;
+        public string gdTRCD;
+        public string gdTRNO;
+        public string gdSLNO;
+        public string gdxSLNO;
+        public string gdADJAMT;
+        public string gdADJAMTF;
+        public string gdCurADJAMT;
+        public string gdRECTAG;
+
+        public DueArray()
+        {
+        }
+    }
+
+    /// <summary>
     /// Column map for the AccMst table. ct_ constants give each column's stored .NET type, and cl_
     /// properties carry the values as strings whatever that type is. TableName and the ct_ values
     /// are compile-time constants, so a change only reaches other assemblies once they are rebuilt.

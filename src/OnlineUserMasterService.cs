@@ -98,7 +98,7 @@ namespace SeldaRix
                 }
                 sqlSele = "select USerID  from OnlineUserMaster ";
 
-                sqlSele = sqlSele + "where USerID=" + GlobalClass.C(objCustDtls.cl_UserID);
+                sqlSele = sqlSele + "where USerID=" + GlobalClass.C(objCustDtls.cl_UserID,0);
 
                 SqlDataReader sqlReader = GlobalClass.selectDataReader(sqlSele, sqlcon, sqltran);
 
@@ -137,7 +137,7 @@ namespace SeldaRix
                     ConnectionDAL.openConnection(ref sqlcon);
                 }
                 string qrySel = "select USerID  from OnlineUserMaster ";
-                qrySel = qrySel + "where USerID=" + GlobalClass.C(objCustDtls.cl_CustName);
+                qrySel = qrySel + "where USerID=" + GlobalClass.C(objCustDtls.cl_CustName,0);
                 SQLSERVER oDbLib = new SQLSERVER();
                 SqlDataReader drCust = oDbLib.ExecuteReader(qrySel, sqlcon, sqltran);
 

@@ -313,7 +313,7 @@ namespace SeldaRix
             tbl_OpBal objTranMain = null;
             try
             {
-                string strSql = "select * from OpBal where AcCode =" + GlobalClass.C(strAcCode) + " and ccode=" + GlobalClass.C(strDivCode);
+                string strSql = "select * from OpBal where AcCode =" + GlobalClass.C(strAcCode,0) + " and ccode=" + GlobalClass.C(strDivCode,0);
 
                 SQLSERVER oLib = new SQLSERVER();
                 SqlDataReader dr = oLib.ExecuteReader(strSql, sqlcon);

@@ -968,8 +968,8 @@ namespace SeldaRix
                 strQry += " on b.AWBNo =a.AWBNo where 1=1 ";
                 // The value is filtered on the sending location FrLoc, and both values pass
                 // through GlobalClass.C.
-                strQry += " and K.FrLoc =" + GlobalClass.C(strDestination);
-                strQry += " and b.MRef =" + GlobalClass.C(Trn_No);
+                strQry += " and K.FrLoc =" + GlobalClass.C(strDestination,0);
+                strQry += " and b.MRef =" + GlobalClass.C(Trn_No,0);
                 strQry += " Order by b.SlNo";
 
                 DataTable dt = GlobalClass.selectDataTable(strQry);
@@ -1013,7 +1013,7 @@ namespace SeldaRix
                 string strQry = "select  a.AWBNo ,a.Origin,a.Destination ,a.Weight ,a.NoofPieces ,a.Agentawb as  mawbno from awbmaster a (nolock) ";
                 strQry += "   where 1=1  and awbno in (select k.mawbno from BaggingAWBDetails k where    ";
                 // isnull makes a stored null reference compare as an empty string.
-                strQry += " isnull(MREF,'') =" + GlobalClass.C(Trn_No) + ")";
+                strQry += " isnull(MREF,'') =" + GlobalClass.C(Trn_No,0) + ")";
                 strQry += " Order by a.AWBNo";
 
                 DataTable dt = GlobalClass.selectDataTable(strQry);
@@ -1060,7 +1060,7 @@ namespace SeldaRix
                 strQry += " ,  K.Tpcs  ,   K.SAcc ,  K.CAcc  ,  K.SortNo  ,  K.SortSlno ,k.Carrier from   ManifestOutScanMast (nolock)  k ";
                 strQry += " inner join  ManifestedAwbOutScan b(nolock) on k.Mref=B.MREF  inner join  AWBMAster a (nolock)  ";
                 strQry += " on b.AWBNo =a.AWBNo where 1=1 ";
-                strQry += " and b.MRef =" + GlobalClass.C(Trn_No);
+                strQry += " and b.MRef =" + GlobalClass.C(Trn_No,0);
                 strQry += " Order by b.SlNo";
 
                 DataTable dt = GlobalClass.selectDataTable(strQry);
@@ -1138,12 +1138,12 @@ namespace SeldaRix
                 // with its bag number.
                 string strQry = "select  1 as ord , k.awbno ,b.pkgid ,b.ActWeight ,k.Origin,  1 as NoofPieces,k.Destination,b.AgAWBNo ,a.Slno,cast( a.BagNo as Numeric(18,0)) as BagNo ,1 as MS     ";
                 strQry += " from ( AWBMaster (nolock)  k Inner join AWBPkgDetail b   on k.AWBNo =b.AWBNo)  inner join BaggingAWBDetails a on a.awbno=b.Pkgid     where 1=1    ";
-                strQry = strQry + " and  a.Mref =" + GlobalClass.C(Trn_No);
+                strQry = strQry + " and  a.Mref =" + GlobalClass.C(Trn_No,0);
                 // The second branch adds packages of the batch that are in no bag at all. Their
                 // BagNo is 0, which sends them into the weight-based tagging below.
                 strQry += " union select 2  as ord ,k.awbno ,b.pkgid ,b.ActWeight ,k.Origin,  1 as NoofPieces,k.Destination,b.AgAWBNo,0 ,0   ,slno ";
                 strQry += " from  AWBMaster (nolock)  k Inner join AWBPkgDetail b  on k.AWBNo =b.AWBNo   where 1=1 and b.pkgid not in (select a.awbno from BaggingAWBDetails a)  ";
-                strQry = strQry + " and  EBatch <>'' and EBatch =" + GlobalClass.C(Trn_No);
+                strQry = strQry + " and  EBatch <>'' and EBatch =" + GlobalClass.C(Trn_No,0);
                 // The sort is by ord first, so bagged packages (ord 1) always come before unbagged
                 // ones (ord 2). Within each group the sort is by Slno, then awbno, then bag
                 // number. The tag numbering below depends on this order, because unbagged rows
@@ -1222,7 +1222,7 @@ namespace SeldaRix
                 strQry += " ,  K.Tpcs  ,   K.SAcc ,  K.CAcc  ,  K.Bagno as SortNo  ,  K.SortSlno ,k.Carrier,b.Bagno as BBag  from  BaggingMast (nolock)  k ";
                 strQry += " inner join  BaggingAWBDetails b(nolock) on k.Mref=B.MREF  inner join  PackageMasteriew a (nolock)  ";
                 strQry += " on b.AWBNo =a.AWBNo where 1=1 ";
-                strQry += " and b.MRef =" + GlobalClass.C(Trn_No);
+                strQry += " and b.MRef =" + GlobalClass.C(Trn_No,0);
                 strQry += " Order by cast(b.Bagno as numeric(18,0)) ";
 
                 DataTable dt = GlobalClass.selectDataTable(strQry);
@@ -1291,7 +1291,7 @@ namespace SeldaRix
                 strQry += " , b.MRef, b.AWBNo ,b.InScan,a.Origin,a.Destination ,a.Weight ,a.NoofPieces,b.SlNo  ,a.mawbno from   ManifestInScanMast (nolock)  k ";
                 strQry += " inner join  ManifestedAwbInScan b(nolock) on k.Mref=B.MREF  inner join  AWBMastPackView a (nolock)  ";
                 strQry += " on b.AWBNo =a.AWBNo where 1=1 ";
-                strQry += " and b.MRef =" + GlobalClass.C(Trn_No);
+                strQry += " and b.MRef =" + GlobalClass.C(Trn_No,0);
                 strQry += " Order by b.SlNo";
 
                 DataTable dt = GlobalClass.selectDataTable(strQry);

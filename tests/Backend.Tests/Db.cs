@@ -1,0 +1,38 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.Threading;
+using SeldaRix;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Backend.Tests
+{
+    /// <summary>
+    /// The tests' own schema (loaded by db/start.sh) and a way to read back the rows a job wrote.
+    /// </summary>
+    public static class Db
+    {
+        public static readonly string Name = Environment.GetEnvironmentVariable("BACKEND_TEST_SCHEMA") ?? "backendtest";
+
+        static Db()
+        {
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
+        }
+
+        /// <summary>Points GlobalClass at the test schema, for the classes that take no database.</summary>
+        public static string Use()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            GlobalClass.AC_DATABASE = Name;
+            return Name;
+        }
+
+        public static DataTable Rows(string strSql)
+        {
+            Use();
+            return GlobalClass.selectDataTable(strSql);
+        }
+    }
+}
