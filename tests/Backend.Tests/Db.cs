@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading;
 using SeldaRix;
@@ -33,6 +34,16 @@ namespace Backend.Tests
         {
             Use();
             return GlobalClass.selectDataTable(strSql);
+        }
+
+        /// <summary>Runs set-up SQL on the test schema; answers the rows changed.</summary>
+        public static int Exec(string strSql)
+        {
+            Use();
+            SqlConnection sqlcon = null;
+            ConnectionDAL.openConnection(ref sqlcon);
+            try { return new SqlCommand(strSql, sqlcon).ExecuteNonQuery(); }
+            finally { ConnectionDAL.closeConnection(ref sqlcon); }
         }
     }
 }
