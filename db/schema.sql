@@ -1,0 +1,4 @@
+-- The back end's tables, views, SQL functions and procedures, in PostgreSQL.
+-- db/start.sh loads this file once into each schema (one schema a SQL Server database), with
+-- search_path set to that schema and public: create objects unqualified. Text columns are citext,
+-- bit columns integer; procedures are PL/pgSQL functions (see stubs/SqlClient/SqlCommand.cs).
