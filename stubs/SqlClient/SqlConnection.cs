@@ -16,6 +16,7 @@ namespace System.Data.SqlClient
 
         public SqlConnection(string connectionString)
         {
+            ConnectionString = connectionString ?? "";
             string host = "127.0.0.1", user = "", password = "";
             int port = 5432, timeout = 15;
             foreach (string pair in (connectionString ?? "").Split(';'))
@@ -59,6 +60,8 @@ namespace System.Data.SqlClient
             || (IPAddress.TryParse(host, out var ip) && IPAddress.IsLoopback(ip));
 
         internal NpgsqlConnection Pg => pg;
+
+        public string ConnectionString { get; }
 
         /// <summary>The Initial Catalog as given in the connection string.</summary>
         public string Database { get; private set; } = "";
