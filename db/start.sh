@@ -62,8 +62,9 @@ psql -U postgres -d "$user" -f "$root/stubs/sqlserver.sql"
 for schema in "${schemas[@]}"; do
     schema=$(echo "$schema" | tr '[:upper:]' '[:lower:]')
     [ -n "$schema" ] || continue
-    { echo "drop schema if exists \"$schema\" cascade; create schema \"$schema\"; set search_path = \"$schema\", public;"
-      cat "$root/db/schema.sql"; } | psql -U "$user" -d "$user" -v schema="$schema" \
+    psql -1 -U "$user" -d "$user" \
+        -c "drop schema if exists \"$schema\" cascade; create schema \"$schema\"" \
+        -c "set search_path = \"$schema\", public" -f "$root/db/schema.sql" \
         || fail "loading db/schema.sql into schema $schema failed"
     echo "schema $schema loaded"
 done
