@@ -11,6 +11,7 @@ namespace System.Data.SqlClient
 {
     public sealed class SqlCommand : IDisposable
     {
+        const string Savepoint = "sqlclient_statement";
         const string RowsChanged = "select coalesce(sum(n_tup_ins + n_tup_upd + n_tup_del), 0)::bigint from pg_stat_xact_user_tables";
 
         public SqlCommand() { }
@@ -44,35 +45,37 @@ namespace System.Data.SqlClient
                 throw new InvalidOperationException("The command needs an open connection.");
             var pg = Connection.Pg;
             var tx = (Transaction ?? Connection.OpenTransaction)?.Pg;
-            bool procedure = CommandType == CommandType.StoredProcedure;
-            bool own = procedure && countChanges && tx == null;
+            bool procedure = CommandType == CommandType.StoredProcedure, count = procedure && countChanges;
+            bool own = count && tx == null; // a procedure's changes are counted inside a transaction
             if (own) tx = pg.BeginTransaction();
-            // Inside a transaction a failed statement is undone alone, as in SQL Server, instead
-            // of aborting the whole transaction.
-            if (!own && tx != null) tx.Save("sqlclient_statement");
+            // Inside the caller's transaction a failed statement is undone alone, as in SQL
+            // Server, instead of aborting the whole transaction.
+            else tx?.Save(Savepoint);
             try
             {
                 var locks = new List<string>();
-                var cmd = procedure ? Procedure() : Text(locks);
-                cmd.Connection = pg;
-                cmd.Transaction = tx;
-                cmd.CommandTimeout = CommandTimeout;
-                if (tx != null)
-                    foreach (string table in locks) Execute("lock table " + table + " in exclusive mode", pg, tx);
-                long before = procedure && countChanges ? (long)Execute(RowsChanged, pg, tx) : 0;
                 SqlDataReader result;
-                using (var r = cmd.ExecuteReader())
-                    result = new SqlDataReader(r, procedure ? new Dictionary<string, string>() : TSqlRewriter.Spellings(CommandText));
-                if (procedure && countChanges) result.RecordsChanged = (int)((long)Execute(RowsChanged, pg, tx) - before);
+                using (var cmd = procedure ? Procedure() : Text(locks))
+                {
+                    cmd.Connection = pg;
+                    cmd.Transaction = tx;
+                    cmd.CommandTimeout = CommandTimeout;
+                    if (tx != null)
+                        foreach (string table in locks) Execute("lock table " + table + " in exclusive mode", pg, tx);
+                    long before = count ? (long)Execute(RowsChanged, pg, tx) : 0;
+                    using (var r = cmd.ExecuteReader())
+                        result = new SqlDataReader(r, procedure ? new Dictionary<string, string>() : TSqlRewriter.Spellings(CommandText));
+                    if (count) result.RecordsChanged = (int)((long)Execute(RowsChanged, pg, tx) - before);
+                }
                 if (own) tx.Commit();
-                else if (tx != null) tx.Release("sqlclient_statement");
+                else tx?.Release(Savepoint);
                 if (procedure) ReadOutputs(result);
                 return result;
             }
             catch
             {
-                if (own) tx.Rollback();
-                else if (tx != null && !pg.FullState.HasFlag(ConnectionState.Broken)) tx.Rollback("sqlclient_statement");
+                try { if (own) tx.Rollback(); else tx?.Rollback(Savepoint); }
+                catch (Exception) { } // a broken connection: the statement's own error tells more
                 throw;
             }
         }

@@ -26,7 +26,7 @@ namespace System.Data.SqlClient
                 if (r.FieldCount == 0 || names.Length > 0) continue;
                 var schema = r.GetColumnSchema(); // from the row description only: no query
                 names = Enumerable.Range(0, r.FieldCount).Select(i => Spell(r.GetName(i), spellings)).ToArray();
-                types = Enumerable.Range(0, r.FieldCount).Select(r.GetFieldType).ToArray();
+                types = Enumerable.Range(0, r.FieldCount).Select(i => r.GetFieldType(i) == typeof(DBNull) ? typeof(object) : r.GetFieldType(i)).ToArray(); // void
                 sizes = Enumerable.Range(0, r.FieldCount).Select(i => schema[i].ColumnSize > 0 ? schema[i].ColumnSize.Value : types[i] == typeof(string) ? int.MaxValue : -1).ToArray();
                 while (r.Read())
                 {
