@@ -12,8 +12,6 @@ namespace System.Data.SqlClient
         readonly NpgsqlConnection pg;
         internal SqlTransaction OpenTransaction;
 
-        public SqlConnection() : this("") { }
-
         public SqlConnection(string connectionString)
         {
             ConnectionString = connectionString ?? "";
@@ -26,16 +24,16 @@ namespace System.Data.SqlClient
                 string key = pair.Substring(0, eq).Trim().ToLowerInvariant(), value = pair.Substring(eq + 1).Trim();
                 switch (key)
                 {
-                    case "data source": case "server": case "address": host = value; break;
-                    case "user id": case "uid": case "user": user = value; break;
-                    case "password": case "pwd": password = value; break;
-                    case "initial catalog": case "database": Database = value; break;
-                    case "connect timeout": case "connection timeout": case "timeout": int.TryParse(value, out timeout); break;
+                    case "data source": host = value; break;
+                    case "user id": user = value; break;
+                    case "password": password = value; break;
+                    case "initial catalog": Database = value; break;
+                    case "connect timeout": case "connection timeout": int.TryParse(value, out timeout); break;
                 }
             }
             int comma = host.IndexOf(',');
             if (comma >= 0) { int.TryParse(host.Substring(comma + 1), out port); host = host.Substring(0, comma); }
-            if (!IsThisMachine(host))
+            if (!IsLoopback(host))
             {
                 // A connection string written for another server (Tracking's fixed address and
                 // login) goes to the server and login of the settings instead.
@@ -55,9 +53,8 @@ namespace System.Data.SqlClient
             pg = new NpgsqlConnection(b.ToString());
         }
 
-        static bool IsThisMachine(string host) =>
-            host == "." || host.Equals("localhost", StringComparison.OrdinalIgnoreCase) || host.StartsWith("(local)", StringComparison.OrdinalIgnoreCase)
-            || (IPAddress.TryParse(host, out var ip) && IPAddress.IsLoopback(ip));
+        static bool IsLoopback(string host) =>
+            host.Equals("localhost", StringComparison.OrdinalIgnoreCase) || (IPAddress.TryParse(host, out var ip) && IPAddress.IsLoopback(ip));
 
         internal NpgsqlConnection Pg => pg;
 

@@ -49,10 +49,6 @@ namespace System.Data.SqlClient
                     p.NpgsqlDbType = NpgsqlDbType.Unknown;
                     p.Value = s.TrimEnd(' ');
                     break;
-                case char c:
-                    p.NpgsqlDbType = NpgsqlDbType.Unknown;
-                    p.Value = c.ToString();
-                    break;
                 case bool b: p.Value = b ? 1 : 0; break;            // bit columns are integer
                 case DataTable t:                                    // table-valued: json rows
                     p.NpgsqlDbType = NpgsqlDbType.Unknown;
@@ -79,8 +75,6 @@ namespace System.Data.SqlClient
     public sealed class SqlParameterCollection : IEnumerable<SqlParameter>
     {
         readonly List<SqlParameter> list = new List<SqlParameter>();
-
-        public int Count => list.Count;
 
         public SqlParameter this[int index] => list[index];
 
