@@ -12,6 +12,7 @@ set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 bin=/usr/lib/postgresql/15/bin
 dir=${BACKEND_PG_DIR:-/tmp/backend-pg}
+cd /  # the postgres user may not enter the caller's folder
 
 fail() { echo "db/start.sh: $*" >&2; exit 1; }
 [ -x "$bin/postgres" ] || fail "PostgreSQL 15 is not installed ($bin); apt-get install postgresql postgresql-contrib"
