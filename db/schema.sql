@@ -2047,6 +2047,230 @@ create table quotattachments_MNF (
 
 -- == Cash, invoices, charges (issue 8) ==
 
+-- Dates the callers hand to procedures as text, as the front ends send them: dd/MM/yyyy (en-GB)
+-- or ISO (yyyy-MM-dd, yyyy/MM/dd); blank gives null.
+create function csh_date(v text) returns date language sql stable as $$
+  select case when v ~ '^\s*\d{1,2}/\d{1,2}/\d{4}' then to_date(trim(v), 'DD/MM/YYYY')
+              when coalesce(trim(v), '') = '' then null else trim(v)::date end $$;
+
+-- Active (not cancelled) AWBs with their shipper and consignee (also read by the AWB area).
+create view awbactive as
+  select a.AWBNo, a.NoofPieces, a.Weight, a.CustomerCash as CODAmt, d.Shipper, d.ShipperAddress1,
+         d.ShipperCity, d.Consignee, d.ConsigneeAddress1, d.ConsigneeCity, a.DTAG, a.RTAG,
+         a.ServiceType, a.BillDate as Billdate, a.AccountNo, a.Amount
+  from AWBMaster a left join AWBDetail d on d.AWBNo = a.AWBNo
+  where coalesce(a.Cancelled, '') <> 'Y';
+
+-- CCS-1: courier cash receipts (voucher header and AWB lines).
+create table CashReceiptsMast (
+  TrnNo numeric, TrnDt timestamp, Branch citext, Courier citext, Crtdby citext, CrtDate timestamp,
+  ColAmt numeric, DedAmt numeric, TotalAmt numeric, DedNotes citext, Remarks citext, RcpTno citext,
+  SysDtls citext, approved integer default 0
+);
+create table AWBCashReceiptDetails (
+  TrnNo numeric, AWBNo citext, AWBAmt numeric, RcptAmt numeric, RcptType citext, PayType citext,
+  RcvdBy citext, ChqDtls citext, AWBRemarks citext, Refno citext, slno integer, VatApplicable integer
+);
+
+-- CCS-2: COD settlements to customers (voucher header and AWB lines).
+create table CODSettleMast (
+  TrnNo numeric, TrnDt timestamp, CustName citext, CustCode citext, Crtdby citext, CrtDate timestamp,
+  ColAmt numeric, DedAmt numeric, TotalAmt numeric, DedNotes citext, Remarks citext, RcpTno citext,
+  SysDtls citext, approved integer default 0, PMode citext, InvFrom timestamp, InvTo timestamp
+);
+create table CODSettleDetails (
+  TrnNo numeric, AWBNo citext, AWBAmt numeric, NetAmt numeric, CodCharge numeric, CodTax numeric,
+  RcvdBy citext, ChqDtls citext, AWBRemarks citext, Refno citext, slno integer
+);
+
+-- CSH-1: cash a courier owes for the AWBs allocated to him in the period and not yet received
+-- on a cash receipt. Typ 'P': cash-on-pickup AWBs (PaymentMethod CH, COPAmt) by pickup
+-- allocation; otherwise COD AWBs (ServiceType COD, CustomerCash) by delivery allocation. A blank
+-- Courier gives every courier. The columns are the JSON keys the caller hands on.
+create function CashPendingAgainstAllocationConditional(fdate text, tdate text, courier text default '', typ text default '')
+returns table ("AWBNo" citext, "BillDate" text, "AllocationDate" text, "Courier" citext, "AccountNo" citext,
+  "Shipper" citext, "Consignee" citext, "ServiceType" citext, "PaymentType" citext, "AmountType" text, "AWBAmt" numeric)
+language sql stable as $$
+  select a.AWBNo, to_char(a.BillDate, 'DD/MM/YYYY'), to_char(x.dt, 'DD/MM/YYYY'), x.cr, a.AccountNo,
+         d.Shipper, d.Consignee, a.ServiceType, a.PaymentMethod, x.typ, x.amt
+  from AWBMaster a left join AWBDetail d on d.AWBNo = a.AWBNo
+  cross join lateral (select p, case when p then a.PAllocationDate else a.DAllocationDate end as dt,
+                             case when p then a.PickUpCourier else a.DeliveryCourier end as cr,
+                             case when p then 'COP' else 'COD' end as typ,
+                             case when p then a.COPAmt else a.CustomerCash end as amt
+                      from (select upper(coalesce($4, '')) = 'P' as p) t) x
+  where coalesce(a.Cancelled, '') <> 'Y'
+    and case when x.p then a.PaymentMethod = 'CH' else a.ServiceType = 'COD' end
+    and x.amt > 0 and x.dt::date between csh_date($1) and csh_date($2)
+    and (coalesce($3, '') = '' or x.cr = $3)
+    and not exists (select from AWBCashReceiptDetails r where r.AWBNo = a.AWBNo)
+  order by x.cr, a.AWBNo $$;
+
+-- CCS-1: posts a courier cash receipt. Mode 'A' adds a voucher under TrnNo (the next number when
+-- TrnNo is blank or taken); any other mode rewrites the unapproved voucher TrnNo. The lines come
+-- as GlobalClass.dtCODSETTLEMENT rows; the voucher number is answered in Batch_No.
+create function AWBCashReceiptsPosting(awbdtls json, mode text, trnno text, trndt text, branch text,
+  courier text, colamt text, dedamt text, totalamt text, remarks text, rcptno text, crtdate text,
+  crtdby text, dednotes text, sysdtls text, out batch_no text)
+language plpgsql as $$
+#variable_conflict use_variable
+declare
+  no numeric;
+begin
+  if mode = 'A' then
+    no := case when isnumeric(trnno) = 1 and not exists (select from CashReceiptsMast m where m.TrnNo = trnno::numeric)
+               then trnno::numeric else (select coalesce(max(m.TrnNo), 0) + 1 from CashReceiptsMast m) end;
+    insert into CashReceiptsMast (TrnNo, TrnDt, Branch, Courier, Crtdby, CrtDate, ColAmt, DedAmt, TotalAmt,
+                                  DedNotes, Remarks, RcpTno, SysDtls, approved)
+    values (no, csh_date(trndt), branch, courier, crtdby, csh_date(crtdate), nullif(colamt, '')::numeric,
+            nullif(dedamt, '')::numeric, nullif(totalamt, '')::numeric, dednotes, remarks, rcptno, sysdtls, 0);
+  else
+    no := nullif(trnno, '')::numeric;
+    update CashReceiptsMast m set TrnDt = csh_date(trndt), Branch = branch, Courier = courier, Crtdby = crtdby,
+           ColAmt = nullif(colamt, '')::numeric, DedAmt = nullif(dedamt, '')::numeric,
+           TotalAmt = nullif(totalamt, '')::numeric, DedNotes = dednotes, Remarks = remarks, RcpTno = rcptno,
+           SysDtls = sysdtls
+     where m.TrnNo = no and m.approved = 0;
+    if not found then
+      raise exception 'Cash receipt % not found or already approved', trnno;
+    end if;
+    delete from AWBCashReceiptDetails r where r.TrnNo = no;
+  end if;
+  insert into AWBCashReceiptDetails (TrnNo, AWBNo, AWBAmt, RcptAmt, RcptType, PayType, RcvdBy, ChqDtls,
+                                     AWBRemarks, Refno, slno, VatApplicable)
+  select no, j->>'AWBNo', nullif(j->>'AWBAmt', '')::numeric, nullif(j->>'RcptAmt', '')::numeric, j->>'RcptType',
+         j->>'PayType', j->>'RcvdBy', j->>'ChqDtls', j->>'AWBRemarks', j->>'Refno', nullif(j->>'slno', '')::integer,
+         coalesce(nullif(j->>'VatApplicable', '')::integer, 0)
+  from json_array_elements(awbdtls) j;
+  batch_no := no::text;
+end $$;
+
+-- CCS-2: COD cash received from couriers (on a cash receipt) and not yet settled to the customer.
+-- Courier is the customer's account (blank: all), the period is the cash receipt's date and Typ
+-- the receipt type (blank: COD).
+create function CustomerCashPendingAgainstAllocationConditional(fdate text, tdate text, courier text default '', typ text default '')
+returns table ("AWBNo" citext, "BillDate" text, "AccountNo" citext, "Shipper" citext, "Consignee" citext,
+  "AWBAmt" numeric, "RcptAmt" numeric, "RcptNo" text, "RcptDate" text)
+language sql stable as $$
+  select a.AWBNo, to_char(a.BillDate, 'DD/MM/YYYY'), a.AccountNo, d.Shipper, d.Consignee, a.CustomerCash,
+         r.RcptAmt, r.TrnNo::text, to_char(m.TrnDt, 'DD/MM/YYYY')
+  from AWBCashReceiptDetails r join CashReceiptsMast m on m.TrnNo = r.TrnNo
+  join AWBMaster a on a.AWBNo = r.AWBNo left join AWBDetail d on d.AWBNo = a.AWBNo
+  where r.RcptType = coalesce(nullif($4, ''), 'COD') and m.TrnDt::date between csh_date($1) and csh_date($2)
+    and (coalesce($3, '') = '' or a.AccountNo = $3)
+    and not exists (select from CODSettleDetails s where s.AWBNo = a.AWBNo)
+  order by a.AccountNo, a.AWBNo $$;
+
+-- CCS-2: posts a customer COD settlement: Branch is the customer's name, Courier his code. The
+-- lines name only the AWBs; each is settled for the COD cash received on it (else its COD amount),
+-- less no COD charge or tax (no table holds them). Numbering as AWBCashReceiptsPosting, from
+-- 1001 (getNewCODVoucherNo).
+create function AWBCustomerCashReceiptsPosting(awbdtls json, mode text, trnno text, trndt text, branch text,
+  courier text, colamt text, dedamt text, totalamt text, remarks text, rcptno text, crtdate text,
+  crtdby text, dednotes text, sysdtls text, invfrom text default '', invto text default '', out batch_no text)
+language plpgsql as $$
+#variable_conflict use_variable
+declare
+  no numeric;
+begin
+  if mode = 'A' then
+    no := case when isnumeric(trnno) = 1 and not exists (select from CODSettleMast m where m.TrnNo = trnno::numeric)
+               then trnno::numeric else (select coalesce(max(m.TrnNo), 1000) + 1 from CODSettleMast m) end;
+    insert into CODSettleMast (TrnNo, TrnDt, CustName, CustCode, Crtdby, CrtDate, ColAmt, DedAmt, TotalAmt,
+                               DedNotes, Remarks, RcpTno, SysDtls, approved, InvFrom, InvTo)
+    values (no, csh_date(trndt), branch, courier, crtdby, csh_date(crtdate), nullif(colamt, '')::numeric,
+            nullif(dedamt, '')::numeric, nullif(totalamt, '')::numeric, dednotes, remarks, rcptno, sysdtls, 0,
+            csh_date(invfrom), csh_date(invto));
+  else
+    no := nullif(trnno, '')::numeric;
+    update CODSettleMast m set TrnDt = csh_date(trndt), CustName = branch, CustCode = courier, Crtdby = crtdby,
+           ColAmt = nullif(colamt, '')::numeric, DedAmt = nullif(dedamt, '')::numeric,
+           TotalAmt = nullif(totalamt, '')::numeric, DedNotes = dednotes, Remarks = remarks, RcpTno = rcptno,
+           SysDtls = sysdtls, InvFrom = csh_date(invfrom), InvTo = csh_date(invto)
+     where m.TrnNo = no and m.approved = 0;
+    if not found then
+      raise exception 'COD settlement % not found or already approved', trnno;
+    end if;
+    delete from CODSettleDetails s where s.TrnNo = no;
+  end if;
+  insert into CODSettleDetails (TrnNo, AWBNo, AWBAmt, NetAmt, CodCharge, CodTax, RcvdBy, ChqDtls, AWBRemarks, Refno, slno)
+  select no, j->>'AWBNo', x.amt, x.amt, 0, 0, crtdby, x.ChqDtls, x.AWBRemarks, x.Refno, nullif(j->>'slno', '')::integer
+  from json_array_elements(awbdtls) j
+  cross join lateral (select coalesce((select sum(r.RcptAmt) from AWBCashReceiptDetails r where r.AWBNo = j->>'AWBNo'),
+                                      (select a.CustomerCash from AWBMaster a where a.AWBNo = j->>'AWBNo'), 0) as amt,
+                             r.ChqDtls, r.AWBRemarks, r.Refno
+                      from (select 1) one left join lateral (select * from AWBCashReceiptDetails r
+                            where r.AWBNo = j->>'AWBNo' order by r.TrnNo desc limit 1) r on true) x;
+  batch_no := no::text;
+end $$;
+
+-- AGI-1: imported lines of the agents whose sheets carry package detail (EXPERT, EXPBFS, EELS).
+alter table AgentInvoiceImport add column ShipDate citext, add column NCCharges numeric;
+create table AgentInvoiceImportDetailed (like AgentInvoiceImport);
+
+-- AGI-4: an invoice's imported lines for verification, in sheet order. AwbNo is the line's own
+-- AWB, else ours booked under the agent's AWB.
+create function AgentInvoiceDetailsForVerify(invoiceno text)
+returns table (AwbNo citext, Slno integer, Approved integer, AgentAWB citext, FreightAmount numeric,
+  BilledWeight numeric, NetAmount numeric, ANotes citext, invoicenumber citext, batchno citext)
+language sql stable as $$
+  select coalesce(nullif(i.AWBNo, ''), (select a.AWBNo from AWBMaster a where a.AgentAWB = i.AgentAWB limit 1)),
+         i.Slno, coalesce(i.Approved, 0), i.AgentAWB, i.FreightAmount, i.BilledWeight, i.NetAmount, i.ANotes,
+         i.InvoiceNumber, i.Batchno
+  from AgentInvoiceImport i where i.InvoiceNumber = $1 order by i.Slno $$;
+
+-- AGI-4: the same with Pieces, narrowed by St ('A' approved lines, 'P' lines not approved, else
+-- all) and Filter (text in the agent's AWB or ours; blank: all).
+create function AgentInvoiceDetailsForVerifyFilter(invoiceno text, st text default '', filter text default '')
+returns table (AwbNo citext, Slno integer, Approved integer, AgentAWB citext, Pieces numeric, FreightAmount numeric,
+  BilledWeight numeric, NetAmount numeric, ANotes citext, invoicenumber citext, batchno citext)
+language sql stable as $$
+  select v.AwbNo, v.Slno, v.Approved, v.AgentAWB, i.Pieces, v.FreightAmount, v.BilledWeight, v.NetAmount, v.ANotes,
+         v.invoicenumber, v.batchno
+  from AgentInvoiceDetailsForVerify($1) v
+  join AgentInvoiceImport i on i.InvoiceNumber = v.invoicenumber and i.Batchno = v.batchno and i.Slno = v.Slno
+  where case upper(coalesce($2, '')) when 'A' then v.Approved <> 0 when 'P' then v.Approved = 0 else true end
+    and (coalesce($3, '') = '' or v.AgentAWB ilike '%' || $3 || '%' or v.AwbNo ilike '%' || $3 || '%')
+  order by v.Slno $$;
+
+-- BEL-1: a sort run of the out-scan manifests, as the clearance charges screen starts from it
+-- (the scan area owns ManifestOutScanMast; it is created here only when missing).
+create table if not exists ManifestOutScanMast (
+  Mid citext, Mref citext, TRemarks citext, TransDate timestamp, Eta timestamp, TransTime citext,
+  ETDTime citext, AgentCode citext, Mawbno citext, TPcsRemarks citext, Bagno citext, FrLoc citext,
+  ToLoc citext, Vehicle citext, VKg numeric, Tpcs numeric, SAcc citext, CAcc citext, SortSlno numeric,
+  Carrier citext, SortNo citext
+);
+create view ManifestATAView as
+  select max(Carrier) as Carrier, max(TRemarks) as TRemarks, count(distinct Bagno) as TotalBags,
+         max(Vehicle) as vehicle, sum(coalesce(nullif(VKg::text, ''), '0')::numeric) as TotalWeight,
+         max(ToLoc) as ToLoc, max(Mawbno) as MAWBNo, SortNo
+  from ManifestOutScanMast where coalesce(SortNo, '') <> '' group by SortNo;
+
+-- INV-1: customer invoices (tbl_InvoiceMaster) and the portal's summary of them.
+create table InvoiceMaster (
+  InvoiceNo citext, InvoiceDate timestamp, AccountNo citext, AccCode citext, InvFrDate timestamp,
+  InvToDate timestamp, ActAmount numeric, FSCRate numeric, FSCAmt numeric, GPAAmt numeric, TaxAmt numeric,
+  AddAmt numeric, OtherAmt numeric, MinAmtAdj numeric, SAccount citext, DivCode citext, DueDate timestamp,
+  ApprovedBy citext, SManCode citext, TerrCode citext, TrType citext, DelivAWBNo citext
+);
+create view iCoInvoiceSmry as
+  select InvoiceNo, InvoiceDate, InvFrDate, InvToDate, AccountNo, ActAmount, TaxAmt, DueDate from InvoiceMaster;
+
+-- INV-2: AWBs billed in the period and not yet invoiced. Courier is the customer's account and
+-- Typ the AWB type (blank: all). The columns are the JSON keys the caller hands on.
+create function CustomerInvoicePendingConditional(fdate text, tdate text, courier text default '', typ text default '')
+returns table ("AWBNo" citext, "BillDate" text, "AccountNo" citext, "AWBType" citext, "Origin" citext,
+  "Destination" citext, "ServiceType" citext, "NoofPieces" integer, "Weight" numeric, "Amount" numeric)
+language sql stable as $$
+  select a.AWBNo, to_char(a.BillDate, 'DD/MM/YYYY'), a.AccountNo, a.AWBType, a.Origin, a.Destination,
+         a.ServiceType, a.NoofPieces, a.Weight, a.Amount
+  from AWBMaster a
+  where coalesce(a.Cancelled, '') <> 'Y' and coalesce(a.InvoiceNo, '') = ''
+    and a.BillDate::date between csh_date($1) and csh_date($2)
+    and (coalesce($3, '') = '' or a.AccountNo = $3) and (coalesce($4, '') = '' or a.AWBType = $4)
+  order by a.AccountNo, a.BillDate, a.AWBNo $$;
+
 -- == end CSH ==
 
 -- == Masters, tariffs, users (issue 9) ==

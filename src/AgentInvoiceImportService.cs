@@ -33,7 +33,8 @@ namespace SeldaRix
             try
             {
             DataSet ds = (DataSet)Newtonsoft.Json.JsonConvert.DeserializeObject(strJasonString, (typeof(DataSet)));
-                ds.WriteXml("C:\\IxverenFiles\\ds.xml");
+                if (GlobalClass.LogFolder != "") System.IO.Directory.CreateDirectory(GlobalClass.LogFolder);
+                ds.WriteXml(System.IO.Path.Combine(GlobalClass.LogFolder, "ds.xml"));
                 GlobalClass.AC_DATABASE = strDatabase;
                 if (ConnectionDAL.openConnection(ref Con))
                 {
@@ -330,6 +331,7 @@ namespace SeldaRix
                                         QS += GlobalClass.N(dtRow["NetAmount"],0) + ")";
 
                                     }
+                                    else continue; // only shipment lines are imported
                                 }
                                 else if (strAgent == "UPS")
                                 {
