@@ -141,6 +141,7 @@ namespace SeldaRix
             {
                 // Validation runs before any connection or transaction is opened, so a rejected
                 // invoice leaves nothing to roll back.
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (ValidateData(objAgentInvMast, objAgentInvDtls, out strOutMessage) == false) return blnresult;
 
                 step = "2";
@@ -287,6 +288,7 @@ namespace SeldaRix
 
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (ValidateData(objAgentInvMast, objAgentInvDtls, out strOutMessage) == false) return blnresult;
 
                 step = "2";
@@ -609,9 +611,9 @@ namespace SeldaRix
         }
 
         /// <summary>
-        /// Turns each AgentInvoiceImport row for the invoice number into a detail line. Only BillNo
-        /// and an empty RunNo are filled; the row's own columns are not copied. No matches gives an
-        /// empty list and true.
+        /// Turns each AgentInvoiceImport row for the invoice number into a detail line: each column
+        /// goes to the cl_ property of its name (dates as yyyy/MM/dd), BillNo is strTrNo and RunNo
+        /// empty. No matches gives an empty list and true.
         /// </summary>
         private bool getAgentInvoiceFileDetailsData(string strTrNo, string sTrcd, string sTrNo, out List<tbl_AgentInvoiceDetails> objagInvDta, SqlConnection sqlcon, out string strOutMessage)
         {
@@ -642,6 +644,11 @@ namespace SeldaRix
                 {
                     _SerialNo = _SerialNo + 1; strOutMessage = strOutMessage + "L";
                     tbl_AgentInvoiceDetails obj = new tbl_AgentInvoiceDetails();
+                    foreach (DataColumn dc in dtTemp.Tables[0].Columns)
+                    {
+                        System.Reflection.PropertyInfo fld = obj.GetType().GetProperty("cl_" + dc.ColumnName, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+                        if (fld != null && dr[dc] != DBNull.Value) fld.SetValue(obj, dr[dc] is DateTime ? Convert.ToDateTime(dr[dc]).ToString("yyyy/MM/dd") : GlobalClass.toString(dr[dc]), null);
+                    }
                     obj.cl_BillNo = strTrNo;
                     obj.cl_RunNo = "";
 

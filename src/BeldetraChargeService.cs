@@ -245,9 +245,7 @@ namespace SeldaRix
                         {
                             strProcessString = "6";
                             bUpd = true;
-                            // strprefixDC is never assigned after its declaration, so a successful
-                            // update returns strTrNo as an empty string.
-                            strTrNo = strprefixDC;
+                            strTrNo = objAirlineWeightMast.cl_RunNo;
                         }
                         strOutMessage = strOutMessage + "," + strProcessString;
                     }

@@ -238,6 +238,7 @@ namespace SeldaRix
 				// ValidateValidSettle returns true for Mode "A"; for any other mode it needs an
 				// unapproved CODSettleMast row with this TrnNo. On false nothing is posted and the
 				// caller gets the "Already Approved Cannot Edit" message.
+				GlobalClass.AC_DATABASE = argDatabase;
 				if (ValidateValidSettle(TrnNo, Mode))
 				{
 					DataTable dataTable = GlobalClass.dtCODSETTLEMENT();
@@ -464,6 +465,7 @@ namespace SeldaRix
 			try
 			{
 				strOutString = "0.1";
+				GlobalClass.AC_DATABASE = argDatabase;
 				// ValidateValidBooking returns true for Mode "A" without touching the database;
 				// any other mode needs an unapproved CashReceiptsMast row with this TrnNo,
 				// otherwise the method reports that the voucher is already approved.

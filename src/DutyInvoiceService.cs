@@ -18,6 +18,7 @@ namespace SeldaRix
             strInvNo = "";
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (isUserViewRights(UserName))
                 {
                     strOutString = "User View Rights";
@@ -118,6 +119,7 @@ namespace SeldaRix
             strReqNo = "";
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (isUserViewRights(UserName))
                 {
                     strOutString = "User View Rights";
@@ -183,6 +185,7 @@ namespace SeldaRix
             strOutString = "";
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (strInvoiceNo.Trim() == "")
                 {
                     strOutString = "Enter Invoice No.";
@@ -286,6 +289,7 @@ namespace SeldaRix
             DutyInvoice objDutyInvoice = null;
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (ConnectionDAL.openConnection(ref Sqlcon))
                 {
                     tbl_DutyInvoiceMast objDutMast = getDutyInvoiceMasterData(strInvoiceNo, Sqlcon, out strRtnMsg);
