@@ -252,7 +252,7 @@ namespace Backend.Tests
         [Fact]
         public void ClearanceChargesPerRun()
         {
-            Db.Exec("delete from ManifestOutScanMast where SortNo = 'TS9'; delete from BeldetraChargesMaster where Doctype = 'CCO'; delete from AirlineWeightMaster where RunNo = 'TS9'");
+            Db.Exec("delete from ManifestOutScanMast where SortNo = 'TS9'; delete from BeldetraChargesMaster where Doctype = 'CCO'; delete from AirlineWeightMaster where RunNo = 'TS9'; delete from BeldetraChargeDetails where CoReg = 'TS9'");
             Db.Exec("insert into ManifestOutScanMast (Bagno, ToLoc, Vehicle, VKg, Carrier, SortNo, Mawbno) values ('B1', 'LHR', 'EK1', 20, 'EK', 'TS9', '176-1'), ('B2', 'LHR', 'EK1', 15.5, 'EK', 'TS9', '176-1')");
             Db.Exec("insert into BeldetraChargesMaster (Doctype, Descr, Typ, slno, dvalue) values ('CCO', 'Per kg', 'S', 1, 2), ('CCO', 'Fee', 'F', 2, 30)");
             var svc = new BeldetraChargeService();
