@@ -2120,7 +2120,7 @@ create function GetLiterDimension(l numeric, h numeric, w numeric) returns numer
 
 -- A weight rounded up to the next half kilo, as carriers charge it.
 create function GtRoundedWeight(p_sector citext, p_weight numeric) returns numeric
-  language sql stable as $$ select ceil(greatest(coalesce(p_weight,0),0) * 2) / 2 $$;
+  language sql stable as $$ select round(ceil(greatest(coalesce(p_weight,0),0) * 2) / 2, 2) $$;
 
 -- The chargeable weight of an AWB: the higher of its weight and volume weight, rounded.
 create function GetAWBRoundedWeight(p_awbno citext, p_sector citext) returns numeric
@@ -2180,18 +2180,18 @@ create function RemoteExtenedCharges(p_awbno citext, p_code citext) returns nume
   language sql stable as $$
   select coalesce(sum(c.OtherChargesAmt), 0) from AWBAgentOtherChargesInitial c
   where c.AWBNo = p_awbno
-    and c.OtherChargesDesc = case upper(p_code) when 'RAC' then 'REMOTE AREA DELIVERY' when 'EAC' then 'Extended Area Destination' end $$;
+    and c.OtherChargesDesc = (case upper(p_code) when 'RAC' then 'REMOTE AREA DELIVERY' when 'EAC' then 'Extended Area Destination' end)::citext $$;
 
 -- The freight of an AWB from its account's international tariff: the slab of the product and
 -- destination that holds the chargeable weight, in force on the bill date (RateType FIX a flat
--- amount, any other per kilo); past the slab's WtTo, up to AddWtTo, each AddWtSlab kilos more
--- add AddWtAmt.
+-- amount, any other per kilo); past the slab's WtTo, up to AddWtTo, the slab's price up to WtTo
+-- and AddWtAmt for each AddWtSlab kilos more.
 create function GetTariffAWB(p_awbno citext) returns numeric
   language sql stable as $$
   with a as (select m.*, GetAWBRoundedWeight(m.AWBNo, m.Sector) as w from AWBMaster m where m.AWBNo = p_awbno limit 1)
   select coalesce((
-    select case when upper(coalesce(t.RateType,'')) = 'FIX' then t.Amount else t.Amount * a.w end
-         + case when a.w > t.WtTo and coalesce(t.AddWtSlab,0) > 0 then ceil((a.w - t.WtTo) / t.AddWtSlab) * coalesce(t.AddWtAmt,0) else 0 end
+    select round(case when upper(coalesce(t.RateType,'')) = 'FIX' then t.Amount else t.Amount * least(a.w, t.WtTo) end
+         + case when a.w > t.WtTo and coalesce(t.AddWtSlab,0) > 0 then ceil((a.w - t.WtTo) / t.AddWtSlab) * coalesce(t.AddWtAmt,0) else 0 end, 2)
     from a join TariffMastInt t on t.AcCode = a.AccountNo
     where coalesce(t.ProductType,'') in (coalesce(a.ProductType,''), '')
       and a.Destination in (t.Destination, t.ToCountry)
@@ -2244,7 +2244,7 @@ create function AWBScanValidate(filtercondition text)
               else 'OK' end,
          m.NoofPieces, m.Weight, m.Destination, d.Consignee
   from unnest(string_to_array(filtercondition, '@')) with ordinality as l(awb, n)
-  left join AWBMaster m on m.AWBNo = trim(l.awb)
+  left join AWBMaster m on m.AWBNo = trim(l.awb)::citext
   left join AWBDetail d on d.AWBNo = m.AWBNo
   where trim(l.awb) <> ''
   order by l.n $$;
@@ -2263,7 +2263,7 @@ create function CODShipmentValidate(filtercondition text)
               else 'OK' end,
          m.CustomerCash, m.AccountNo, d.Consignee
   from unnest(string_to_array(filtercondition, '@')) with ordinality as l(awb, n)
-  left join AWBMaster m on m.AWBNo = trim(l.awb)
+  left join AWBMaster m on m.AWBNo = trim(l.awb)::citext
   left join AWBDetail d on d.AWBNo = m.AWBNo
   where trim(l.awb) <> ''
   order by l.n $$;
