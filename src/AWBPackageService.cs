@@ -203,8 +203,6 @@ namespace SeldaRix
                     }
 
                     string tempStr = "";
-                    // The filter carries only the package id, not the waybill number, so items
-                    // with the same package id under other waybills are deleted as well.
                     deletePackageItemDetails(strAWBNO, strPkgid, cn, trn, out  tempStr);
 
                     foreach (tbl_AwbPackageItemDetail dr in objReq)
@@ -271,6 +269,7 @@ namespace SeldaRix
             strOutString = "";
 
             tbl_AwbPackageItemDetail objDB = new tbl_AwbPackageItemDetail();
+            objDB.cl_AWBNo = strAWBNO;
             // Trim throws on a null strPkgid before the try, so the caller sees the exception
             // instead of a false return.
             objDB.cl_PkgId = strPkgid.Trim();
