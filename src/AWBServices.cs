@@ -260,6 +260,7 @@ namespace SeldaRix
 
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (ConnectionDAL.openConnection(ref sqlcon))
 
                 {
@@ -304,6 +305,7 @@ namespace SeldaRix
             {
                 
 
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (ConnectionDAL.openConnection(ref sqlcon))
 
                 {
@@ -2522,7 +2524,10 @@ namespace SeldaRix
             strOutString = "";
 
             if (GlobalClass.toString(objAwbMast.cl_Pay) == "")
+            {
                 strOutString = "Payment Method Missing";
+                return flag;
+            }
             else
             {
                 if (GlobalClass.toString(objAwbMast.cl_Pay) != "FC")
