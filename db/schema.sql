@@ -1982,4 +1982,30 @@ create table quotattachments_MNF (
 
 -- == Import, notes, supply, reports (issue 10) ==
 
+-- IMP-1, IMP-2: import column-mapping formats. The import reads `select *` rows by position
+-- (0 = the column imported into, 2 = its table), so the column order here matters.
+create table ImportFormatDesign (
+  ColumnName citext,
+  AliasName citext,
+  TableName citext,
+  FormatName citext,
+  OrderNo integer,
+  ColumnWidth integer,
+  DataType citext
+);
+
+-- SUP-2: a supply request marked delivered.
+alter table OrHead add column Approved integer;
+
+-- RPT-6: the AWBs of one print request, keyed by the login, and the barcode images of AWBs.
+create table AWBPrintRequest (
+  batchno citext,
+  awbnumb citext
+);
+
+create table AWBBarcode (
+  awbno citext,
+  Barcode bytea
+);
+
 -- == end IMP ==

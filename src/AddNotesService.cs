@@ -172,14 +172,14 @@ namespace SeldaRix
                     if (ConnectionDAL.openConnection(ref sqlcon))
                     {
                         // Element 0 holds the new values and element 1 holds the key fields (type,
-                        // code and ID) that pick the row to update.
+                        // code and ID) that pick the row to update; select hands the ID out as NoteID.
                         tbl_DocNotes[] objDetails = new tbl_DocNotes[2];
                         objDetails[0] = new tbl_DocNotes();
                         objDetails[1] = new tbl_DocNotes();
                         objDetails[0] = objReq;
                         objDetails[1].cl_NoteType = objReq.cl_NoteType;
                         objDetails[1].cl_NoteCode = objReq.cl_NoteCode;
-                        objDetails[1].cl_NoteID = objReq.cl_NoteID;
+                        objDetails[1].cl_ID = objReq.cl_NoteID;
                         if (DMCreation.update(objDetails, sqlcon, sqltran) > 0)
                             isOk = true;
                         else

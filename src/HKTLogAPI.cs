@@ -501,6 +501,36 @@ namespace SeldaRix
             Boolean OK = true;
             try
             {
+                // One DataTable row per request row, its cells in the format's column order, as the
+                // Excel reader hands them on.
+                System.Data.DataTable data = new System.Data.DataTable();
+                foreach (String[] row in objReq.Data ?? new String[0][])
+                {
+                    while (data.Columns.Count < row.Length)
+                        data.Columns.Add();
+                    data.Rows.Add(row);
+                }
+                SqlConnection con = null;
+                System.Data.DataTable dtFormat = null;
+                if (ConnectionDAL.openConnection(ref con))
+                    dtFormat = getImportFormat(objReq.FormatName, con);
+                ConnectionDAL.closeConnection(ref con);
+                if (dtFormat == null || dtFormat.Rows.Count == 0)
+                {
+                    objResult.StatusCode = "0";
+                    objResult.StatusDescription = "Format Not Found";
+                    return objResult;
+                }
+                String TableName = GlobalClass.toString(dtFormat.Rows[0]["tablename"]);
+                if ((TableName == "AWBMaster") || (TableName == "AWBDetail"))
+                    OK = UploadDataToAWB(data, objReq.FormatName);
+                else
+                    OK = UploadData(data, objReq.FormatName);
+                if (!OK)
+                {
+                    objResult.StatusCode = "-1";
+                    objResult.StatusDescription = "Error";
+                }
                 return objResult;
             }
             catch (Exception ex)
@@ -575,7 +605,7 @@ namespace SeldaRix
             if (objValue != null)
             {
                 strResult = "";
-                DataRow[] drCol = ImportFormat.Select(@"FieldName='" + strField + "'");
+                DataRow[] drCol = ImportFormat.Select(@"ColumnName='" + strField + "'");
                 DataRow drd = drCol[0];
                 Int32 iLength = GlobalClass.toInt(drd["columnwidth"]);
                 if (drd["DataType"].ToString() == "System.String")

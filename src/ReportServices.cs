@@ -13,7 +13,7 @@ namespace SeldaRix
 {
     public class ReportServices
     {
-        string strRptPath = @"C:\weltato\reports\";
+        string strRptPath = GlobalClass.ReportFolder;
 
         private void NoteError(String strMessage)
         {
