@@ -715,7 +715,7 @@ namespace SeldaRix
                                     {
                                         sqlQry += QuoteName(GlobalClass.toString(dtforExecution.Rows[j][0])) + ",";
                                         sqlVal += val + ",";
-                                        if (GlobalClass.toString(dtforExecution.Rows[j][0]) == "AWB")
+                                        if (String.Equals(GlobalClass.toString(dtforExecution.Rows[j][0]), "AWBNo", StringComparison.OrdinalIgnoreCase))
                                         {
                                             sqlQry1 += QuoteName(GlobalClass.toString(dtforExecution.Rows[j][0])) + ",";
                                             sqlVal1 += val + ",";

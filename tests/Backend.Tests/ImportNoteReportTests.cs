@@ -18,7 +18,7 @@ namespace Backend.Tests
         {
             string text = Encoding.UTF8.GetString(Convert.FromBase64String(strBase64));
             Assert.StartsWith("%PDF", text);
-            return text;
+            return text.Replace("\\(", "(").Replace("\\)", ")");
         }
 
         static tbl_ImportFormatDesign Col(string table, string format, string column, string order, string type)
@@ -33,36 +33,54 @@ namespace Backend.Tests
             return new ImportFormat().CreateImportFormat(new CreateImportFormatRequest { ImportFormatList = cols });
         }
 
+        static tbl_ImportFormatDesign Named(IEnumerable<tbl_ImportFormatDesign> list, string column)
+        {
+            return list.Single(o => string.Equals(o.cl_ColumnName, column, StringComparison.OrdinalIgnoreCase));
+        }
+
         // IMP-1
         [Fact]
-        public void ImportFormatIsReplacedAndMergedIntoTheAWBProforma()
+        public void ImportFormatMadeFromTheAWBProformaIsReplacedAndReadBack()
         {
             string f = Key("F");
-            CreateFormat(Col("AWBMaster", f, "AWBNo", "1", "System.String"), Col("AWBDetail", f, "ShipperName", "2", "System.String"));
-            CreateImportFormatResponse resp = CreateFormat(Col("AWBMaster", f, "AWBNo", "1", "System.String"),
-                Col("AWBDetail", f, "ConsigneeName", "2", "System.String"), Col("AWBMaster", f, "Weight", "0", "System.Decimal"));
-            Assert.Equal("1", resp.StatusCode);
-            Assert.Equal(2, Db.Rows("select * from ImportFormatDesign where FormatName='" + f + "'").Rows.Count);
+            Db.Use();
+            ImportFormatProformaResponse pro = new ImportFormat().SelectImportFormatProformaForAWB(new ImportFormatProformaRequest { ImportFormat = f });
+            Assert.Equal("AWBMaster", Named(pro.ImportFormatList, "AWBNo").cl_TableName); // AWBDetail's AWBNo is left out
+            tbl_ImportFormatDesign awb = Named(pro.ImportFormatList, "AWBNo"), cons = Named(pro.ImportFormatList, "ConsigneeName"),
+                ship = Named(pro.ImportFormatList, "ShipperName"), weight = Named(pro.ImportFormatList, "Weight");
+            Assert.Equal(new[] { "AWBDetail", "System.Decimal" }, new[] { cons.cl_TableName, weight.cl_DataType });
+            foreach (var o in new[] { awb, cons, ship, weight })
+            {
+                o.cl_FormatName = f;
+                o.cl_AliasName = o.cl_ColumnName + " head";
+                o.cl_OrderNo = "1";
+            }
+            weight.cl_OrderNo = "0";
+            CreateFormat(awb, ship);
+            cons.cl_OrderNo = "2";
+            Assert.Equal("1", CreateFormat(awb, cons, weight).StatusCode);
 
             ImportFormatResponse sel = new ImportFormat().SelectImportFormat(new ImportFormatRequest { ImportFormat = f });
-            Assert.Equal(new[] { "AWBNo", "ConsigneeName" }, sel.ImportFormatList.Select(o => o.cl_ColumnName).OrderBy(c => c));
-
-            ImportFormatProformaResponse pro = new ImportFormat().SelectImportFormatProformaForAWB(new ImportFormatProformaRequest { ImportFormat = f });
-            Assert.Equal("1", pro.StatusCode);
-            Assert.Single(pro.ImportFormatList, o => o.cl_ColumnName == "AWBNo");
-            tbl_ImportFormatDesign cons = pro.ImportFormatList.Single(o => o.cl_ColumnName == "ConsigneeName");
-            Assert.Equal(new[] { "AWBDetail", "2", "ConsigneeName head", "System.String" }, new[] { cons.cl_TableName, cons.cl_OrderNo, cons.cl_AliasName, cons.cl_DataType });
-            Assert.Equal("System.Decimal", pro.ImportFormatList.Single(o => o.cl_ColumnName == "Weight").cl_DataType);
+            Assert.Equal(new[] { awb.cl_ColumnName, cons.cl_ColumnName }.OrderBy(c => c), sel.ImportFormatList.Select(o => o.cl_ColumnName).OrderBy(c => c));
+            pro = new ImportFormat().SelectImportFormatProformaForAWB(new ImportFormatProformaRequest { ImportFormat = f });
+            Assert.Equal(new[] { "2", cons.cl_ColumnName + " head" }, new[] { Named(pro.ImportFormatList, "ConsigneeName").cl_OrderNo, Named(pro.ImportFormatList, "ConsigneeName").cl_AliasName });
+            Assert.Null(Named(pro.ImportFormatList, "ShipperName").cl_OrderNo);
         }
 
         [Fact]
         public void ProformaOfAnyTableAndOfAMissingOne()
         {
             string f = Key("F");
-            CreateFormat(Col("DocNotes", f, "NoteDetail", "3", "System.String"));
+            Db.Use();
             ImportFormatProformaResponse pro = new ImportFormat().SelectImportFormatProforma(new ImportFormatProformaRequest { ImportMaster = "DocNotes", ImportFormat = f });
-            Assert.Equal("3", pro.ImportFormatList.Single(o => o.cl_ColumnName == "NoteDetail").cl_OrderNo);
-            Assert.Equal("System.DateTime", pro.ImportFormatList.Single(o => o.cl_ColumnName == "NoteDate").cl_DataType);
+            tbl_ImportFormatDesign detail = Named(pro.ImportFormatList, "NoteDetail");
+            Assert.Equal("System.DateTime", Named(pro.ImportFormatList, "NoteDate").cl_DataType);
+            detail.cl_TableName = "DocNotes";
+            detail.cl_FormatName = f;
+            detail.cl_OrderNo = "3";
+            CreateFormat(detail);
+            pro = new ImportFormat().SelectImportFormatProforma(new ImportFormatProformaRequest { ImportMaster = "DocNotes", ImportFormat = f });
+            Assert.Equal("3", Named(pro.ImportFormatList, "NoteDetail").cl_OrderNo);
 
             pro = new ImportFormat().SelectImportFormatProforma(new ImportFormatProformaRequest { ImportMaster = "NoSuchTable", ImportFormat = f });
             Assert.Equal("0", pro.StatusCode);
@@ -283,7 +301,7 @@ namespace Backend.Tests
             string err;
             string pdf = Pdf(new ReportServices().getDelvAllocPrint(RptData, "DS1", "", "", "C1", "31/01/2024", out err));
             Assert.Contains("Report: DeliverySheetPrinting.rpt", pdf);
-            Assert.Contains("{DeliveryAllocatedAWB.DSheetNumb}='DS1'  and {DeliveryAllocatedAWB.Courier}='C1' and {DeliveryAllocatedAWB.DSheetDate}=Date(2024,01,31)", pdf);
+            Assert.Contains("{DeliveryAllocatedAWB.DSheetNumb}='DS1' and {DeliveryAllocatedAWB.Courier}='C1' and {DeliveryAllocatedAWB.DSheetDate}=Date(2024,01,31)", pdf);
         }
 
         // RPT-3
