@@ -412,7 +412,7 @@ namespace SeldaRix
                 }
                 else
                     strError = "SQL Connection Error";
-                
+                ConnectionDAL.closeConnection(ref slqcon);
                 return strAWBPrint;
             }
              catch (Exception ex)
@@ -493,7 +493,7 @@ namespace SeldaRix
                 }
                 else
                     strError = "SQL Connection Error";
-            
+                ConnectionDAL.closeConnection(ref slqcon);
                 return strAWBPrint;
 
             }
