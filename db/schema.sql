@@ -1961,6 +1961,40 @@ create table quotattachments_MNF (
 -- == end AWB ==
 
 -- == Booking (issue 5) ==
+-- Pickup bookings, their logs and number series; customer complaints (BookingServices).
+
+-- Customer accounts a booking may name: ValidateAccountMaster reads CustCode where Blocked=0.
+alter table CustomerMast add column if not exists CustCode citext;
+alter table CustomerMast add column if not exists Blocked integer default 0;
+
+-- Complaint history: InsertComplaintLog also writes LAWBNO and leaves Crupdate to the table.
+alter table CoRegLog add column if not exists LAWBNO citext;
+alter table CoRegLog alter column Crupdate set default now();
+
+-- Booking log rows are stamped when written (InsertBookLog and BookLogUpdate leave CrUpdate).
+alter table LogFileBooking alter column CrUpdate set default now();
+
+-- Booking number series (updateNextBookingNO adds one row a call; isSeparateBookingSeriesApplicable
+-- reads the IConnect/ICO rows of a customer).
+create table Booking_Series (
+  BOOKSrNoS numeric,
+  BOOKSrNoE numeric,
+  BOOKSrNoC numeric,
+  BOOKprefx citext,
+  active citext,
+  BOOKType citext,
+  CustType citext,
+  custcode citext
+);
+
+-- A complaint's history (selectAllLog): each CoRegLog row with the description of the
+-- complaint's code (CoReg.Root, a CodeMast 'CMPL' entry).
+create view ComplaintLogView as
+  select l.COREG as Coreg, l.Remarks, l.Status, l.Crupdate, m.CodeName as Descr, l.Userid,
+         l.MailId, l.LAWBNO
+  from CoRegLog l
+  left join CoReg c on c.COREG = l.COREG
+  left join CodeMast m on m.CodeType = 'CMPL' and m.CodeID = c.Root;
 
 -- == end BKG ==
 
