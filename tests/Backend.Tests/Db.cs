@@ -1,10 +1,12 @@
+extern alias backend;
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading;
 using SeldaRix;
 using Xunit;
+using SqlCommand = backend::System.Data.SqlClient.SqlCommand;
+using SqlConnection = backend::System.Data.SqlClient.SqlConnection;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
