@@ -1690,9 +1690,8 @@ namespace SeldaRix
         }
 
         /// <summary>
-        /// Deletes the booking given in element 0. It uses createConnection rather than
-        /// openConnection, and it does not set AC_DATABASE, so the target database is whatever was
-        /// set last.
+        /// Deletes the booking given in element 0. It does not set AC_DATABASE, so the target
+        /// database is whatever was set last.
         /// </summary>
         public Boolean delete(tbl_BookingRegister objBooking, out BookingResponse objResponse)
         {
@@ -1707,14 +1706,14 @@ namespace SeldaRix
 
             try
             {
-                if (ConnectionDAL.createConnection(ref sqlcon))
+                if (ConnectionDAL.openConnection(ref sqlcon))
                 {
                     sqltran = sqlcon.BeginTransaction();
                     tbl_BookingRegister[] arrtable = new tbl_BookingRegister[2];
 
                     arrtable[0] = new tbl_BookingRegister();
                     arrtable[0] = objBooking;
-                    if (DMCreation.delete(arrtable, sqlcon, sqltran) > 0)
+                    if (DMCreation.delete(arrtable[0], sqlcon, sqltran) > 0)
                     {
                         isSucessful = true;
                         objResponse.ErrorCode = "0";
