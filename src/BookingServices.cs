@@ -918,16 +918,22 @@ namespace SeldaRix
         }
 
         /// <summary>
-        /// The method always returns false, even when the insert succeeds; callers must read
-        /// strout, which holds the SQL text on success and the exception message on failure.
+        /// Returns true when the series row is inserted; strout holds the SQL text on success and
+        /// the exception message on failure. Without a connection it opens its own.
         /// </summary>
         public Boolean updateNextBookingNO(string strCustCode, string strBookNO, SqlConnection sqlcon, SqlTransaction sqltran, out string strout)
         {
 
             Boolean ret = false;
+            Boolean isOpen = false;
             strout = "";
             try
             {
+                if (sqlcon == null)
+                {
+                    isOpen = true;
+                    ConnectionDAL.openConnection(ref sqlcon);
+                }
 
                 string cmdstr = "insert into Booking_Series(BOOKSrNoS,BOOKSrNoE,BOOKprefx,active,BOOKSrNoC,BOOKType,CustType,custcode) values (";
                 // A new Booking_Series row is added on each call rather than updating an existing
@@ -945,12 +951,14 @@ namespace SeldaRix
                 SqlCommand cmd = new SqlCommand(cmdstr, sqlcon, sqltran);
                 cmd.Parameters.AddWithValue("@BookNo", strBookNO ?? "");
                 cmd.Parameters.AddWithValue("@CustCode", strCustCode ?? "");
-                cmd.ExecuteNonQuery();
+                if (cmd.ExecuteNonQuery() > 0) ret = true;
 
+                if (isOpen) ConnectionDAL.closeConnection(ref sqlcon);
                 return ret;
             }
             catch (Exception e)
             {
+                if (isOpen) ConnectionDAL.closeConnection(ref sqlcon);
                 strout = e.Message;
                 return ret;
             }
@@ -1340,16 +1348,24 @@ namespace SeldaRix
         public Boolean BookingLogUpdate(tbl_BookingLogDetails objBookLog, SqlConnection sqlcon, SqlTransaction sqltran)
         {
             Boolean ret = false;
+            Boolean isOpen = false;
 
             try
             {
+                if (sqlcon == null)
+                {
+                    isOpen = true;
+                    ConnectionDAL.openConnection(ref sqlcon);
+                }
 
                 if (DMCreation.insert(objBookLog, sqlcon, sqltran) > 0) ret = true;
 
+                if (isOpen) ConnectionDAL.closeConnection(ref sqlcon);
                 return ret;
             }
             catch (Exception e)
             {
+                if (isOpen) ConnectionDAL.closeConnection(ref sqlcon);
                 return ret;
             }
         }
