@@ -2036,16 +2036,9 @@ create table quotattachments_MNF (
 -- == Booking (issue 5) ==
 -- Pickup bookings, their logs and number series; customer complaints (BookingServices).
 
--- Customer accounts a booking may name: ValidateAccountMaster reads CustCode where Blocked=0.
-alter table CustomerMast add column if not exists CustCode citext;
-alter table CustomerMast add column if not exists Blocked integer default 0;
-
 -- Complaint history: InsertComplaintLog also writes LAWBNO and leaves Crupdate to the table.
 alter table CoRegLog add column if not exists LAWBNO citext;
-alter table CoRegLog alter column Crupdate set default now();
-
--- Booking log rows are stamped when written (InsertBookLog and BookLogUpdate leave CrUpdate).
-alter table LogFileBooking alter column CrUpdate set default now();
+alter table CoRegLog alter column Crupdate set default getdate();
 
 -- Booking number series (updateNextBookingNO adds one row a call; isSeparateBookingSeriesApplicable
 -- reads the IConnect/ICO rows of a customer).
