@@ -2043,6 +2043,44 @@ create table quotattachments_MNF (
 
 -- == Accounting (issue 7) ==
 
+-- UNMATCH_DUE(yrcd, trcd, trno, slno): undoes the bill matching of one document line, run by
+-- BillAdjustment as "EXECUTE UNMATCH_DUE 'yrcd','trcd','trno','slno'". Each Due row of the line
+-- that matched another document (trcd1 set) gives back its adjamt/adjamtf to that document's rows
+-- (the reverse of the "update due set adjamt=adjamt+x" the matching wrote); then all Due rows of
+-- the line go. The callers then write the line's open row again.
+create function unmatch_due(yrcd text, trcd text, trno text, slno text) returns integer
+language plpgsql as $$
+declare
+    d record;
+    n integer := 0;
+begin
+    for d in select * from Due x
+             where x.yrcd = unmatch_due.yrcd and x.trcd = unmatch_due.trcd and x.trno = unmatch_due.trno
+               and coalesce(x.slno, 0) = coalesce(nullif(unmatch_due.slno, '')::numeric, 0)
+               and coalesce(x.trcd1, '') <> '' and coalesce(x.trno1, '') <> ''
+    loop
+        update Due set adjamt = coalesce(adjamt, 0) - coalesce(d.adjamt, 0), adjamtf = coalesce(adjamtf, 0) - coalesce(d.adjamtf, 0)
+        where Due.yrcd = d.yrcd1 and Due.trcd = d.trcd1 and Due.trno = d.trno1 and coalesce(Due.slno, 0) = coalesce(d.slno1, 0);
+    end loop;
+    delete from Due x
+    where x.yrcd = unmatch_due.yrcd and x.trcd = unmatch_due.trcd and x.trno = unmatch_due.trno
+      and coalesce(x.slno, 0) = coalesce(nullif(unmatch_due.slno, '')::numeric, 0);
+    get diagnostics n = row_count;
+    return n;
+end $$;
+
+-- A voucher's lines are saved by deleting its Mledger rows and inserting them again, and the
+-- bill matching it loaded (DueArray tag "OB") is written again by CallDueSaveEntry; a deleted
+-- Mledger line takes its Due rows and their matching with it, as UNMATCH_DUE does.
+create function mledger_unmatch_due() returns trigger
+language plpgsql as $$
+begin
+    perform unmatch_due(old.yrcd, old.trcd, old.trno, coalesce(old.slno, 0)::text);
+    return old;
+end $$;
+create trigger mledger_unmatch_due after delete on Mledger
+    for each row execute function mledger_unmatch_due();
+
 -- == end ACC ==
 
 -- == Cash, invoices, charges (issue 8) ==
