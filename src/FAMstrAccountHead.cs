@@ -308,13 +308,12 @@ namespace SeldaRix
             try
             {
                 if (!ValidateData(objAccMst, out strOutMessage)) return blnRetValue;
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (isEntryExist(GlobalClass.toString(objAccMst.cl_accode)))
                 {
                     strOutMessage = "Entry Exist";
                     return blnRetValue;
                 }
-               
-                GlobalClass.AC_DATABASE = strDatabase;
 
                 if (ConnectionDAL.openConnection(ref sqlCon))
                 {
