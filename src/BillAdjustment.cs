@@ -19,10 +19,16 @@ namespace SeldaRix
             List<MLedger> ltMLedger = null;
             argCheqDisArray = null;
             argDueArray = null;
+            bool isNew = false;
             try
             {
-                String strSQLQuery = "Select MLedger.ACCODE,CCODE,LCNO,SubDiv,CcCode,JbCode,INVREF,CHQNO,CHQDT,DESCR,MLedger.CURCODE,";
-                strSQLQuery += "FCAMT,FDAMT,DRAMT,CRAMT,SLNO,GRPCD,FCRTE,ADJAMT,BILLNO,BILLDT,REFNO,REFDT,";
+                if (sqlCON == null)
+                {
+                    isNew = true;
+                    ConnectionDAL.openConnection(ref sqlCON);
+                }
+                String strSQLQuery = "Select MLedger.ACCODE,MLedger.CCODE,LCNO,SubDiv,CcCode,JbCode,INVREF,CHQNO,CHQDT,DESCR,MLedger.CURCODE,";
+                strSQLQuery += "MLedger.FCAMT,MLedger.FDAMT,MLedger.DRAMT,MLedger.CRAMT,SLNO,MLedger.GRPCD,FCRTE,ADJAMT,BILLNO,BILLDT,REFNO,REFDT,";
                 strSQLQuery += "REFSLNO,MAUTAG,EMPCODE,VEHCODE,MCHCODE,ADD2ASSET,RECONDATE,";
                 strSQLQuery += "ac.Name AcName,ac.adjmtd,ac.PostingType ";
                 strSQLQuery = strSQLQuery + " FROM MLedger left join accmst ac on MLedger.ACCODE=ac.ACCODE WHERE MLedger.YRCD =" + GlobalClass.C(argAC_YRCD,0);
@@ -109,7 +115,7 @@ namespace SeldaRix
                             objRdr = GlobalClass.selectDataReader(strSQLQuery,sqlCON);
                             if (objRdr.HasRows == true)
                             {
-                                argCheqDisArray = new List<CheqDisArray>();
+                                if (argCheqDisArray == null) argCheqDisArray = new List<CheqDisArray>();
 
                                 while (objRdr.Read())
                                 {
@@ -141,6 +147,15 @@ namespace SeldaRix
                         while (objRdr.Read())
                         {
                             DueArray gdDue = new DueArray();
+                            gdDue.gdYRCD = GlobalClass.toString(objRdr["yrcd1"]);
+                            gdDue.gdTRCD = GlobalClass.toString(objRdr["trcd1"]);
+                            gdDue.gdTRNO = GlobalClass.toString(objRdr["trno1"]);
+                            gdDue.gdSLNO = GlobalClass.toString(objRdr["slno1"]);
+                            gdDue.gdADJAMT = GlobalClass.toString(objRdr["adjamt"]);
+                            gdDue.gdADJAMTF = GlobalClass.toString(objRdr["adjamtf"]);
+                            gdDue.gdRECTAG = "OB";
+                            gdDue.gdxSLNO = GlobalClass.toString(objRdr["slno"]);
+                            gdDue.gdCurADJAMT = GlobalClass.toString(objRdr["adjamt"]);
                             argDueArray.Add(gdDue);
                         }
                     }
@@ -149,10 +164,12 @@ namespace SeldaRix
 
                 }
 
+                if (isNew) ConnectionDAL.closeConnection(ref sqlCON);
                 return ltMLedger;
             }
             catch (Exception ex)
             {
+                if (isNew) ConnectionDAL.closeConnection(ref sqlCON);
                 strOutMessage = ex.Message;
                 return ltMLedger;
             }

@@ -476,7 +476,7 @@ namespace SeldaRix
                     {
                         foreach (DueArray objItem in objDue)
                         {
-                            if (objItem.gdSLNO == GlobalClass.toString(strItem))
+                            if (objItem.gdxSLNO == GlobalClass.toString(strItem))
                                 objItem.gdRECTAG = "DD";
                         }
                     }

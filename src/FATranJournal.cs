@@ -1103,7 +1103,7 @@ namespace SeldaRix
                     {
                         foreach (DueArray dr in objDue)
                         {
-                            if (dr.gdSLNO == GlobalClass.toString(Slno))
+                            if (dr.gdxSLNO == GlobalClass.toString(Slno))
                                 dr.gdRECTAG = "DD";
                         }
                     }

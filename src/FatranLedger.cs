@@ -248,13 +248,13 @@ namespace SeldaRix
                         if (strTrnType == "RCBK")
                         {
                             strKeyPerson = "Update PDC Set dtrno = null, dslno = null WHERE CompCode =" + GlobalClass.C(strCompany, 0);
-                            strKeyPerson = strKeyPerson + " AND TRCD  =" + GlobalClass.C(strTrnType, 0);
+                            strKeyPerson = strKeyPerson + " AND TRCD  = 'RCPD'";
                             strKeyPerson = strKeyPerson + " AND dtrno =" + GlobalClass.C(sVouchNo, 0) + " AND dslno = " + GlobalClass.toInt(delrow);
                             objSql.ExecuteNonQuery(strKeyPerson, CommandType.Text, null, sqlcon, sqltran);
                         }
                         foreach (DueArray dr in objDue)
                         {
-                            if (dr.gdSLNO == GlobalClass.toString(delrow)) dr.gdRECTAG = "DD";
+                            if (dr.gdxSLNO == GlobalClass.toString(delrow)) dr.gdRECTAG = "DD";
                         }
                     }
 
@@ -697,7 +697,7 @@ namespace SeldaRix
 
                         if (read.HasRows)
                         {
-                            lstPDC = new List<tbl_PDC>();
+                            if (lstPDC == null) lstPDC = new List<tbl_PDC>();
                             while (read.Read())
                             {
                                 tbl_PDC objPDCItem = new tbl_PDC();
