@@ -117,6 +117,8 @@ namespace SeldaRix
                     strOutMessage = "To Location Missing";
                     return false;
                 }
+                // The checks below open their connections on this database.
+                GlobalClass.AC_DATABASE = strDatabase;
                 // Out-scan is refused while any cross-check row for this sort number still has
                 // scanned packages that differ from the piece count.
                 if (ValidateOutscan(SortNo) == false)
@@ -133,7 +135,6 @@ namespace SeldaRix
                 }
                 if (VALIDATE() == true)
                 {
-                    GlobalClass.AC_DATABASE = strDatabase;
                     if (ConnectionDAL.openConnection(ref Sqlcon) == true)
                     {
                         Sqltran = Sqlcon.BeginTransaction();
@@ -253,6 +254,7 @@ namespace SeldaRix
                     strOutMessage = "To Location Missing";
                     return false;
                 }
+                GlobalClass.AC_DATABASE = strDatabase;
                 // New sorting scans are also refused once the reference has been used as an
                 // out-scan sort number. The message "OUTSCAN" is returned as is.
                 if (ValidateBaggingScan(Ref_Dtls) == false)
@@ -262,7 +264,6 @@ namespace SeldaRix
                 }
                 if (VALIDATE() == true)
                 {
-                    GlobalClass.AC_DATABASE = strDatabase;
                     if (ConnectionDAL.openConnection(ref Sqlcon) == true)
                     {
                         Sqltran = Sqlcon.BeginTransaction();
@@ -953,7 +954,7 @@ namespace SeldaRix
             }
         }
         /// <summary>
-        /// Lists the AWBs of an out-scan reference sent from the given location, ordered by serial
+        /// Lists the AWBs of an out-scan reference sent to the given location, ordered by serial
         /// number. It returns null, not an empty list, when nothing matches.
         /// </summary>
         public List<cl_ManifestData> GetOutScanDetails(string Trn_No, string MAWB_No, string strDestination, string strOrderbyField, out string strOutString)
@@ -966,9 +967,9 @@ namespace SeldaRix
                 strQry += " , b.MRef, b.AWBNo ,b.InScan,a.Origin,a.Destination ,a.Weight ,a.NoofPieces,b.SlNo  ,a.mawbno from   ManifestOutScanMast (nolock)  k ";
                 strQry += " inner join  ManifestedAwbOutScan b(nolock) on k.Mref=B.MREF  inner join  AWBMastPackView a (nolock)  ";
                 strQry += " on b.AWBNo =a.AWBNo where 1=1 ";
-                // The value is filtered on the sending location FrLoc, and both values pass
+                // The value is filtered on the receiving location ToLoc, and both values pass
                 // through GlobalClass.C.
-                strQry += " and K.FrLoc =" + GlobalClass.C(strDestination,0);
+                strQry += " and K.ToLoc =" + GlobalClass.C(strDestination,0);
                 strQry += " and b.MRef =" + GlobalClass.C(Trn_No,0);
                 strQry += " Order by b.SlNo";
 
@@ -1089,10 +1090,8 @@ namespace SeldaRix
                         Lst_SCdt.DptTime = GlobalClass.toString(dr["TransTime"]);
                         Lst_SCdt.MID = GlobalClass.toString(dr["Mid"]);
                         Lst_SCdt.Carrier = GlobalClass.toString(dr["Carrier"]);
-                        // From and To are read crosswise here: FromLoc takes ToLoc and ToLoc takes
-                        // FrLoc.
-                        Lst_SCdt.FromLoc = GlobalClass.toString(dr["ToLoc"]);
-                        Lst_SCdt.ToLoc = GlobalClass.toString(dr["FrLoc"]);
+                        Lst_SCdt.FromLoc = GlobalClass.toString(dr["FrLoc"]);
+                        Lst_SCdt.ToLoc = GlobalClass.toString(dr["ToLoc"]);
                         Lst_SCdt.MasterNo = GlobalClass.toString(dr["MastNo"]);
                         Lst_SCdt.BagNo = GlobalClass.toString(dr["Bagno"]);
                         Lst_SCdt.PcsRemarks = GlobalClass.toString(dr["TPcsRemarks"]);
@@ -1182,10 +1181,6 @@ namespace SeldaRix
                             {
                                 tag = tag + 1;
                                 wght = GlobalClass.toDouble(dr["ActWeight"]);
-                            }
-                            else
-                            {
-                                wght = wght + GlobalClass.toDouble(dr["ActWeight"]);
                             }
                         }
 
