@@ -16,7 +16,7 @@ namespace SeldaRix
     public static class GlobalClass
     {
         public static string AC_DATABASE, ServerName, CompanyDB, SQLUSERNAME, SQLPWD;
-        public static string LogFolder;
+        public static string LogFolder, UPSRateUrl;
 
         static GlobalClass()
         {
@@ -27,6 +27,7 @@ namespace SeldaRix
             SQLUSERNAME = Setting(cfg, "SQLUSERNAME");
             SQLPWD = Setting(cfg, "SQLPWD");
             LogFolder = Setting(cfg, "LogFolder");
+            UPSRateUrl = Setting(cfg, "UPSRateUrl");
         }
 
         private static string Setting(KeyValueConfigurationCollection cfg, string strKey)

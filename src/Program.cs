@@ -27,6 +27,7 @@ namespace SeldaRix
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(strUrl);
             listener.Start();
+            UpsRateStandIn.StartIfLocal(GlobalClass.UPSRateUrl);
             Console.WriteLine("Listening on " + strUrl + " (database " + GlobalClass.AC_DATABASE + ")");
             while (true)
             {

@@ -1751,7 +1751,7 @@ namespace SeldaRix
                         // nested class names do not appear in the output.
                         strReq = serializer.Serialize(objrate);
 
-                        string strUrl = "https://onlinetools.ups.com/rest/Rate";
+                        string strUrl = GlobalClass.UPSRateUrl;
                         HttpWebRequest httpWebRequest = WebRequest.Create(new Uri(strUrl)) as HttpWebRequest;
                         httpWebRequest.Method = "POST";
                         httpWebRequest.ContentType = "application/json";
