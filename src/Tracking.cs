@@ -21,7 +21,7 @@ namespace SeldaRix
             {
                 if (VALIDATE())
                 {
-                    string csTRACKING = "Data Source=192.168.0.4;Initial Catalog=ixverenontrack;user id=sa;password=YOUR_PASSWORD;Connection Timeout=120;Connection Timeout=120";
+                    string csTRACKING = "Data Source=" + GlobalClass.ServerName + ";Initial Catalog=ixverenontrack;user id=" + GlobalClass.SQLUSERNAME + ";password=" + GlobalClass.SQLPWD + ";Connection Timeout=120;Connection Timeout=120";
                     SqlConn = new SqlConnection(csTRACKING);
                     SqlConn.Open();
                     strMessage = "11";
