@@ -53,7 +53,7 @@ namespace SeldaRix
                             SqlTran.Rollback();
 
                             objResp.ErrorCode = "40.303";
-                            objResp.ErrorMessage = "Agent Scan Creation Failure";
+                            objResp.ErrorMessage = "Hub Scan Creation Failure";
                         }
                         ConnectionDAL.closeConnection(ref SqlCon);
                     }
