@@ -1977,6 +1977,83 @@ create table quotattachments_MNF (
 -- == end CSH ==
 
 -- == Masters, tariffs, users (issue 9) ==
+-- Jobs CLI-1, MST-2..4, LOC-1, TRF-1..9, ICU-1, OUM-1. Their tbl_* tables are in the shared
+-- section above; what they need besides is here.
+
+-- CustomerMast (CLI-1, and TRF-8's account names): the columns of tbl_CustomerMast's ct_ constants
+-- that the shared table lacks.
+alter table CustomerMast
+  add column if not exists CustCode citext, add column if not exists AccCode citext,
+  add column if not exists TariffAc citext, add column if not exists TariffInclusive integer,
+  add column if not exists PODBilling integer, add column if not exists SignDate timestamp,
+  add column if not exists Hub citext, add column if not exists CustName citext,
+  add column if not exists CPerson citext, add column if not exists Department citext,
+  add column if not exists Designation citext, add column if not exists CustPOBox citext,
+  add column if not exists CustAddress citext, add column if not exists CustAddress1 citext,
+  add column if not exists CustAddress2 citext, add column if not exists CustCity citext,
+  add column if not exists CustCountry citext, add column if not exists CustPhone citext,
+  add column if not exists CustFax citext, add column if not exists CustMobile citext,
+  add column if not exists CustEMail citext, add column if not exists CustAMail citext,
+  add column if not exists CustWebSite citext, add column if not exists CustAlert citext,
+  add column if not exists CustNote citext, add column if not exists CustLocation citext,
+  add column if not exists OprTiming citext, add column if not exists Route citext,
+  add column if not exists BudgetType citext, add column if not exists BudgetAmt numeric,
+  add column if not exists SManCode citext, add column if not exists SaleArea citext,
+  add column if not exists DivCode citext, add column if not exists AgentCode citext,
+  add column if not exists Currency citext, add column if not exists CrDays numeric,
+  add column if not exists CrLimit numeric, add column if not exists ContractAmt numeric,
+  add column if not exists AccType citext, add column if not exists PayMode citext,
+  add column if not exists LicenseNo citext, add column if not exists TaxRegNo citext,
+  add column if not exists IdCardNo citext, add column if not exists AWBNoFr citext,
+  add column if not exists AWBNoTo citext, add column if not exists Active integer,
+  add column if not exists Blocked integer, add column if not exists Star integer,
+  add column if not exists iConnect integer, add column if not exists iCoSpAccess citext,
+  add column if not exists GPA citext, add column if not exists FSC citext,
+  add column if not exists VAT citext, add column if not exists AlertType citext,
+  add column if not exists BankName citext, add column if not exists ExportName citext,
+  add column if not exists TariffImpAc citext, add column if not exists TariffIAc citext,
+  add column if not exists GeoLoc citext, add column if not exists DtInv integer,
+  add column if not exists MBV numeric, add column if not exists BlockReason citext,
+  add column if not exists CustCityName citext, add column if not exists CustCountryName citext,
+  add column if not exists AcMail citext, add column if not exists AcContact citext,
+  add column if not exists Approved integer, add column if not exists DAdmin numeric,
+  add column if not exists Tax numeric, add column if not exists FRate numeric,
+  add column if not exists InsApp integer, add column if not exists AliasCode citext,
+  add column if not exists IBANNo citext;
+
+-- MST-4: the routes with the courier each is given to (AreaCourierMaster, written by
+-- Masters.SaveAreaCourier), with the names of both from CodeMast (couriers are code type COUR,
+-- routes ROUT).
+create view AreaDlvTiming as
+  select a.Route, coalesce(r.CodeName, '') as RouteName, a.Courier, coalesce(c.CodeName, '') as CourierName
+  from AreaCourierMaster a
+  left join CodeMast r on r.CodeType = 'ROUT' and r.CodeID = a.Route
+  left join CodeMast c on c.CodeType = 'COUR' and c.CodeID = a.Courier;
+
+-- TRF-9: rate sheets uploaded as JSON (TariffMaster.UploadRate / UploadCostRate), one table per
+-- sheet, each row Acc, Dated (the effective date as sent) and the sheet's cells in order. Every
+-- value arrives as quoted text, so every column is text.
+create table RateImportDUK (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportDUKOth (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportGD (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportGD1 (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportGD2 (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportGD3 (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportOLHCANADA (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportOLHSWITZERLAND (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportSpecial (Acc citext, Dated citext, DateTo citext, Sector citext, Service citext, Cn citext, Zone citext, wghtRange citext, AmountDescr citext);
+create table RateImportDHL (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext);
+create table RateImportDHLTrans (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext);
+create table RateImportUPSTrans (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext);
+create table RateImportUPS (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext, z14 citext, z15 citext, z16 citext, z17 citext, z18 citext, z19 citext, z20 citext, z21 citext);
+create table RateImportUPSExpeditedTrans (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext, z14 citext, z15 citext, z16 citext, z17 citext, z18 citext, z19 citext, z20 citext, z21 citext, z22 citext, z23 citext, z24 citext);
+create table RateImportUE (Acc citext, Dated citext, wghtRange citext, c1 citext, c2 citext, c3 citext, c4 citext, c5 citext, c6 citext, c7 citext, c8 citext, c9 citext, c10 citext, c11 citext, c12 citext, c13 citext);
+create table RateImportGUS (Acc citext, Dated citext, wghtRange citext, c1 citext, c2 citext);
+create table RateImportGUE (Acc citext, Dated citext, wghtRange citext, c1 citext, c2 citext);
+create table RateImportUPSCARGO (Acc citext, Dated citext, wghtRange citext, c1 citext, c2 citext);
+create table RateImportCostUEX (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext);
+create table RateImportCostUSV (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext, z14 citext, z15 citext, z16 citext, z17 citext, z18 citext, z19 citext, z20 citext, z21 citext, DOX citext);
+create table RateImportCostDHL (Acc citext, Dated citext, wghtRange citext, WghtRangeTo citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext, z14 citext, DOX citext);
 
 -- == end MST ==
 

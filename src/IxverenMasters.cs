@@ -125,8 +125,8 @@ namespace SeldaRix
                             strOutString = "5";
                             objDetail = new tbl_AreaCourierMaster();
 
-                            objDetail.cl_Courier = GlobalClass.toString(dtrow["Route"]);
-                            objDetail.cl_Route = GlobalClass.toString(dtrow["Courier"]);
+                            objDetail.cl_Courier = GlobalClass.toString(dtrow["Courier"]);
+                            objDetail.cl_Route = GlobalClass.toString(dtrow["Route"]);
                             objDetail.RouteName = GlobalClass.toString(dtrow["RouteName"]);
                             objDetail.CourierName = GlobalClass.toString(dtrow["CourierName"]);
                             objList.Add(objDetail);

@@ -137,7 +137,7 @@ namespace SeldaRix
                     ConnectionDAL.openConnection(ref sqlcon);
                 }
                 string qrySel = "select USerID  from OnlineUserMaster ";
-                qrySel = qrySel + "where USerID=" + GlobalClass.C(objCustDtls.cl_CustName,0);
+                qrySel = qrySel + "where USerID=" + GlobalClass.C(objCustDtls.cl_UserID,0);
                 SQLSERVER oDbLib = new SQLSERVER();
                 SqlDataReader drCust = oDbLib.ExecuteReader(qrySel, sqlcon, sqltran);
 
