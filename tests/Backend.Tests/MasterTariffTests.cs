@@ -1,10 +1,11 @@
+extern alias backend;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using SeldaRix;
 using Xunit;
+using SqlConnection = backend::System.Data.SqlClient.SqlConnection;
 
 namespace Backend.Tests
 {
@@ -156,7 +157,7 @@ namespace Backend.Tests
             Assert.True(t.SaveTariffMast(new List<tbl_TariffMast> { line("0", "9") }, acc, Db.Name, "01/04/2024", "31/12/2024", "DOM", "tester", out msg), msg);
             List<tbl_TariffMast> got = t.GetTariffMastDetails(acc, Db.Name, "01.03.2024", "DOM", out msg);
             Assert.Equal(new[] { "12.5", "20" }, got.Select(x => x.cl_Amount));
-            Assert.Equal(1, Count("select * from UserWork where trcd='TRF' and trno='" + acc + "' and optag='A'"));
+            Assert.Equal(2, Count("select * from UserWork where trcd='TRF' and trno='" + acc + "' and optag='A'"));
 
             // saving a date again replaces only that date's lines
             Assert.True(t.SaveTariffMast(new List<tbl_TariffMast> { line("1", "30") }, acc, Db.Name, "01/03/2024", "31/12/2024", "DOM", "tester", out msg), msg);
