@@ -84,6 +84,7 @@ namespace SeldaRix
                         objMastersResponse.Message = strOutMessage;
                     }
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return objMastersResponse;
             }
             catch (Exception e)
@@ -220,6 +221,7 @@ namespace SeldaRix
 
 
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return blnCreateAcc;
             }
             catch (Exception e)
@@ -269,6 +271,7 @@ namespace SeldaRix
                         objMastersResponse.Message = strOutMessage;
                     }
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return objMastersResponse;
             }
             catch (Exception e)
@@ -313,6 +316,7 @@ namespace SeldaRix
                         objMastersResponse.Message = strOutMessage;
                     }
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return objMastersResponse;
             }
             catch (Exception e)

@@ -126,6 +126,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -173,6 +174,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -857,6 +859,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -893,6 +896,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -930,6 +934,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -975,6 +980,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -1022,6 +1028,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -1067,6 +1074,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -1112,6 +1120,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -1162,6 +1171,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -1213,6 +1223,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -1960,6 +1971,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -2006,6 +2018,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -2054,6 +2067,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -2101,6 +2115,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -2149,6 +2164,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -2196,6 +2212,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -2243,6 +2260,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -2289,6 +2307,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
@@ -2335,6 +2354,7 @@ namespace SeldaRix
 					else
 						sqlTrans.Rollback();
 				}
+				ConnectionDAL.closeConnection(ref cnApp);
 				return bReturn;
 			}
 			catch (Exception ex)
