@@ -2423,6 +2423,42 @@ create trigger mledger_unmatch_due after delete on Mledger
 -- == end CSH ==
 
 -- == Masters, tariffs, users (issue 9) ==
+-- Jobs CLI-1, MST-2..4, LOC-1, TRF-1..9, ICU-1, OUM-1. Their tbl_* tables are in the shared
+-- section above; what they need besides is here.
+
+-- MST-4: the routes with the courier each is given to (AreaCourierMaster, written by
+-- Masters.SaveAreaCourier), with the names of both from CodeMast (couriers are code type COUR,
+-- routes ROUT).
+create view AreaDlvTiming as
+  select a.Route, coalesce(r.CodeName, '') as RouteName, a.Courier, coalesce(c.CodeName, '') as CourierName
+  from AreaCourierMaster a
+  left join CodeMast r on r.CodeType = 'ROUT' and r.CodeID = a.Route
+  left join CodeMast c on c.CodeType = 'COUR' and c.CodeID = a.Courier;
+
+-- TRF-9: rate sheets uploaded as JSON (TariffMaster.UploadRate / UploadCostRate), one table per
+-- sheet, each row Acc, Dated (the effective date as sent) and the sheet's cells in order. Every
+-- value arrives as quoted text, so every column is text.
+create table RateImportDUK (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportDUKOth (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportGD (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportGD1 (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportGD2 (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportGD3 (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportOLHCANADA (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportOLHSWITZERLAND (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
+create table RateImportSpecial (Acc citext, Dated citext, DateTo citext, Sector citext, Service citext, Cn citext, Zone citext, wghtRange citext, AmountDescr citext);
+create table RateImportDHL (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext);
+create table RateImportDHLTrans (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext);
+create table RateImportUPSTrans (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext);
+create table RateImportUPS (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext, z14 citext, z15 citext, z16 citext, z17 citext, z18 citext, z19 citext, z20 citext, z21 citext);
+create table RateImportUPSExpeditedTrans (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext, z14 citext, z15 citext, z16 citext, z17 citext, z18 citext, z19 citext, z20 citext, z21 citext, z22 citext, z23 citext, z24 citext);
+create table RateImportUE (Acc citext, Dated citext, wghtRange citext, c1 citext, c2 citext, c3 citext, c4 citext, c5 citext, c6 citext, c7 citext, c8 citext, c9 citext, c10 citext, c11 citext, c12 citext, c13 citext);
+create table RateImportGUS (Acc citext, Dated citext, wghtRange citext, c1 citext, c2 citext);
+create table RateImportGUE (Acc citext, Dated citext, wghtRange citext, c1 citext, c2 citext);
+create table RateImportUPSCARGO (Acc citext, Dated citext, wghtRange citext, c1 citext, c2 citext);
+create table RateImportCostUEX (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext);
+create table RateImportCostUSV (Acc citext, Dated citext, wghtRange citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext, z14 citext, z15 citext, z16 citext, z17 citext, z18 citext, z19 citext, z20 citext, z21 citext, DOX citext);
+create table RateImportCostDHL (Acc citext, Dated citext, wghtRange citext, WghtRangeTo citext, z1 citext, z2 citext, z3 citext, z4 citext, z5 citext, z6 citext, z7 citext, z8 citext, z9 citext, z10 citext, z11 citext, z12 citext, z13 citext, z14 citext, DOX citext);
 
 -- == end MST ==
 
