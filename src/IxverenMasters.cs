@@ -43,6 +43,7 @@ namespace SeldaRix
                         objMastersResponse.Message = strOutMessage;
                     }
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return objMastersResponse;
             }
             catch (Exception e)
@@ -365,6 +366,7 @@ namespace SeldaRix
                         objMastersResponse.Message = strOutMessage;
                     }
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return objMastersResponse;
             }
             catch (Exception e)
@@ -409,6 +411,7 @@ namespace SeldaRix
                         objMastersResponse.Message = strOutMessage;
                     }
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return objMastersResponse;
             }
             catch (Exception e)
