@@ -43,6 +43,7 @@ namespace SeldaRix
                         objMastersResponse.Message = strOutMessage;
                     }
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return objMastersResponse;
             }
             catch (Exception e)
@@ -84,6 +85,7 @@ namespace SeldaRix
                         objMastersResponse.Message = strOutMessage;
                     }
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return objMastersResponse;
             }
             catch (Exception e)
@@ -125,8 +127,8 @@ namespace SeldaRix
                             strOutString = "5";
                             objDetail = new tbl_AreaCourierMaster();
 
-                            objDetail.cl_Courier = GlobalClass.toString(dtrow["Route"]);
-                            objDetail.cl_Route = GlobalClass.toString(dtrow["Courier"]);
+                            objDetail.cl_Courier = GlobalClass.toString(dtrow["Courier"]);
+                            objDetail.cl_Route = GlobalClass.toString(dtrow["Route"]);
                             objDetail.RouteName = GlobalClass.toString(dtrow["RouteName"]);
                             objDetail.CourierName = GlobalClass.toString(dtrow["CourierName"]);
                             objList.Add(objDetail);
@@ -220,6 +222,7 @@ namespace SeldaRix
 
 
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return blnCreateAcc;
             }
             catch (Exception e)
@@ -269,6 +272,7 @@ namespace SeldaRix
                         objMastersResponse.Message = strOutMessage;
                     }
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return objMastersResponse;
             }
             catch (Exception e)
@@ -313,6 +317,7 @@ namespace SeldaRix
                         objMastersResponse.Message = strOutMessage;
                     }
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return objMastersResponse;
             }
             catch (Exception e)
@@ -361,6 +366,7 @@ namespace SeldaRix
                         objMastersResponse.Message = strOutMessage;
                     }
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return objMastersResponse;
             }
             catch (Exception e)
@@ -405,6 +411,7 @@ namespace SeldaRix
                         objMastersResponse.Message = strOutMessage;
                     }
                 }
+                ConnectionDAL.closeConnection(ref sqlCon);
                 return objMastersResponse;
             }
             catch (Exception e)
