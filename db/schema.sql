@@ -2075,20 +2075,6 @@ create table AWBPkgCustomerDimension (
   ETAG citext
 );
 
--- (shared: UPS rating writes it) extra charges the carrier quoted for an AWB: remote area
--- ("REMOTE AREA DELIVERY") and extended area ("Extended Area Destination") lines.
-create table AWBAgentOtherChargesInitial (
-  AWBNo citext,
-  AgentCode citext,
-  OtherChargesDesc citext,
-  ChargeRate numeric,
-  ChargeWght numeric,
-  OtherChargesAmt numeric,
-  Zip citext,
-  Cn citext,
-  ProductShortName citext
-);
-
 -- Other sales invoiced against an AWB: the income lines of sales invoices (SAIN, SCEI) that
 -- carry the AWB as reference.
 create view AWBOtherSalesSummary as
@@ -2175,12 +2161,15 @@ create function GetFuelRate(p_acc citext, p_sector citext, p_date timestamp, p_t
     order by coalesce(f.AcCode,'') = coalesce(p_acc,'') desc, coalesce(f.AgCode,'') = coalesce(p_sector,'') desc, f.TrDate desc
     limit 1), 0) $$;
 
--- The remote area (RAC) or extended area (EAC) charges the carrier quoted for an AWB.
+-- The remote area (RAC) or extended area (EAC) charges the carrier quoted for an AWB (the lines
+-- UPS rating writes to AWBAgentOtherChargesInitial, a table of the Scan, tracking, UPS section).
 create function RemoteExtenedCharges(p_awbno citext, p_code citext) returns numeric
-  language sql stable as $$
-  select coalesce(sum(c.OtherChargesAmt), 0) from AWBAgentOtherChargesInitial c
-  where c.AWBNo = p_awbno
-    and c.OtherChargesDesc = (case upper(p_code) when 'RAC' then 'REMOTE AREA DELIVERY' when 'EAC' then 'Extended Area Destination' end)::citext $$;
+  language plpgsql stable as $$
+begin
+  return (select coalesce(sum(c.OtherChargesAmt), 0) from AWBAgentOtherChargesInitial c
+    where c.AWBNo = p_awbno
+      and c.OtherChargesDesc = (case upper(p_code) when 'RAC' then 'REMOTE AREA DELIVERY' when 'EAC' then 'Extended Area Destination' end)::citext);
+end $$;
 
 -- The freight of an AWB from its account's international tariff: the slab of the product and
 -- destination that holds the chargeable weight, in force on the bill date (RateType FIX a flat
