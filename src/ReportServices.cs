@@ -13,7 +13,7 @@ namespace SeldaRix
 {
     public class ReportServices
     {
-        string strRptPath = @"C:\weltato\reports\";
+        string strRptPath = GlobalClass.ReportFolder;
 
         private void NoteError(String strMessage)
         {
@@ -412,7 +412,7 @@ namespace SeldaRix
                 }
                 else
                     strError = "SQL Connection Error";
-                
+                ConnectionDAL.closeConnection(ref slqcon);
                 return strAWBPrint;
             }
              catch (Exception ex)
@@ -493,7 +493,7 @@ namespace SeldaRix
                 }
                 else
                     strError = "SQL Connection Error";
-            
+                ConnectionDAL.closeConnection(ref slqcon);
                 return strAWBPrint;
 
             }
