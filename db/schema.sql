@@ -2652,14 +2652,6 @@ create function csh_date(v text) returns date language sql stable as $$
   select case when v ~ '^\s*\d{1,2}/\d{1,2}/\d{4}' then to_date(trim(v), 'DD/MM/YYYY')
               when coalesce(trim(v), '') = '' then null else trim(v)::date end $$;
 
--- Active (not cancelled) AWBs with their shipper and consignee (also read by the AWB area).
-create view awbactive as
-  select a.AWBNo, a.NoofPieces, a.Weight, a.CustomerCash as CODAmt, d.Shipper, d.ShipperAddress1,
-         d.ShipperCity, d.Consignee, d.ConsigneeAddress1, d.ConsigneeCity, a.DTAG, a.RTAG,
-         a.ServiceType, a.BillDate as Billdate, a.AccountNo, a.Amount
-  from AWBMaster a left join AWBDetail d on d.AWBNo = a.AWBNo
-  where coalesce(a.Cancelled, '') <> 'Y';
-
 -- CCS-1: courier cash receipts (voucher header and AWB lines).
 create table CashReceiptsMast (
   TrnNo numeric, TrnDt timestamp, Branch citext, Courier citext, Crtdby citext, CrtDate timestamp,
@@ -2832,18 +2824,11 @@ language sql stable as $$
     and (coalesce($3, '') = '' or v.AgentAWB ilike '%' || $3 || '%' or v.AwbNo ilike '%' || $3 || '%')
   order by v.Slno $$;
 
--- BEL-1: a sort run of the out-scan manifests, as the clearance charges screen starts from it
--- (the scan area owns ManifestOutScanMast; it is created here only when missing).
-create table if not exists ManifestOutScanMast (
-  Mid citext, Mref citext, TRemarks citext, TransDate timestamp, Eta timestamp, TransTime citext,
-  ETDTime citext, AgentCode citext, Mawbno citext, TPcsRemarks citext, Bagno citext, FrLoc citext,
-  ToLoc citext, Vehicle citext, VKg numeric, Tpcs numeric, SAcc citext, CAcc citext, SortSlno numeric,
-  Carrier citext, SortNo citext
-);
+-- BEL-1: a sort run of the out-scan manifests (Scan section), as the clearance charges screen
+-- starts from it.
 create view ManifestATAView as
-  select max(Carrier) as Carrier, max(TRemarks) as TRemarks, count(distinct Bagno) as TotalBags,
-         max(Vehicle) as vehicle, sum(coalesce(nullif(VKg::text, ''), '0')::numeric) as TotalWeight,
-         max(ToLoc) as ToLoc, max(Mawbno) as MAWBNo, SortNo
+  select max(Carrier) as Carrier, max(TRemarks) as TRemarks, sum(TotalBags) as TotalBags, max(Vehicle) as vehicle,
+         sum(TotalWeight) as TotalWeight, max(ToLoc) as ToLoc, max(Mawbno) as MAWBNo, SortNo
   from ManifestOutScanMast where coalesce(SortNo, '') <> '' group by SortNo;
 
 -- INV-1: customer invoices (tbl_InvoiceMaster) and the portal's summary of them.

@@ -52,17 +52,17 @@ namespace Backend.Tests
         [Fact]
         public void NextNumbersFollowTheHighestNumericOne()
         {
-            Db.Exec("delete from OrHead where ORDNO in ('7', '0009')");
-            Db.Exec("insert into OrHead (ORTYP, ORDNO) values ('S', '0009'), ('P', '7')");
+            // on schema company, which no other test writes: the other tests' order numbers need not be numeric
+            Db.Exec("delete from company.CODSettleMast; delete from company.CashReceiptsMast; delete from company.OrHead");
+            Db.Exec("insert into company.CashReceiptsMast (TrnNo) values (41), (9); insert into company.OrHead (ORTYP, ORDNO) values ('S', '0009'), ('P', '70')");
             var cash = new CashSettlementService();
-            long cod = (long)(decimal)Rows("select coalesce(max(TrnNo), 1000) + 1 as n from CODSettleMast")[0]["n"];
-            long rcpt = (long)(decimal)Rows("select coalesce(max(TrnNo), 0) + 1 as n from CashReceiptsMast")[0]["n"];
-            long po = (long)(decimal)Rows("select max(cast(ORDNO as numeric)) + 1 as n from OrHead where ORTYP = 'S'")[0]["n"];
-            Assert.Equal(cod.ToString(), cash.getNewCODVoucherNo("", Db.Use(), null, null).BookingNo);
-            Assert.Equal(rcpt.ToString(), cash.getNewCashReceiptNo("", Db.Use(), null, null).BookingNo);
-            getNewOnlineBookingNoResponse resp = cash.getNewPoNo("", Db.Use(), null, null);
+            Assert.Equal("1001", cash.getNewCODVoucherNo("", "company", null, null).BookingNo);
+            Assert.Equal("42", cash.getNewCashReceiptNo("", "company", null, null).BookingNo);
+            getNewOnlineBookingNoResponse resp = cash.getNewPoNo("", "company", null, null);
             Assert.Equal("1", resp.Code);
-            Assert.Equal(po.ToString(), resp.BookingNo);
+            Assert.Equal("10", resp.BookingNo);
+            Db.Exec("insert into company.OrHead (ORTYP, ORDNO) values ('S', 'X1')");
+            Assert.Equal("0", cash.getNewPoNo("", "company", null, null).Code);
         }
 
         [Fact]
@@ -253,7 +253,7 @@ namespace Backend.Tests
         public void ClearanceChargesPerRun()
         {
             Db.Exec("delete from ManifestOutScanMast where SortNo = 'TS9'; delete from BeldetraChargesMaster where Doctype = 'CCO'; delete from AirlineWeightMaster where RunNo = 'TS9'; delete from BeldetraChargeDetails where CoReg = 'TS9'");
-            Db.Exec("insert into ManifestOutScanMast (Bagno, ToLoc, Vehicle, VKg, Carrier, SortNo, Mawbno) values ('B1', 'LHR', 'EK1', 20, 'EK', 'TS9', '176-1'), ('B2', 'LHR', 'EK1', 15.5, 'EK', 'TS9', '176-1')");
+            Db.Exec("insert into ManifestOutScanMast (Mref, TotalBags, TotalWeight, ToLoc, Vehicle, Carrier, SortNo, Mawbno) values ('TM9A', 1, 20, 'LHR', 'EK1', 'EK', 'TS9', '176-1'), ('TM9B', 1, 15.5, 'LHR', 'EK1', 'EK', 'TS9', '176-1')");
             Db.Exec("insert into BeldetraChargesMaster (Doctype, Descr, Typ, slno, dvalue) values ('CCO', 'Per kg', 'S', 1, 2), ('CCO', 'Fee', 'F', 2, 30)");
             var svc = new BeldetraChargeService();
             string msg, run;
