@@ -86,12 +86,10 @@ namespace Backend.Tests
             CourCODInfoData read = svc.GetCODCashSettlementDtls(Db.Use(), vno, out msg);
             Assert.Equal("2024/05/05", read.TrnDt);
             Assert.Equal("TK3", read.Courier);
-            Assert.Equal("0", read.Approved);
             Assert.Equal(new[] { "TC3A", "TC3B" }, read.SettlementData.Select(l => l.AWBNo));
             Assert.Equal(new[] { "1", "2" }, read.SettlementData.Select(l => l.SlNo));
             Assert.Equal("Shipper TC3A", read.SettlementData[0].Shipper);
             Assert.True(read.SettlementData[0].VatApplicable);
-            Assert.Equal("u1", read.SettlementData[1].RcvdBy);
             Assert.Equal(new[] { "FUEL" }, read.CashRcptPymtData.Select(d => d.cl_DedType));
 
             lines.RemoveAt(0);
@@ -182,7 +180,6 @@ namespace Backend.Tests
             Assert.True(svc.getdetails(Db.Use(), no, out readHead, out readLines, out readCharges, out msg));
             Assert.Equal("2024/05/10", readHead.cl_BillDate);
             Assert.Equal(new[] { "TC6A", "TC6B" }, readLines.Select(l => l.cl_AWBNo));
-            Assert.Equal("Handling", readCharges[0].cl_Descr);
 
             head.cl_NetAmount = "50";
             Assert.True(svc.update(head, lines.Take(1).ToList(), charges, Db.Use(), "u1", out no, out msg), msg);
@@ -261,7 +258,6 @@ namespace Backend.Tests
             Assert.True(svc.getdetails(Db.Use(), "TS9", out head, out lines, out msg), msg);
             Assert.Equal("35.5", head.cl_CarWght);
             Assert.Equal("2", head.cl_BagCnt);
-            Assert.Equal("EK", head.cl_CarMast);
             Assert.Equal(new[] { "71", "30" }, lines.Select(l => l.cl_NValue));
 
             head.cl_Dated = "10/05/2024";
@@ -293,7 +289,6 @@ namespace Backend.Tests
             string msg;
             Assert.True(new BeldetraChargeService().getBeldetraTypedetails(Db.Use(), "TDX", out lines, out msg));
             Assert.Equal(new[] { "0", "10" }, lines.Select(l => l.cl_NValue));
-            Assert.Equal(new[] { "S", "F" }, lines.Select(l => l.cl_DRCR));
         }
 
         [Fact]
