@@ -50,7 +50,7 @@ namespace Backend.Tests
             Assert.Equal("O'Neil Ltd", customers.selectDetails("9001", "", out msg).cl_CustName);
             Assert.Equal("Ann", customers.selectDetails("9001", "", out msg).cl_CPerson);
             Assert.Equal(2, Db.Rows("select * from UserWork where trcd = 'CLI' and trno = '9001'").Rows.Count);
-            Assert.Null(customers.selectDetails("9002", "", out msg));
+            Assert.Null(customers.selectDetails("NO-SUCH", "", out msg));
             Assert.Equal("Account information not found", msg);
         }
     }
