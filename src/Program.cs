@@ -44,10 +44,18 @@ namespace SeldaRix
                     strAnswer = Message((ex.InnerException ?? ex).Message);
                 }
                 byte[] bytes = Encoding.UTF8.GetBytes(strAnswer);
-                ctx.Response.StatusCode = intStatus;
-                ctx.Response.ContentType = "application/json; charset=utf-8";
-                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                ctx.Response.Close();
+                try
+                {
+                    ctx.Response.StatusCode = intStatus;
+                    ctx.Response.ContentType = "application/json; charset=utf-8";
+                    ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    ctx.Response.Close();
+                }
+                catch (Exception ex)
+                {
+                    // The listener may have answered and closed this request itself (411 without a body length).
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
 
