@@ -641,6 +641,7 @@ namespace SeldaRix
             tbl_ComplaintLogView[] table = null;
             try
             {
+                GlobalClass.AC_DATABASE = DB;
                 if (ConnectionDAL.openConnection(ref sqlcon))
                 {
                     string qry = "select IsNull(Convert(VarChar(10), Crupdate, 103),'') as BooDate,* from ComplaintLogView ";

@@ -14,6 +14,7 @@ namespace SeldaRix
             strOutString = "";
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (ConnectionDAL.openConnection(ref sqlcon))
                 {
                     tbl_OnlineUserMaster[] objFilter = new tbl_OnlineUserMaster[2];
@@ -48,6 +49,7 @@ namespace SeldaRix
             strOutString = "";
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 strOutString = "validation";
                 if (!ValidateData(objOnlineUserMast, out strOutString))
                     return blnResult;

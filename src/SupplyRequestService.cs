@@ -38,6 +38,7 @@ namespace SeldaRix
 
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 strOutString = "validation";
 
                 // On failure ValidateData has already written its message into strOutString, so
@@ -150,6 +151,7 @@ namespace SeldaRix
 
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 strOutString = "validation";
 
                 if (!ValidateData(objReqMast, objSupReqDtls, out strOutString))
@@ -254,6 +256,7 @@ namespace SeldaRix
 
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (strReqNo.Trim() == "")
                 {
                     strOutString = "Enter Request No.";
@@ -319,6 +322,7 @@ namespace SeldaRix
 
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (strReqNo.Trim() == "")
                 {
                     strOutString = "Enter Request No.";
@@ -445,6 +449,7 @@ namespace SeldaRix
 
             try
             {
+                GlobalClass.AC_DATABASE = strDatabase;
                 if (ConnectionDAL.openConnection(ref sqlConnection))
                 {
                     SupplyReqMast objMast = getSupplayReqMasterData(strRequestNo, sqlConnection, out strRtnMsg);

@@ -203,7 +203,8 @@ namespace Backend.Tests
             tbl_CoReg found = svc.selectComplaint(no, "", Db.Use(), out resp);
             Assert.Equal(new[] { "2025/05/20", "CC", "Refunded", "Chased" }, new[] { found.cl_CoDate, found.cl_Status, found.cl_Act, found.cl_Remarks });
 
-            tbl_ComplaintLogView[] log = svc.selectAllLog(no, Db.Use());
+            GlobalClass.AC_DATABASE = "nosuch"; // left by an earlier request for another database
+            tbl_ComplaintLogView[] log = svc.selectAllLog(no, Db.Name);
             Assert.Equal(3, log.Length);
             Assert.Equal(new[] { "Refunded", "Chased", "Two days late" }, new[] { log[0].cl_Remarks, log[1].cl_Remarks, log[2].cl_Remarks });
             Assert.Equal("QR", log[2].cl_Status);

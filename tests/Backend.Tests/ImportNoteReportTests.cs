@@ -224,6 +224,7 @@ namespace Backend.Tests
         {
             string no = Key("S"), reqNo, msg;
             Db.Use();
+            GlobalClass.AC_DATABASE = "nosuch"; // left by an earlier request for another database
             SupplyRequestService svc = new SupplyRequestService();
             Assert.True(svc.SaveSupplyRequest(Req(no, "AC1"), Items("FLY", "", "BAG"), Db.Name, "u1", out reqNo, out msg), msg);
             Assert.Equal(no, reqNo);
@@ -240,6 +241,7 @@ namespace Backend.Tests
             Assert.Equal("TAPE", data.objDtlsData.Single().ItemCode);
             Assert.Equal(new[] { "A", "E" }, Db.Rows("select tag from UserWork where trcd='SRE' and trno='" + no + "' order by crupdate").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
 
+            GlobalClass.AC_DATABASE = "nosuch"; // left by an earlier request for another database
             Assert.True(svc.DeleteSupplyRequest(no, Db.Name, out msg), msg);
             Assert.Equal(0, Db.Rows("select * from OrHead where ORDNO='" + no + "'").Rows.Count + Db.Rows("select * from OrFoot where ORDNO='" + no + "'").Rows.Count);
             Assert.Null(svc.selectSupplyRequest(no, Db.Name, out msg));
@@ -272,6 +274,7 @@ namespace Backend.Tests
         {
             string no = Key("S"), reqNo, msg;
             Db.Use();
+            GlobalClass.AC_DATABASE = "nosuch"; // left by an earlier request for another database
             SupplyRequestService svc = new SupplyRequestService();
             Assert.True(svc.SaveSupplyRequest(Req(no, "AC1"), Items("FLY"), Db.Name, "u1", out reqNo, out msg), msg);
             Assert.True(svc.UpdateSupplyRequestDeliveredStatus(no, Db.Name, out msg), msg);

@@ -342,6 +342,7 @@ namespace Backend.Tests
             noCity.cl_CustCity = "";
             Assert.False(svc.SaveOnlineUserMast(noCity, Db.Name, out msg));
             Assert.Equal("Please Select City", msg);
+            GlobalClass.AC_DATABASE = "nosuch"; // left by an earlier request for another database
             Assert.True(svc.SaveOnlineUserMast(reg(), Db.Name, out msg), msg);
             Assert.False(svc.SaveOnlineUserMast(reg(), Db.Name, out msg));
             Assert.Equal("User ID Already Exists", msg);
@@ -349,6 +350,7 @@ namespace Backend.Tests
 
             var upd = reg();
             upd.cl_CustPhone = "555";
+            GlobalClass.AC_DATABASE = "nosuch"; // left by an earlier request for another database
             Assert.True(svc.updateOnlineUser(upd, Db.Name, out msg), msg);
             tbl_OnlineUserMaster got = svc.selectUserDetails(user.ToLower(), Db.Name, out msg);
             Assert.Equal("555", got.cl_CustPhone);
