@@ -1030,7 +1030,7 @@ create table CustomerMast (
   AWBNoFr citext,
   AWBNoTo citext,
   Active integer,
-  Blocked integer,
+  Blocked integer default 0,
   Star integer,
   iConnect integer,
   iCoSpAccess citext,
@@ -2287,6 +2287,11 @@ create view ComplaintLogView as
   from CoRegLog l
   left join CoReg c on c.COREG = l.COREG
   left join CodeMast m on m.CodeType = 'CMPL' and m.CodeID = c.Root;
+
+-- Texts kept by TestDataByInsert.
+create table tempData (
+  sqlstr citext
+);
 
 -- == end BKG ==
 

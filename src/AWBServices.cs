@@ -897,6 +897,7 @@ namespace SeldaRix
                         strOutString = "Upd : 1";
                         strAWBNO = objAwbChargeMast.cl_AWBNo.Trim();
 
+                        DMCreation.delete(new tbl_AWBChargeMaster { cl_AWBNo = objAwbChargeMast.cl_AWBNo }, sqlcon, sqltran);
                         if (DMCreation.insert(objAwbChargeMast, sqlcon, sqltran) > 0)
                         {
                             strOutString = "insert";

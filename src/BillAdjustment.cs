@@ -444,6 +444,7 @@ namespace SeldaRix
 
 
                             ldDaAmt += GlobalClass.toDouble(gdDue.gdADJAMT);
+                            ldFcDaamt += GlobalClass.toDouble(gdDue.gdADJAMT);
 
                             strSQLQry = "update due set adjamt=adjamt+" + GlobalClass.toDouble(gdDue.gdADJAMT).ToString() + ",";
                             strSQLQry = strSQLQry + "adjamtf=adjamtf+" + GlobalClass.toDouble(gdDue.gdADJAMT).ToString();

@@ -1789,13 +1789,13 @@ namespace SeldaRix
                         objResponse.ReturnReferenceNo = strBookingNo;
                         dr.Read();
                         table.cl_BookingRefNo = strBookingNo;
-                        // The pickup-ready date is converted only when the booking date is valid;
-                        // a NULL PickupReadyDate with a valid booking date makes
-                        // Convert.ToDateTime throw, and the whole read then returns error 99.
+                        // The pickup-ready date is converted only when the booking date is valid
+                        // and the booking has one (insert does not require it).
                         if (GlobalClass.toString(dr["BooDate"]) != "01/01/1900" && GlobalClass.toString(dr["BooDate"]) != "")
                         {
                             table.cl_BookingDate = Convert.ToDateTime(dr["BookingDate"]).ToString("yyyy/MM/dd");
-                            table.cl_PickupReadyDate = Convert.ToDateTime(dr["PickupReadyDate"]).ToString("yyyy/MM/dd");
+                            if (dr["PickupReadyDate"] != DBNull.Value)
+                                table.cl_PickupReadyDate = Convert.ToDateTime(dr["PickupReadyDate"]).ToString("yyyy/MM/dd");
                         }
 
                         table.cl_BookingPrefix = GlobalClass.toString(dr["BookingPrefix"]);

@@ -525,10 +525,10 @@ namespace SeldaRix
 						{
 							if (argCashRcptPayt != null && argSettlement_DT.Count > 0)
 							{
-								// SaveCashReceiptPayment deletes every stored deduction for this
-								// voucher number before inserting, so the list passed in replaces
-								// the saved set rather than adding to it.
-								result = SaveCashReceiptPayment(TrnNo, argCashRcptPayt, out strOutString, sqlcon, sqltran);
+								// SaveCashReceiptPayment deletes every stored deduction for the
+								// voucher number the posting answered before inserting, so the list
+								// passed in replaces the saved set rather than adding to it.
+								result = SaveCashReceiptPayment(strCashSetllementVoucNo, argCashRcptPayt, out strOutString, sqlcon, sqltran);
 								strOutString += "6";
 							}
 						}

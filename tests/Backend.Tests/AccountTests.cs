@@ -295,7 +295,7 @@ namespace Backend.Tests
             Assert.True(bills.SaveExternalMatch(new List<DueArray> { Match(tc + "S", "101", 1, 1, 300), Match(tc + "S", "102", 1, 1, 150) }, ac, "SDD01", "2024", tc, "1", "1", Db.Use(), out msg), msg);
             Assert.Equal(300m, Adjusted(tc + "S", "101"));
             Assert.Equal(450m, Db.Rows($"select adjamt from Mledger where trcd = '{tc}'").Rows[0][0]);
-            Assert.Equal(50m, Db.Rows($"select cramt from Due where trcd = '{tc}' and coalesce(trcd1,'') = ''").Rows[0][0]);
+            Assert.Equal(new object[] { 50m, 50m }, Db.Rows($"select cramt, fcamt from Due where trcd = '{tc}' and coalesce(trcd1,'') = ''").Rows[0].ItemArray);
 
             // Matching again from the loaded entries (tag OB) first undoes the earlier matching.
             Assert.True(bills.SaveExternalMatch(new List<DueArray> { Match(tc + "S", "101", 1, 1, 250, "OB"), Match(tc + "S", "102", 1, 1, 150, "OB") }, ac, "SDD01", "2024", tc, "1", "1", Db.Use(), out msg), msg);

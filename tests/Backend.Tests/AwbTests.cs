@@ -168,7 +168,10 @@ namespace Backend.Tests
             var svc = new AWBServices();
             var pkgs = new List<tbl_AwbPkgDetailAcc> { new tbl_AwbPkgDetailAcc { cl_AWBNo = awb, cl_PkgId = "P1", cl_Slno = "1", cl_OSC = "5" } };
             Assert.True(svc.insertAWBAcDtls(Charges(awb, "CR", "95.5"), pkgs, User, Db.Use(), out no, out msg), msg);
-            Assert.True(svc.insertAWBAcDtls(Charges(awb, "CR", "95.5"), pkgs, User, Db.Use(), out no, out msg), msg);
+            var again = Charges(awb, "CR", "95.5");
+            again.cl_Freight = "130";
+            Assert.True(svc.insertAWBAcDtls(again, pkgs, User, Db.Use(), out no, out msg), msg);
+            Assert.Equal("130", svc.selectAWBFinancial(awb, Db.Use(), out msg).AWBMasterData.cl_Freight);
             Assert.Single(Rows($"select * from AwbPkgDetailAcc where AWBNo = '{awb}'"));
             var m = Rows($"select PaymentMethod, CrUser from AWBMaster where AWBNo = '{awb}'")[0];
             Assert.Equal(new object[] { "CR", "acc1" }, m.ItemArray);

@@ -14,7 +14,11 @@ namespace Backend.Tests
         static string Customer(int blocked = 0)
         {
             string code = "K" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Db.Exec("insert into CustomerMast (CustCode, Blocked) values ('" + code + "', " + blocked + ")");
+            CustomerCreationResponse created;
+            if (blocked == 0)   // made as CUS-1 makes it, without a Blocked flag
+                Assert.True(new CustomerMast().insert(new tbl_CustomerMast { cl_CustCode = code, cl_CustName = "Acme" }, Db.Use(), "bkgu", out created), created.ErrorMessage);
+            else
+                Db.Exec("insert into CustomerMast (CustCode, Blocked) values ('" + code + "', " + blocked + ")");
             Db.Exec("insert into CodeMast (CodeType, CodeID, CodeName) select t, i, n from (values ('PROD','BKD','Documents'), ('SERV','BKX','Express'), ('CMPL','BKL','Late delivery')) v(t, i, n)"
                 + " where not exists (select from CodeMast where CodeType = t and CodeID = i)");
             return code;
@@ -145,6 +149,10 @@ namespace Backend.Tests
             Assert.Equal("Rob", found.cl_ReceiversName);
             Assert.Equal("3", found.cl_NoofPieces);
 
+            b.cl_PickupReadyDate = "";
+            found = new BookingServices().select(Insert(b), "", Db.Use(), out resp);
+            Assert.Equal(new[] { "0", "2025/05/20", null }, new[] { resp.ErrorCode, found.cl_BookingDate, found.cl_PickupReadyDate });
+
             Assert.Null(new BookingServices().select("B-none", "", Db.Use(), out resp));
             Assert.Equal("1", resp.ErrorCode);
         }
@@ -250,6 +258,10 @@ namespace Backend.Tests
             string no = "TL" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Assert.True(svc.BookingLogUpdate(new tbl_BookingLogDetails { cl_BookingRefNo = no, cl_TransDate = "20/05/2025", cl_TransTime = "10:30", cl_StatusCode = "PRD", cl_CreatedBy = "bkgu" }, null, null));
             Assert.Equal(new object[] { new DateTime(2025, 5, 20), "PRD", "bkgu" }, Rows("select TransDate, StatusCode, CreatedBy from BookingLogDetails where BookingRefNo = '" + no + "'")[0].ItemArray);
+
+            Db.Use();
+            Assert.True(svc.TestDataByInsert("it's " + no));
+            Assert.Single(Rows("select * from tempData where sqlstr = 'it`s " + no + "'"));
         }
     }
 }

@@ -80,8 +80,8 @@ namespace Backend.Tests
             var deductions = new List<tbl_CashReceiptPayments> {
                 new tbl_CashReceiptPayments { cl_DedType = "FUEL", cl_DedAmount = "10", cl_SlNo = "1" },
                 new tbl_CashReceiptPayments { cl_DedType = "", cl_DedAmount = "3", cl_SlNo = "2" } };
-            Assert.True(svc.CashSettlementPosting(lines, deductions, Db.Use(), "A", no, "05/05/2024", "DXB", "TK3", "230", "10", "220", "day", "R1", "u1", "fuel", "PC1", out vno, out msg), msg);
-            Assert.Equal(no, vno);
+            Assert.True(svc.CashSettlementPosting(lines, deductions, Db.Use(), "A", "", "05/05/2024", "DXB", "TK3", "230", "10", "220", "day", "R1", "u1", "fuel", "PC1", out vno, out msg), msg);
+            Assert.Equal(no, vno);   // a blank TrnNo gets the next voucher number
 
             CourCODInfoData read = svc.GetCODCashSettlementDtls(Db.Use(), vno, out msg);
             Assert.Equal("2024/05/05", read.TrnDt);
