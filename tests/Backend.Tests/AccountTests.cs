@@ -9,9 +9,6 @@ namespace Backend.Tests
 {
     public class AccountTests
     {
-        // Codes of one test: accounts, voucher types and bills never met by another test.
-        static string Key() => "A" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
-
         static tbl_Mledger Line(string trcd, int slno, string accode, string grpcd, double dr, double cr, double adj = 0) =>
             new tbl_Mledger { cl_yrcd = "2024", cl_trcd = trcd, cl_trdt = "10/03/2024", cl_accode = accode, cl_grpcd = grpcd, cl_ccode = "01",
                 cl_descr = "Line " + slno, cl_curcode = "AED", cl_dramt = dr.ToString(), cl_fdamt = dr.ToString(), cl_cramt = cr.ToString(),
@@ -37,7 +34,7 @@ namespace Backend.Tests
         [Fact]
         public void AccountHeadIsCreatedFoundEditedAndDeleted()
         {
-            string ac = Key();
+            string ac = Db.Key("A");
             var heads = new FAMstrAccountHead();
             string no, msg;
             Assert.False(heads.insert(new tbl_AccMst { cl_accode = ac, cl_name = "", cl_grpcd = "SDD01", cl_curcode = "AED" }, Db.Use(), "u1", out no, out msg));
@@ -62,7 +59,7 @@ namespace Backend.Tests
         [Fact]
         public void AccountWithLedgerRowsIsNotDeletedWhateverDatabaseWasUsedBefore()
         {
-            string ac = Key();
+            string ac = Db.Key("A");
             var heads = new FAMstrAccountHead();
             string no, msg;
             var head = new tbl_AccMst { cl_accode = ac, cl_name = "Head " + ac, cl_grpcd = "SDD01", cl_curcode = "AED" };
@@ -78,7 +75,7 @@ namespace Backend.Tests
         [Fact]
         public void AccountGroupIsCreatedOnceEditedAndDeleted()
         {
-            string grp = Key();
+            string grp = Db.Key("A");
             var groups = new AcGroupService();
             string code, msg;
             Assert.True(groups.insert(new tbl_AcGroup { cl_GRPCD = grp, cl_GPSNM = "Debtors", cl_grporder = "3" }, "", Db.Use(), out code, out msg));
@@ -95,7 +92,7 @@ namespace Backend.Tests
         [Fact]
         public void OpeningBalanceIsSavedWithItsBillsAndLedgerRow()
         {
-            string ac = Key();
+            string ac = Db.Key("A");
             var service = new OpeningBalanceService();
             string msg;
             Func<string, tbl_OpBlSub> sub = trno => new tbl_OpBlSub { cl_accode = ac, cl_ccode = "01", cl_rp = "R", cl_yrcd = "2023", cl_trcd = "SAIN", cl_trno = trno, cl_trdt = "15/12/2023", cl_dramt = "100", cl_amtf = "100", cl_slno = trno };
@@ -123,7 +120,7 @@ namespace Backend.Tests
         [Fact]
         public void JournalVoucherMatchesBillsKeepsThemOnEditAndFreesThemOnDelete()
         {
-            string ac = Key(), tc = Key();
+            string ac = Db.Key("A"), tc = Db.Key("A");
             Bill(tc + "S", "101", 1, ac, 1000);
             Bill(tc + "S", "102", 1, ac, 400);
             var jv = new FATranJV();
@@ -160,7 +157,7 @@ namespace Backend.Tests
         [Fact]
         public void TransactionVoucherTakesTheNextFreeNumber()
         {
-            string ac = Key(), tc = Key();
+            string ac = Db.Key("A"), tc = Db.Key("A");
             var journal = new FATranJournal();
             var lines = new List<tbl_Mledger> { Line(tc, 1, ac, "SDD01", 0, 300), Line(tc, 2, "CASH", "CSH", 300, 0) };
             string no, msg;
@@ -178,7 +175,7 @@ namespace Backend.Tests
         public void DeletedVoucherLineDropsOnlyItsOwnMatching()
         {
             // Line 1 matches serial 2 of one bill, line 2 serial 1 of another; line 2 is deleted.
-            string ac = Key(), tc = Key();
+            string ac = Db.Key("A"), tc = Db.Key("A");
             Bill(tc + "S", "103", 2, ac, 700);
             Bill(tc + "S", "101", 1, ac, 1000);
             var journal = new FATranJournal();
@@ -198,7 +195,7 @@ namespace Backend.Tests
         [Fact]
         public void VoucherWithoutMatchingIsNumberedAndEdited()
         {
-            string ac = Key(), tc = Key();
+            string ac = Db.Key("A"), tc = Db.Key("A");
             var journal = new FATranJournal();
             string no, msg;
             var lines = new List<tbl_Mledger> { Line(tc, 1, ac, "SDD01", 0, 50, 50), Line(tc, 2, "CASH", "CSH", 50, 0) };
@@ -216,7 +213,7 @@ namespace Backend.Tests
         [Fact]
         public void ArrivalAndClearanceLinesComeFromTheTariff()
         {
-            string ac = Key(), sacc = Key();
+            string ac = Db.Key("A"), sacc = Db.Key("A");
             Db.Exec($"insert into AccMst (accode, name, grpcd) values ('{sacc}', 'Handling', 'INC01')");
             Db.Exec("insert into TariffMastATA (AcCode, Descr, Wtfrom, wtto, RateType, amount, Sacc, MinAmount, FromCountry) values " +
                 $"('{ac}', 'Per kg', 0, 100, 'KG', 2.5, '{sacc}', 20, ''), ('{ac}', 'Fixed', 0, 100, 'FIX', 50, '{sacc}', 0, 'EK'), ('{ac}', 'Other carrier', 0, 100, 'FIX', 70, '{sacc}', 0, 'QR'), ('{ac}', 'Heavy', 100, 900, 'KG', 2, '{sacc}', 0, '')");
@@ -228,13 +225,13 @@ namespace Backend.Tests
             Assert.Equal(new[] { "1:Per kg:100:INC01", "2:Fixed:50:INC01" }, ata.Select(l => l.cl_slno + ":" + l.cl_descr + ":" + l.cl_cramt + ":" + l.cl_grpcd));
             var cla = journal.getTranCLADetails(Db.Use(), ac, "25", "25", "EK", out msg).FATranFooter;
             Assert.Equal(new[] { "Clearance:85", "Per kg:45" }, cla.Select(l => l.cl_descr + ":" + l.cl_cramt));
-            Assert.Null(journal.getTranATADetails(Db.Use(), Key(), "40", "40", "EK", out msg).FATranFooter);
+            Assert.Null(journal.getTranATADetails(Db.Use(), Db.Key("A"), "40", "40", "EK", out msg).FATranFooter);
         }
 
         [Fact]
         public void LedgerVoucherMatchesBillsAndKeepsEveryLinesCheques()
         {
-            string ac = Key(), bank = Key(), tc = Key();
+            string ac = Db.Key("A"), bank = Db.Key("A"), tc = Db.Key("A");
             Bill(tc + "S", "101", 1, ac, 500);
             var ledger = new FaTranLedger();
             string no, msg;
@@ -261,7 +258,7 @@ namespace Backend.Tests
         [Fact]
         public void OpenBillsAreListedWithWhatADocumentMatched()
         {
-            string ac = Key(), tc = Key();
+            string ac = Db.Key("A"), tc = Db.Key("A");
             Bill(tc + "S", "101", 1, ac, 1000);
             Bill(tc + "S", "102", 1, ac, 400);
             Db.Exec($"update Due set adjamt = 250, adjamtf = 250 where trcd = '{tc}S' and trno = '101'");
@@ -280,7 +277,7 @@ namespace Backend.Tests
         [Fact]
         public void ExternalMatchIsSavedRedoneAndUndone()
         {
-            string ac = Key(), tc = Key();
+            string ac = Db.Key("A"), tc = Db.Key("A");
             Bill(tc + "S", "101", 1, ac, 1000);
             Bill(tc + "S", "102", 1, ac, 400);
             Db.Exec($"insert into AccMst (accode, name, grpcd) values ('{ac}', 'Customer', 'SDD01')");
@@ -314,7 +311,7 @@ namespace Backend.Tests
         [Fact]
         public void FooterDetailsGiveLinesChequesAndFilledDueEntries()
         {
-            string ac = Key(), tc = Key();
+            string ac = Db.Key("A"), tc = Db.Key("A");
             Db.Exec($"insert into AccMst (accode, name, grpcd, ccode, dramt) values ('{ac}', 'Bank {ac}', 'BNK01', '99', 1)");
             Db.Exec($"insert into Mledger (yrcd, trcd, trno, slno, accode, grpcd, ccode, compcode, dramt, fdamt, descr) values ('2024', 'RCBK', '{tc}', 1, '{ac}', 'BNK01', '01', '01', 100, 100, 'Deposit')");
             Db.Exec("insert into PDC (yrcd, trcd, trno, slno, ccode, compcode, adjamt, dtrno, dslno) values " +

@@ -15,11 +15,9 @@ namespace Backend.Tests
     {
         static readonly GlobalClass.UserCredentials User = new GlobalClass.UserCredentials { UserID = "u1" };
 
-        static string Key(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-
         static string Customer(int blocked = 0, string alert = "")
         {
-            string code = Key("C");
+            string code = Db.Key("C");
             Db.Exec($"insert into CustomerMast (CustCode, CustName, Blocked, CustAlert) values ('{code}', 'Acme', {blocked}, '{alert}')");
             return code;
         }
@@ -42,7 +40,7 @@ namespace Backend.Tests
 
         static string NewAwb(string acc = null, tbl_AWBMaster master = null)
         {
-            string awb = Key("A"), no, msg;
+            string awb = Db.Key("A"), no, msg;
             master = master ?? Master(awb, acc ?? Customer());
             master.cl_AWBNo = awb;
             Assert.True(new AWBServices().insert(master, Detail(), false, Packages("1.7", "1.5"), User, Db.Use(), out no, out msg), msg);
@@ -75,10 +73,10 @@ namespace Backend.Tests
             string no, msg, good = Customer();
             var cases = new (tbl_AWBMaster master, string message)[] // null: no message to check
             {
-                (Master(Key("A"), Customer(blocked: 1)), "Account Not Valid"),
-                (Master(Key("A"), "NOSUCH"), "Account Not Valid"),
-                (Master(Key("A"), good), "Agent Service Not Available  "),
-                (Master(Key("A"), good), "Bill Date is Post Dated"),
+                (Master(Db.Key("A"), Customer(blocked: 1)), "Account Not Valid"),
+                (Master(Db.Key("A"), "NOSUCH"), "Account Not Valid"),
+                (Master(Db.Key("A"), good), "Agent Service Not Available  "),
+                (Master(Db.Key("A"), good), "Bill Date is Post Dated"),
                 (Master("", good), null),
             };
             cases[2].master.cl_AgentCode = "dhl";
@@ -197,7 +195,7 @@ namespace Backend.Tests
         [Fact]
         public void UnverifiedChargesAreComputedFromTheTariffs()
         {
-            string sector = Key("S"), currency = Key("X"), acc = Customer(), msg;
+            string sector = Db.Key("S"), currency = Db.Key("X"), acc = Customer(), msg;
             var master = Master("", acc);
             master.cl_Sector = sector;
             master.cl_ValueOfShipment = "500";
@@ -235,7 +233,7 @@ namespace Backend.Tests
         [Fact]
         public void NumbersComeFromTheCustomersOwnSeriesUnderALock()
         {
-            string cust = Key("C"), msg;
+            string cust = Db.Key("C"), msg;
             Db.Exec($"insert into awb_series values (7000000000, 7999999999, 7000000005, '', 'Y', 'Ixveren', '', '{cust}')");
             var svc = new AWBServices();
             SqlConnection con = null;

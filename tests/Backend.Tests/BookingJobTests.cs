@@ -13,7 +13,7 @@ namespace Backend.Tests
         /// <summary>A new unblocked (or blocked) customer code, and the code masters the checks read.</summary>
         static string Customer(int blocked = 0)
         {
-            string code = "K" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string code = Db.Key("K");
             CustomerCreationResponse created;
             if (blocked == 0)   // made as CUS-1 makes it, without a Blocked flag
                 Assert.True(new CustomerMast().insert(new tbl_CustomerMast { cl_CustCode = code, cl_CustName = "Acme" }, Db.Use(), "bkgu", out created), created.ErrorMessage);
@@ -160,7 +160,7 @@ namespace Backend.Tests
         [Fact]
         public void PickupScansAreLoggedPerBooking()
         {
-            string b1 = "TB" + Guid.NewGuid().ToString("N").Substring(0, 8), b2 = b1 + "X", msg;
+            string b1 = Db.Key("TB"), b2 = b1 + "X", msg;
             var scans = new List<cl_ManifestData>
             {
                 new cl_ManifestData { Tr_Cod = "C", AWB_No = b1, TrDate = "22/05/2025", TrTime = "11:15 ", TrStts = "PKD", Remrks = "picked", CrCode = "CR1", BrCode = "DXB", CrtdBy = "s1" },
@@ -255,7 +255,7 @@ namespace Backend.Tests
             Assert.Single(Rows("select * from Booking_Series where BOOKSrNoC = " + (n + 1) + " and custcode = ''"));
             Assert.False(svc.updateNextBookingNO(own, "B14", null, null, out msg));
 
-            string no = "TL" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string no = Db.Key("TL");
             Assert.True(svc.BookingLogUpdate(new tbl_BookingLogDetails { cl_BookingRefNo = no, cl_TransDate = "20/05/2025", cl_TransTime = "10:30", cl_StatusCode = "PRD", cl_CreatedBy = "bkgu" }, null, null));
             Assert.Equal(new object[] { new DateTime(2025, 5, 20), "PRD", "bkgu" }, Rows("select TransDate, StatusCode, CreatedBy from BookingLogDetails where BookingRefNo = '" + no + "'")[0].ItemArray);
 

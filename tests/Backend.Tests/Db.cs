@@ -32,6 +32,12 @@ namespace Backend.Tests
             return Name;
         }
 
+        /// <summary>A key no other test run has used: the prefix and eight hex digits.</summary>
+        public static string Key(string strPrefix)
+        {
+            return strPrefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        }
+
         public static DataTable Rows(string strSql)
         {
             Use();

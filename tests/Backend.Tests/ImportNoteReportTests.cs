@@ -9,11 +9,6 @@ namespace Backend.Tests
 {
     public class ImportNoteReportTests
     {
-        static string Key(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
         static string Pdf(string strBase64)
         {
             string text = Encoding.UTF8.GetString(Convert.FromBase64String(strBase64));
@@ -42,7 +37,7 @@ namespace Backend.Tests
         [Fact]
         public void ImportFormatMadeFromTheAWBProformaIsReplacedAndReadBack()
         {
-            string f = Key("F");
+            string f = Db.Key("F");
             Db.Use();
             ImportFormatProformaResponse pro = new ImportFormat().SelectImportFormatProformaForAWB(new ImportFormatProformaRequest { ImportFormat = f });
             Assert.Equal("AWBMaster", Named(pro.ImportFormatList, "AWBNo").cl_TableName); // AWBDetail's AWBNo is left out
@@ -70,7 +65,7 @@ namespace Backend.Tests
         [Fact]
         public void ProformaOfAnyTableAndOfAMissingOne()
         {
-            string f = Key("F");
+            string f = Db.Key("F");
             Db.Use();
             ImportFormatProformaResponse pro = new ImportFormat().SelectImportFormatProforma(new ImportFormatProformaRequest { ImportMaster = "DocNotes", ImportFormat = f });
             tbl_ImportFormatDesign detail = Named(pro.ImportFormatList, "NoteDetail");
@@ -84,14 +79,14 @@ namespace Backend.Tests
 
             pro = new ImportFormat().SelectImportFormatProforma(new ImportFormatProformaRequest { ImportMaster = "NoSuchTable", ImportFormat = f });
             Assert.Equal("0", pro.StatusCode);
-            Assert.Null(new ImportFormat().SelectImportFormat(new ImportFormatRequest { ImportFormat = Key("F") }).ImportFormatList);
+            Assert.Null(new ImportFormat().SelectImportFormat(new ImportFormatRequest { ImportFormat = Db.Key("F") }).ImportFormatList);
         }
 
         // IMP-2
         [Fact]
         public void ImportDataWritesAWBMasterAndDetailRows()
         {
-            string f = Key("F"), a1 = Key("A"), a2 = Key("A");
+            string f = Db.Key("F"), a1 = Db.Key("A"), a2 = Db.Key("A");
             CreateFormat(Col("AWBMaster", f, "AWBNo", "1", "System.String"), Col("AWBMaster", f, "NoofPieces", "2", "System.Int32"),
                 Col("AWBMaster", f, "Weight", "3", "System.Decimal"), Col("AWBDetail", f, "ConsigneeName", "4", "System.String"));
             ImportDataResponse resp = new ImportFormat().ImportData(new ImportDataRequest { FormatName = f,
@@ -108,16 +103,16 @@ namespace Backend.Tests
         [Fact]
         public void ImportDataIntoOtherTableAndItsFailures()
         {
-            string f = Key("F"), code = Key("N");
+            string f = Db.Key("F"), code = Db.Key("N");
             CreateFormat(Col("DocNotes", f, "NoteCode", "1", "System.String"), Col("DocNotes", f, "NoteDetail", "2", "System.String"));
             ImportDataResponse resp = new ImportFormat().ImportData(new ImportDataRequest { FormatName = f,
                 Data = new[] { new[] { code, "it's one" }, new[] { code, "two" } } });
             Assert.Equal("1", resp.StatusCode);
             Assert.Equal(2, Db.Rows("select * from DocNotes where NoteCode='" + code + "'").Rows.Count);
 
-            resp = new ImportFormat().ImportData(new ImportDataRequest { FormatName = f, Data = new[] { new[] { Key("N") } } });
+            resp = new ImportFormat().ImportData(new ImportDataRequest { FormatName = f, Data = new[] { new[] { Db.Key("N") } } });
             Assert.Equal("-1", resp.StatusCode);
-            resp = new ImportFormat().ImportData(new ImportDataRequest { FormatName = Key("F"), Data = new[] { new[] { "x" } } });
+            resp = new ImportFormat().ImportData(new ImportDataRequest { FormatName = Db.Key("F"), Data = new[] { new[] { "x" } } });
             Assert.Equal("Format Not Found", resp.StatusDescription);
         }
 
@@ -130,7 +125,7 @@ namespace Backend.Tests
         [Fact]
         public void NotesAreAddedEditedAndDeletedOnlyByTheirCreator()
         {
-            string code = Key("N"), msg;
+            string code = Db.Key("N"), msg;
             AddNotesService svc = new AddNotesService();
             Assert.True(svc.insert(Note(code, "first", "01/03/2024", "u1"), Db.Name, out msg), msg);
             Assert.True(svc.insert(Note(code, "second", "05/03/2024", "u2"), Db.Name, out msg), msg);
@@ -156,7 +151,7 @@ namespace Backend.Tests
         [Fact]
         public void ExpensesAreBookedAndListedNewestFirst()
         {
-            string code = Key("E"), msg;
+            string code = Db.Key("E"), msg;
             AddNotesService svc = new AddNotesService();
             foreach (string date in new[] { "01/02/2024", "03/02/2024" })
                 Assert.True(svc.insertAWBExpense(new tbl_AwbExpenseBooking { cl_NoteCode = code, cl_NoteDate = date, cl_NoteDetail = "fuel " + date,
@@ -167,7 +162,7 @@ namespace Backend.Tests
 
             Assert.False(svc.insertAWBExpense(new tbl_AwbExpenseBooking { cl_NoteDetail = "x" }, Db.Name, out msg));
             Assert.Equal("Invalid Notes", msg);
-            Assert.Null(svc.selectExpense(new tbl_DocNotes { cl_NoteCode = Key("E") }, Db.Name, out msg));
+            Assert.Null(svc.selectExpense(new tbl_DocNotes { cl_NoteCode = Db.Key("E") }, Db.Name, out msg));
             Assert.Equal("Notes. not Found", msg);
         }
 
@@ -175,7 +170,7 @@ namespace Backend.Tests
         [Fact]
         public void AttachmentsAreRecordedListedAndDeleted()
         {
-            string no = Key("T"), msg;
+            string no = Db.Key("T"), msg;
             AddNotesService svc = new AddNotesService();
             foreach (string file in new[] { "a.pdf", "b.jpg" })
                 Assert.True(svc.insertAttachment(new tbl_quotattachments_MNF { cl_TRNO = no, cl_TRTYPE = "AWB", cl_FILENAME = file, cl_DOCDESCR = "doc " + file }, Db.Name, out msg), msg);
@@ -194,7 +189,7 @@ namespace Backend.Tests
         [Fact]
         public void AuditTrailListsTheUserWorkOfOneDocument()
         {
-            string no = Key("D"), msg;
+            string no = Db.Key("D"), msg;
             Db.Use();
             GlobalClass.AuditUpdate("01", "SRE", "", "DOC", no, "", "A", "u1");
             System.Threading.Thread.Sleep(20);
@@ -203,7 +198,7 @@ namespace Backend.Tests
             List<tbl_UserWork> list = new AddNotesService().selectAudit("DOC", no, "", Db.Name, out msg);
             Assert.Equal(new[] { "u2:E", "u1:A" }, list.Select(w => w.cl_userid + ":" + w.cl_tag));
             Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), list[0].cl_date);
-            Assert.Null(new AddNotesService().selectAudit("DOC", Key("D"), "", Db.Name, out msg));
+            Assert.Null(new AddNotesService().selectAudit("DOC", Db.Key("D"), "", Db.Name, out msg));
             Assert.Equal("Notes. not Found", msg);
         }
 
@@ -222,7 +217,7 @@ namespace Backend.Tests
         [Fact]
         public void SupplyRequestIsSavedReadUpdatedAndDeleted()
         {
-            string no = Key("S"), reqNo, msg;
+            string no = Db.Key("S"), reqNo, msg;
             Db.Use();
             GlobalClass.AC_DATABASE = "nosuch"; // left by an earlier request for another database
             SupplyRequestService svc = new SupplyRequestService();
@@ -261,7 +256,7 @@ namespace Backend.Tests
             Assert.True(svc.SaveSupplyRequest(Req(reqNo, "AC1"), Items("FLY"), Db.Name, "u1", out again, out msg), msg);
             Assert.Equal(long.Parse(reqNo) + 1, long.Parse(again));
 
-            string empty = Key("S");
+            string empty = Db.Key("S");
             Assert.True(svc.SaveSupplyRequest(Req(empty, "AC1"), Items(), Db.Name, "u1", out reqNo, out msg), msg);
             Assert.False(svc.DeleteSupplyRequest(empty, Db.Name, out msg));
             Assert.Equal("Error in Supply Request Details Delete", msg);
@@ -272,14 +267,14 @@ namespace Backend.Tests
         [Fact]
         public void SupplyRequestIsMarkedDelivered()
         {
-            string no = Key("S"), reqNo, msg;
+            string no = Db.Key("S"), reqNo, msg;
             Db.Use();
             GlobalClass.AC_DATABASE = "nosuch"; // left by an earlier request for another database
             SupplyRequestService svc = new SupplyRequestService();
             Assert.True(svc.SaveSupplyRequest(Req(no, "AC1"), Items("FLY"), Db.Name, "u1", out reqNo, out msg), msg);
             Assert.True(svc.UpdateSupplyRequestDeliveredStatus(no, Db.Name, out msg), msg);
             Assert.Equal(1, Db.Rows("select Approved from OrHead where ORTYP='S' and ORDNO='" + no + "'").Rows[0][0]);
-            Assert.False(svc.UpdateSupplyRequestDeliveredStatus(Key("S"), Db.Name, out msg));
+            Assert.False(svc.UpdateSupplyRequestDeliveredStatus(Db.Key("S"), Db.Name, out msg));
             Assert.False(svc.UpdateSupplyRequestDeliveredStatus(" ", Db.Name, out msg));
             Assert.Equal("Enter Request No.", msg);
         }
@@ -350,7 +345,7 @@ namespace Backend.Tests
         [Fact]
         public void AWBPrintWritesTheRequestAndABarcode()
         {
-            string awb = Key("A"), user = Key("U"), err;
+            string awb = Db.Key("A"), user = Db.Key("U"), err;
             GlobalReportData data = new GlobalReportData { Company = "Acme", Login = user, Address1 = "Street 1" };
             Db.Use();
             string pdf = Pdf(new ReportServices().getAWBPrint(data, awb, "AWBA4", out err));
@@ -367,16 +362,16 @@ namespace Backend.Tests
         [Fact]
         public void AWBBatchPrintTakesTheUsersAWBsOfTheBatch()
         {
-            string batch = Key("B"), user = Key("U"), a1 = Key("A"), a2 = Key("A"), err;
+            string batch = Db.Key("B"), user = Db.Key("U"), a1 = Db.Key("A"), a2 = Db.Key("A"), err;
             Db.Exec("insert into Iconnectawb (AWBNo, BatchNo, CreatedUser) values ('" + a1 + "','" + batch + "','" + user + "'),('"
-                + a2 + "','" + batch + "','" + user + "'),('" + Key("A") + "','" + batch + "','other')");
+                + a2 + "','" + batch + "','" + user + "'),('" + Db.Key("A") + "','" + batch + "','other')");
             GlobalReportData data = new GlobalReportData { Company = "Acme", Login = user };
             string pdf = Pdf(new ReportServices().getAWBBatchPrint(data, batch, "AWBBatch", out err));
             Assert.Contains("Report: AWBA4.rpt", pdf);
             Assert.Equal(2, Db.Rows("select * from AWBPrintRequest where batchno='" + user + "'").Rows.Count);
             Assert.Equal(2, Db.Rows("select * from AWBBarcode where awbno in ('" + a1 + "','" + a2 + "')").Rows.Count);
 
-            Assert.Equal("", new ReportServices().getAWBBatchPrint(data, Key("B"), "LABEL", out err));
+            Assert.Equal("", new ReportServices().getAWBBatchPrint(data, Db.Key("B"), "LABEL", out err));
             Assert.Equal("Records not Found for Print", err);
         }
 

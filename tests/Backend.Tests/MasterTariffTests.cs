@@ -12,11 +12,6 @@ namespace Backend.Tests
     /// <summary>Client, master, tariff and user jobs (CLI-1, MST-2..4, LOC-1, TRF-1..9, ICU-1, OUM-1).</summary>
     public class MasterTariffTests
     {
-        static string Key(string strPrefix)
-        {
-            return strPrefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-        }
-
         static int Count(string strSql)
         {
             return Db.Rows(strSql).Rows.Count;
@@ -24,7 +19,7 @@ namespace Backend.Tests
 
         static string User(string strAcCode)
         {
-            string strUser = Key("U"), msg;
+            string strUser = Db.Key("U"), msg;
             Db.Use();
             Assert.True(new IConnectUserService().insert(new tbl_IConnectUsermast { cl_UserId = strUser, cl_PassWord = "pw", cl_AcCode = strAcCode, cl_IsEnable = "1" }, out msg), msg);
             return strUser;
@@ -34,7 +29,7 @@ namespace Backend.Tests
         [Fact]
         public void ClientsTakeTheNextCodeAndAreReadBackByAccount()
         {
-            string acc = Key("A"), code1, code2, msg;
+            string acc = Db.Key("A"), code1, code2, msg;
             var user = new GlobalClass.UserCredentials { UserID = "tester" };
             var cm = new ClientMast();
             Db.Use();
@@ -64,7 +59,7 @@ namespace Backend.Tests
         [Fact]
         public void LocationMasterNeedsAValidLogin()
         {
-            string user = User("X"), code = Key("L");
+            string user = User("X"), code = Db.Key("L");
             var m = new Masters();
             Func<string, string, LocationMastersResponse> req = (pw, name) => m.insertLocation(new LocationMastersRequest
             { UserID = user, Password = pw, RequestData = new tbl_LocMaster { cl_CodeType = "CITY", cl_CodeID = code, cl_CodeName = name, cl_AreaCode = "AR" } });
@@ -80,14 +75,14 @@ namespace Backend.Tests
             Assert.Equal("AR", dt.Rows[0]["AreaCode"]);
             Assert.Equal("1", m.deleteLocation(upd).Code);
             Assert.Equal(0, Count("select * from LocMaster where CodeID='" + code + "'"));
-            Assert.Equal("Invalid User", m.deleteLocation(new LocationMastersRequest { UserID = Key("N"), Password = "pw", RequestData = upd.RequestData }).Message);
+            Assert.Equal("Invalid User", m.deleteLocation(new LocationMastersRequest { UserID = Db.Key("N"), Password = "pw", RequestData = upd.RequestData }).Message);
         }
 
         // MST-3
         [Fact]
         public void CodeAndLocationLookUps()
         {
-            string type = Key("T"), acc = Key("A"), msg;
+            string type = Db.Key("T"), acc = Db.Key("A"), msg;
             Db.Exec("insert into CodeMast (CodeType, CodeID, CodeName, Amt3, EffectDate) values ('" + type + "', 'A1', 'Alpha', 1, '2024-03-31'), ('" + type + "', 'B1', 'Beta', 0, null)");
             Db.Exec("insert into LocMaster (CodeType, CodeID, CodeName, AreaCode) values ('" + type + "', 'Z9', 'Zeta', 'N'), ('" + type + "', 'E5', 'Eta', 'S')");
             Db.Exec("insert into Iconnectawb (AccountNo, GoodsDesc, SpecialInstruct) values ('" + acc + "', 'Books', ''), ('" + acc + "', 'Books', 'Fragile'), ('" + acc + "', 'Shoes', null)");
@@ -111,7 +106,7 @@ namespace Backend.Tests
         [Fact]
         public void AreaCourierAssignmentIsReadBackWithNames()
         {
-            string r1 = Key("R"), r2 = Key("R"), c1 = Key("C"), msg;
+            string r1 = Db.Key("R"), r2 = Db.Key("R"), c1 = Db.Key("C"), msg;
             Db.Exec("insert into CodeMast (CodeType, CodeID, CodeName) values ('ROUT', '" + r1 + "', 'North'), ('COUR', '" + c1 + "', 'Sam')");
             var m = new Masters();
             var rows = new List<tbl_AreaCourierMaster> {
@@ -135,7 +130,7 @@ namespace Backend.Tests
         [Fact]
         public void CityAndCountryLookUps()
         {
-            string city = Key("C"), ctry = Key("K");
+            string city = Db.Key("C"), ctry = Db.Key("K");
             Db.Exec("insert into LocMaster (CodeType, CodeID, CodeName, AreaCode, ZipStart, CName) values ('CITY', '" + city + "', 'Town " + city + "', 'AR', '12', 'Land'), ('CTRY', '" + ctry + "', 'Land " + ctry + "', '', '', '')");
             var loc = new Location();
             Db.Use();
@@ -150,7 +145,7 @@ namespace Backend.Tests
         [Fact]
         public void SellTariffIsSavedPerDateSkippingZeroAmountsAndDeleted()
         {
-            string acc = Key("A"), msg;
+            string acc = Db.Key("A"), msg;
             var t = new TariffMaster();
             Func<string, string, tbl_TariffMast> line = (wt, amt) => new tbl_TariffMast { cl_Origin = "DXB", cl_Destination = "AUH", cl_ServiceType = "EXP", cl_WtFrom = wt, cl_WtTo = "10", cl_Amount = amt, cl_TariffType = "DOM" };
             Assert.True(t.SaveTariffMast(new List<tbl_TariffMast> { line("5", "20"), line("0", "12.5"), line("7", "0") }, acc, Db.Name, "01/03/2024", "31/12/2024", "DOM", "tester", out msg), msg);
@@ -170,7 +165,7 @@ namespace Backend.Tests
         [Fact]
         public void InternationalSellTariffIsKeptPerTariffType()
         {
-            string acc = Key("A"), msg;
+            string acc = Db.Key("A"), msg;
             var t = new TariffMaster();
             Func<string, tbl_TariffMastInt> line = amt => new tbl_TariffMastInt { cl_Zone2 = "Z1", cl_ToCountry = "GB", cl_WtFrom = "0", cl_WtTo = "5", cl_Amount = amt };
             Assert.True(t.SaveTariffMastInt(new List<tbl_TariffMastInt> { line("40"), line("50") }, acc, Db.Name, "01/03/2024", "", "exp", "tester", out msg), msg);
@@ -187,7 +182,7 @@ namespace Backend.Tests
         [Fact]
         public void AgentAndCarrierCostTariffs()
         {
-            string ag = Key("g"), msg;
+            string ag = Db.Key("g"), msg;
             var t = new TariffMaster();
             Assert.True(t.SaveTariffMastAgentInt(new List<tbl_TariffMastAgentInt> { new tbl_TariffMastAgentInt { cl_Zone2 = "Z1", cl_WtFrom = "0", cl_WtTo = "1", cl_Amount = "7" } }, ag, Db.Name, "01/05/2024", "", "exp", "tester", out msg), msg);
             Assert.Equal("7", t.GetTariffMastAgentIntDetails(ag.ToUpper(), Db.Name, "01/05/2024", "EXP", out msg).Single().cl_Amount);
@@ -205,7 +200,7 @@ namespace Backend.Tests
         [Fact]
         public void AncillaryChargeTariffsReplaceTheAccountsLines()
         {
-            string acc = Key("A"), msg;
+            string acc = Db.Key("A"), msg;
             var t = new TariffMaster();
             Assert.True(t.SaveTariffMastATA(new List<tbl_TariffMastATA> { new tbl_TariffMastATA { cl_Descr = "Handling", cl_amount = "5", cl_MinAmount = "2" }, new tbl_TariffMastATA { cl_Descr = "" } }, acc, Db.Name, "", "", "", "tester", out msg), msg);
             Assert.True(t.SaveTariffMastATA(new List<tbl_TariffMastATA> { new tbl_TariffMastATA { cl_Descr = "Storage", cl_amount = "6" } }, acc, Db.Name, "", "", "", "tester", out msg), msg);
@@ -222,7 +217,7 @@ namespace Backend.Tests
         [Fact]
         public void ZonesCarryTheCountryName()
         {
-            string acc = Key("a"), ctry = Key("K"), msg;
+            string acc = Db.Key("a"), ctry = Db.Key("K"), msg;
             Db.Exec("insert into LocMaster (CodeType, CodeID, CodeName) values ('CTRY', '" + ctry + "', 'Kland')");
             var t = new TariffMaster();
             var zones = new List<tbl_ZoneMaster> { new tbl_ZoneMaster { cl_CountryCode = ctry, cl_ZoneCode = "2" }, new tbl_ZoneMaster { cl_CountryCode = "XX", cl_ZoneCode = "1" }, new tbl_ZoneMaster { cl_ZoneCode = "3" } };
@@ -240,7 +235,7 @@ namespace Backend.Tests
         [Fact]
         public void ChargeMastersAreKeptPerDocType()
         {
-            string doc = Key("d"), msg;
+            string doc = Db.Key("d"), msg;
             var t = new TariffMaster();
             Assert.True(t.SaveBeldetraMaster(new List<tbl_BeldetraChargesMaster> { new tbl_BeldetraChargesMaster { cl_Descr = "Duty", cl_Typ = "P", cl_dvalue = "5", cl_slno = "2" }, new tbl_BeldetraChargesMaster { cl_Descr = "Fee", cl_Typ = "F", cl_AValue = "10", cl_slno = "1" } }, doc, Db.Name, "", "", "", "tester", out msg), msg);
             Assert.Equal(new[] { "Fee", "Duty" }, t.GetBeldetraDetails(doc, Db.Name, "", "", out msg).Select(x => x.cl_Descr));
@@ -266,7 +261,7 @@ namespace Backend.Tests
         [Fact]
         public void AgentStatusMapping()
         {
-            string ag = Key("G"), msg;
+            string ag = Db.Key("G"), msg;
             var t = new TariffMaster();
             var map = new List<tbl_AgentSettings> { new tbl_AgentSettings { cl_StatusCode = "DL", cl_AgStatusCode = "OK", cl_AgStatusDesc = "Delivered" }, new tbl_AgentSettings { cl_StatusCode = "" } };
             Assert.True(t.SaveAgentStatus(map, ag, Db.Name, "", "", "", "tester", out msg), msg);
@@ -279,7 +274,7 @@ namespace Backend.Tests
         [Fact]
         public void SpecialDimensionFactorsWithAccountNames()
         {
-            string c1 = Key("S"), c2 = Key("S"), msg;
+            string c1 = Db.Key("S"), c2 = Db.Key("S"), msg;
             Db.Exec("insert into CustomerMast (CustCode, CustName) values ('" + c1 + "', 'First'), ('" + c2 + "', 'Second')");
             var t = new TariffMaster();
             var dims = new List<tbl_AcSpecialDim> { new tbl_AcSpecialDim { cl_Acc = c1, cl_Dim = "4000", cl_Sector = "INT" }, new tbl_AcSpecialDim { cl_Acc = c2, cl_Dim = "0" } };
@@ -293,7 +288,7 @@ namespace Backend.Tests
         [Fact]
         public void RateSheetsAreUploadedIntoTheirTablesAndABadSheetKeepsTheOldRates()
         {
-            string acc = Key("A"), msg, fmt;
+            string acc = Db.Key("A"), msg, fmt;
             int spl;
             var t = new TariffMaster();
             string json = "{\"DPD Uk\":[{\"W\":\"0-1\",\"A\":\"10\",\"R\":\"flat\"},{\"W\":\"1-2\",\"A\":\"12\",\"R\":\"flat\"}],"
@@ -315,7 +310,7 @@ namespace Backend.Tests
         [Fact]
         public void PortalUsersAreCreatedChangedListedAndDeleted()
         {
-            string acc = Key("A"), msg;
+            string acc = Db.Key("A"), msg;
             var svc = new IConnectUserService();
             string u1 = User(acc), u2 = User(acc);
             Assert.True(svc.update(new tbl_IConnectUsermast { cl_UserId = u1, cl_AcCode = acc, cl_PassWord = "new", cl_EmailID = "a@b.c" }, out msg), msg);
@@ -334,7 +329,7 @@ namespace Backend.Tests
         [Fact]
         public void OnlineRegistrationRefusesAnExistingUser()
         {
-            string user = Key("O"), msg;
+            string user = Db.Key("O"), msg;
             var svc = new OnlineUserMasterService();
             Func<tbl_OnlineUserMaster> reg = () => new tbl_OnlineUserMaster { cl_UserID = user, cl_Accno = "A1", cl_UserName = "Ann", cl_PWDAC = "pw", cl_CustCity = "DXB", cl_Active = "0" };
             Db.Use();
@@ -356,7 +351,7 @@ namespace Backend.Tests
             Assert.Equal("555", got.cl_CustPhone);
             Assert.Equal(1, Count("select * from OnlineUserMaster where UserID='" + user + "' and Active=1"));
             Assert.True(svc.IsUserExists(new tbl_OnlineUserMaster { cl_UserID = user }, null, null));
-            Assert.False(svc.IsUserExists(new tbl_OnlineUserMaster { cl_UserID = Key("O") }, null, null));
+            Assert.False(svc.IsUserExists(new tbl_OnlineUserMaster { cl_UserID = Db.Key("O") }, null, null));
         }
     }
 }
