@@ -930,6 +930,7 @@ namespace SeldaRix
                             }
                             else
                             {
+                                flag = false;
                                 strOutString = "Error in AWB Master Update";
                             }
                         }
@@ -1012,6 +1013,7 @@ namespace SeldaRix
                     if (objAWBMast == null)
                     {
                         strRtnMsg = "AWB Not Found";
+                        ConnectionDAL.closeConnection(ref sqlcon);
                         return objAwbDetails;
                     }
 
@@ -1092,6 +1094,7 @@ namespace SeldaRix
                     if (objAWBMast == null)
                     {
                         strRtnMsg = "AWB Master Data Error: "+strRtnMsg;
+                        ConnectionDAL.closeConnection(ref sqlcon);
                         return null;
                     }
                     objAwbDetails = new AWBDetails();
@@ -1100,6 +1103,7 @@ namespace SeldaRix
                     if (objAWBDtls == null)
                     {
                         strRtnMsg = "AWB Details Data Error: " + strRtnMsg;
+                        ConnectionDAL.closeConnection(ref sqlcon);
                         return null;
                     }
                     List<tbl_AWBPkgDetail> objAWBPkgData = getAWBPkgData(strAWBNO, sqlcon, out strRtnMsg);
@@ -1217,6 +1221,7 @@ namespace SeldaRix
                     if (objAWBMast == null)
                     {
                         strRtnMsg = "AWB Not Found";
+                        ConnectionDAL.closeConnection(ref sqlcon);
                         return objAwbDetails;
                     }
 
@@ -1256,7 +1261,7 @@ namespace SeldaRix
 
                 SQLSERVER dbsql = new SQLSERVER();
 
-                strOutString = "Reader :0 " + sqlcon.ConnectionString;
+                strOutString = "Reader :0 ";
                 SqlDataReader dr = dbsql.ExecuteReader(strsql, sqlcon);
 
                 if (dr.HasRows)
@@ -1610,7 +1615,7 @@ namespace SeldaRix
             {
                 string strsql = "select * from  AWBDetail where awbno =" + GlobalClass.C(strAWBNO,0);
 
-                strOutString = "Reader :0 " + sqlcon.ConnectionString;
+                strOutString = "Reader :0 ";
                 SQLSERVER dbsql = new SQLSERVER();
 
                 SqlDataReader dr = dbsql.ExecuteReader(strsql, sqlcon);

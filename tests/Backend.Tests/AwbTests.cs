@@ -190,6 +190,9 @@ namespace Backend.Tests
             Assert.StartsWith("Already Verified", msg);
             Assert.Empty(Rows($"select * from AWBChargeMaster where AWBNo = '{awb}'"));
             Assert.Equal("CA", Rows($"select PaymentMethod from AWBMaster where AWBNo = '{awb}'")[0][0]);
+            string none = Db.Key("W");   // no AWB master row to update: the charges are not kept
+            Assert.False(svc.insertAWBAcDtls(Charges(none, "CR", "10"), null, User, Db.Use(), out no, out msg));
+            Assert.Empty(Rows($"select * from AWBChargeMaster where AWBNo = '{none}'"));
         }
 
         [Fact]
