@@ -191,8 +191,8 @@ namespace SeldaRix
 
                 }
                 step = "7";
-                // Not reached when an exception is thrown, and the catch block does not close Con
-                // or roll back.
+                // Not reached when an exception is thrown; the catch block closes Con, which rolls
+                // back any open transaction.
                 ConnectionDAL.closeConnection(ref Con);
 
                 return blnresult;
@@ -200,6 +200,7 @@ namespace SeldaRix
             catch (System.Exception ex)
             {
                 strOutMessage = step + "," + strOutMessage + "," + ex.Message;
+                if (Con != null) Con.Close();
                 return blnresult;
             }
 
@@ -342,6 +343,7 @@ namespace SeldaRix
             catch (System.Exception ex)
             {
                 strOutMessage = step + "," + strOutMessage + "," + ex.Message;
+                if (Con != null) Con.Close();
                 return blnresult;
             }
 
@@ -377,13 +379,13 @@ namespace SeldaRix
                     {
                         step = "5";
                         sqlString = "Delete FROM AgentInvoiceDetails WHERE BillNo = @BillNo";
-                        // Every delete must affect at least one row. An invoice with no detail
-                        // lines, or no other charges, therefore fails and is rolled back, and its
-                        // header stays.
+                        // The header and detail deletes must each affect at least one row; the
+                        // other-charge delete need not. An invoice with no detail lines therefore
+                        // fails and is rolled back, and its header stays.
                         if (CreateCommand(sqlString, Con, tran, "@BillNo", strTrNo).ExecuteNonQuery() > 0)
                         {
                             sqlString = "Delete FROM AgentInvoiceOtherCharges WHERE trno = @TrNo";
-                            if (CreateCommand(sqlString, Con, tran, "@TrNo", strTrNo).ExecuteNonQuery() > 0)
+                            if (CreateCommand(sqlString, Con, tran, "@TrNo", strTrNo).ExecuteNonQuery() >= 0)
                             {
                                 blnresult = true;
                             }
@@ -412,6 +414,7 @@ namespace SeldaRix
             catch (System.Exception oErr)
             {
                 strOutMessage = step + "," + strOutMessage + "," + oErr.Message;
+                if (Con != null) Con.Close();
                 return blnresult;
             }
         }

@@ -192,6 +192,7 @@ namespace Backend.Tests
             Assert.False(svc.insert(new tbl_AgentInvoiceMaster { cl_BillDate = "10/05/2099", cl_ExpAccode = "E1", cl_AgAccode = "A1" }, lines, charges, Db.Use(), "u1", out no, out msg));
             Assert.Equal("Pickupdate Higher", msg);
 
+            Db.Exec("delete from AgentInvoiceOtherCharges where trno = '" + head.cl_BillNo + "'");   // an invoice without other charges can be deleted
             Assert.True(svc.delete(head.cl_BillNo, Db.Use(), "u1", out msg), msg);
             Assert.Empty(Rows("select * from AgentInvoiceMaster where BillNo = '" + head.cl_BillNo + "'"));
             Assert.False(svc.delete(head.cl_BillNo, Db.Use(), "u1", out msg));
