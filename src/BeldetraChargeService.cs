@@ -161,7 +161,10 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
-                strOutMessage = strProcessString + "," + strOutMessage + "," + ex.Message; return bIns;
+                strOutMessage = strProcessString + "," + strOutMessage + "," + ex.Message;
+                if (sqltran != null && sqltran.Connection != null) { try { sqltran.Rollback(); } catch { } sqltran.Dispose(); }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                return bIns;
             }
         }
 
@@ -261,7 +264,10 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
-                strOutMessage = strProcessString + "," + strOutMessage + "," + ex.Message; return bUpd;
+                strOutMessage = strProcessString + "," + strOutMessage + "," + ex.Message;
+                if (sqltran != null && sqltran.Connection != null) { try { sqltran.Rollback(); } catch { } sqltran.Dispose(); }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                return bUpd;
             }
         }
         /// <summary>
@@ -315,7 +321,10 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
-                strOutMessage = strProcessString + "," + strOutMessage + "," + ex.Message; return bUpd;
+                strOutMessage = strProcessString + "," + strOutMessage + "," + ex.Message;
+                if (sqltran != null && sqltran.Connection != null) { try { sqltran.Rollback(); } catch { } sqltran.Dispose(); }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                return bUpd;
             }
         }
         /// <summary>
