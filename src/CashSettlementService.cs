@@ -99,12 +99,11 @@ namespace SeldaRix
                 string strPlaceName = "";
 
 
-                // convert(numeric(8)) throws on a non-numeric TrnNo before ISNUMERIC is checked,
-                // so one such row makes the call fail. Numbers above 99999999 do not fit
-                // numeric(8).
-                strSQL = "select isnull(max(convert(numeric(8), TrnNo  )),1000) as awbnoCur from  CODSettleMast  ";
+                // Only a TrnNo of one to eight digits is converted, so a non-numeric or larger
+                // one is passed over rather than failing the call.
+                strSQL = "select isnull(max(case when ltrim(rtrim(TrnNo)) not like '%[^0-9]%' and len(ltrim(rtrim(TrnNo))) between 1 and 8 then convert(numeric(8), ltrim(rtrim(TrnNo))) end),1000) as awbnoCur from  CODSettleMast  ";
                 strSQL += " where 1=1 ";
-                strSQL += " AND ISNUMERIC(convert(numeric(8), TrnNo  ))=1 ";
+                strSQL += " AND ISNUMERIC(TrnNo)=1 ";
                 SqlDataReader objsql = GlobalClass.selectDataReader(strSQL, sqlcon, sqltran);
                     if (objsql.HasRows)
                     {
@@ -168,9 +167,9 @@ namespace SeldaRix
                 string strPlaceName = "";
 
 
-                strSQL = "select isnull(max(convert(numeric(8), ordno  )),0) as awbnoCur from  Orhead  ";
+                strSQL = "select isnull(max(case when ltrim(rtrim(ordno)) not like '%[^0-9]%' and len(ltrim(rtrim(ordno))) between 1 and 8 then convert(numeric(8), ltrim(rtrim(ordno))) end),0) as awbnoCur from  Orhead  ";
                 strSQL += " where 1=1 and ortyp ='S'";
-                strSQL += " AND ISNUMERIC(convert(numeric(8), ordno  ))=1 ";
+                strSQL += " AND ISNUMERIC(ordno)=1 ";
                 SqlDataReader objsql = GlobalClass.selectDataReader(strSQL, sqlcon, sqltran);
                 if (objsql.HasRows)
                 {
@@ -233,9 +232,9 @@ namespace SeldaRix
                 string strPlaceName = "";
 
 
-                strSQL = "select isnull(max(convert(numeric(8), TrnNo  )),0) as awbnoCur from  CashReceiptsMast  ";
+                strSQL = "select isnull(max(case when ltrim(rtrim(TrnNo)) not like '%[^0-9]%' and len(ltrim(rtrim(TrnNo))) between 1 and 8 then convert(numeric(8), ltrim(rtrim(TrnNo))) end),0) as awbnoCur from  CashReceiptsMast  ";
                 strSQL += " where 1=1 ";
-                strSQL += " AND ISNUMERIC(convert(numeric(8), TrnNo  ))=1 ";
+                strSQL += " AND ISNUMERIC(TrnNo)=1 ";
                 SqlDataReader objsql = GlobalClass.selectDataReader(strSQL, sqlcon, sqltran);
                 if (objsql.HasRows)
                 {

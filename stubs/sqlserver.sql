@@ -20,6 +20,14 @@ create or replace function public.isnumeric(text) returns integer
 create or replace function public.isnumeric(numeric) returns integer
     language sql immutable as 'select case when $1 is null then 0 else 1 end';
 
+-- len(x): the length without trailing spaces; ltrim and rtrim of a number trim its text.
+create or replace function public.len(text) returns integer
+    language sql immutable as 'select length(rtrim($1))';
+create or replace function public.ltrim(numeric) returns text
+    language sql immutable as 'select $1::text';
+create or replace function public.rtrim(numeric) returns text
+    language sql immutable as 'select $1::text';
+
 -- varchar_of(x): CONVERT(varchar, x) with no style. Dates and times as 'YYYY-MM-DD HH24:MI:SS'
 -- (which the code can parse back), anything else as its text.
 create or replace function public.varchar_of(timestamp) returns text

@@ -201,6 +201,8 @@ namespace System.Data.SqlClient
                 if (IsIdentifier(n.Text) && At(list, i + 1)?.Text == "." && At(list, i + 2)?.Text == ".")
                 { n.Text = n.Text.ToLowerInvariant(); list.RemoveAt(i + 1); continue; } // company..T -> company.T
                 if (IsWord(n, "collate") && next > 0) { list.RemoveRange(i, next - i + 1); i--; continue; }
+                if (IsWord(n, "like") && next > 0 && IsLiteral(list[next]) && list[next].Text.Contains("["))
+                    n.Text = "similar to"; // LIKE with a [0-9] or [^0-9] class
                 var args = At(list, next)?.Kids;
                 if (args == null) continue;
                 if (IsWord(n, "isnull")) n.Text = "coalesce";

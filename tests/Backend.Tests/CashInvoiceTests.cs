@@ -62,7 +62,7 @@ namespace Backend.Tests
             Assert.Equal("1", resp.Code);
             Assert.Equal("10", resp.BookingNo);
             Db.Exec("insert into company.OrHead (ORTYP, ORDNO) values ('S', 'X1')");
-            Assert.Equal("0", cash.getNewPoNo("", "company", null, null).Code);
+            Assert.Equal("10", cash.getNewPoNo("", "company", null, null).BookingNo);   // a non-numeric number is passed over
         }
 
         [Fact]
