@@ -337,7 +337,9 @@ namespace SeldaRix
             }
             catch (Exception)
             {
-                return blnRtnValue;
+                if (blnOpenCon)
+                    ConnectionDAL.closeConnection(ref sqlcon);
+                throw;
             }
         }
 
@@ -385,6 +387,8 @@ namespace SeldaRix
         }
 
 
+        private static readonly object objCustNoLock = new object();
+
         public bool insert(tbl_CustomerMast objReq, GlobalClass.UserCredentials objUserCred, out string strCustCode, out string strOutString)
         {
             bool blnRtnValue = false;
@@ -396,15 +400,18 @@ namespace SeldaRix
             {
                 if (ConnectionDAL.openConnection(ref sqlcon))
                 {
-                    objReq.cl_CustCode = getNextCustNo(sqlcon);
-                    if (DMCreation.insert(objReq, sqlcon, null) > 0)
+                    lock (objCustNoLock)
                     {
-                        strCustCode = objReq.cl_CustCode;
-                        blnRtnValue = true;
-                    }
-                    else
-                    {
-                        strOutString = "Error in Create Customer Master";
+                        objReq.cl_CustCode = getNextCustNo(sqlcon);
+                        if (DMCreation.insert(objReq, sqlcon, null) > 0)
+                        {
+                            strCustCode = objReq.cl_CustCode;
+                            blnRtnValue = true;
+                        }
+                        else
+                        {
+                            strOutString = "Error in Create Customer Master";
+                        }
                     }
                     ConnectionDAL.closeConnection(ref sqlcon);
                 }
