@@ -74,7 +74,7 @@ namespace SeldaRix
                 }
             catch (Exception)
                 {
-                return result;
+                return false;
                 }
             }
         public static void closeConnection(ref SqlConnection sqlcon)
