@@ -343,12 +343,17 @@ namespace SeldaRix
 						strCashSetllementVoucNo = GlobalClass.toString(sqlParameter.Value);
 						result = true;
 					}
+					ConnectionDAL.closeConnection(ref sqlcon);
 				}
 				return result;
 			}
 			catch (Exception ex)
 			{
 				strOutString = ex.Message;
+				if (sqlcon != null)
+				{
+					sqlcon.Close();
+				}
 				return result;
 			}
 		}
@@ -395,7 +400,7 @@ namespace SeldaRix
 			{
 				
 				strOutMessage += ex.Message;
-				return result;
+				return false;
 			}
 		}
 
@@ -519,8 +524,9 @@ namespace SeldaRix
 							strOutString += "5";
 						}
 
-						// result starts true, so when the shipment list is empty the posting step
-						// is skipped and only the deductions are saved.
+						// result starts true, so when the shipment list is empty nothing is posted,
+						// no deductions are saved (they need the posted voucher number) and the
+						// call still reports success.
 						if (result==true)
 						{
 							if (argCashRcptPayt != null && argSettlement_DT.Count > 0)
@@ -563,7 +569,7 @@ namespace SeldaRix
 			catch (Exception ex)
 			{
 				strOutString = ex.Message;
-				return result;
+				return false;
 			}
 		}
 
@@ -658,12 +664,17 @@ namespace SeldaRix
 						// survives.
 						courCODInfoData.CashRcptPymtData = getCashReceiptPayment(strVoucherNo, sqlcon, out strOutString);
 					}
+					ConnectionDAL.closeConnection(ref sqlcon);
 				}
 				return courCODInfoData;
 			}
 			catch (Exception ex)
 			{
 				strOutString = ex.Message;
+				if (sqlcon != null)
+				{
+					sqlcon.Close();
+				}
 				return courCODInfoData;
 			}
 		}
@@ -712,12 +723,17 @@ namespace SeldaRix
 					{
 						courCODInfoData.SettlementData = GetCODSettleDtls(strVoucherNo, sqlcon, out strOutString);
 					}
+					ConnectionDAL.closeConnection(ref sqlcon);
 				}
 				return courCODInfoData;
 			}
 			catch (Exception ex)
 			{
 				strOutString = ex.Message;
+				if (sqlcon != null)
+				{
+					sqlcon.Close();
+				}
 				return courCODInfoData;
 			}
 		}
