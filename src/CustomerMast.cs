@@ -55,6 +55,8 @@ namespace SeldaRix
                 } 
             catch (Exception ex)
                 {
+                if (sqlconDB != null)
+                    ConnectionDAL.closeConnection(ref sqlconDB);
                 strRtnMsg = ex.Message;
                 return custlst;
                 }
@@ -107,6 +109,8 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
+                if (sqlconDB != null)
+                    ConnectionDAL.closeConnection(ref sqlconDB);
                 strRtnMsg = ex.Message;
                 return custlst;
             }
@@ -151,6 +155,8 @@ namespace SeldaRix
                 } 
             catch (Exception ex)
                 {
+                if (sqlconDB != null)
+                    ConnectionDAL.closeConnection(ref sqlconDB);
                 strRtnMsg = ex.Message;
                 return custlst;
                 }
@@ -222,6 +228,8 @@ namespace SeldaRix
                 }
             catch (Exception ex)
                 {
+                if (sqlconDB != null)
+                    ConnectionDAL.closeConnection(ref sqlconDB);
                 strRtnMsg = ex.Message;
                 return cust;
                 }
@@ -303,6 +311,8 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
+                if (sqlconDB != null)
+                    ConnectionDAL.closeConnection(ref sqlconDB);
                 strRtnMsg = strRtnMsg + ex.Message;
                 return cust;
             }
@@ -363,7 +373,9 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
-                return o;
+                if (isConnCreated)
+                    ConnectionDAL.closeConnection(ref sqlcon);
+                throw;
             }
         }
         public string getNextCustNo(SqlConnection sqlcon, string strDatabase,string CustType, out string strMessage)
@@ -501,6 +513,8 @@ namespace SeldaRix
 
             catch (Exception ex)
                 {
+                if (sqlcon != null)
+                    ConnectionDAL.closeConnection(ref sqlcon);
                 objResponse.ErrorCode = "99";
                 objResponse.ErrorMessage = ex.Message;
                 objResponse.status = 0;
