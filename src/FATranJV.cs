@@ -514,6 +514,11 @@ namespace SeldaRix
                             {
                                 blnRetVal = true;
                             }
+                            else
+                            {
+                                strOutMessage = "Error in Transaction Detail Creation";
+                                return false;
+                            }
                         }
                     }
                 }
