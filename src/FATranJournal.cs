@@ -115,6 +115,8 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = str1 + "," + strOutMessage + "," + ex.Message;
+                try { if (sqltran != null) sqltran.Rollback(); } catch { }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
                 return blnResult;
             }
         }
@@ -195,6 +197,8 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strOutMessage + "," + ex.Message;
+                try { if (sqltran != null) sqltran.Rollback(); } catch { }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
                 return blnResult;
             }
         }
@@ -286,6 +290,8 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = str1 + "," + strOutMessage + "," + ex.Message;
+                try { if (sqltran != null) sqltran.Rollback(); } catch { }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
                 return blnResult;
             }
         }
@@ -363,6 +369,8 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strOutMessage + "," + ex.Message;
+                try { if (sqltran != null) sqltran.Rollback(); } catch { }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
                 return blnResult;
             }
         }
@@ -431,6 +439,8 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strOutMessage + "," + ex.Message;
+                try { if (sqltran != null) sqltran.Rollback(); } catch { }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
                 return blnResult;
             }
         }
@@ -1145,6 +1155,11 @@ namespace SeldaRix
 
                                 blnResult = true;
                             }
+                            else
+                            {
+                                strOutMessage = "Error in Transaction Detail Creation";
+                                return false;
+                            }
 
                         }
 
@@ -1188,6 +1203,11 @@ namespace SeldaRix
                         {
 
                             blnResult = true;
+                        }
+                        else
+                        {
+                            strOutMessage = "Error in Transaction Detail Creation";
+                            return false;
                         }
 
                     }
