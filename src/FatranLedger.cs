@@ -94,6 +94,8 @@ namespace SeldaRix
             catch (Exception e)
             {
                 strOutMessage =  cStep  + "," + strOutMessage + "," + e.Message;
+                try { if (sqltran != null && sqltran.Connection != null) sqltran.Rollback(); } catch { }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
                 return bReturn;
             }
         }
@@ -159,6 +161,8 @@ namespace SeldaRix
             catch (Exception e)
             {
                 strOutMessage = strOutMessage + "," +e.Message;
+                try { if (sqltran != null && sqltran.Connection != null) sqltran.Rollback(); } catch { }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
                 return bReturn;
             }
         }
@@ -213,6 +217,8 @@ namespace SeldaRix
             catch (Exception e)
             {
                 strOutMessage = strOutMessage + "," + e.Message;
+                try { if (sqltran != null && sqltran.Connection != null) sqltran.Rollback(); } catch { }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
                 return bReturn;
             }
         }
