@@ -23,11 +23,11 @@ namespace SeldaRix
         public HubScanResponse Save(ManifestDataList argHubScanData, string argRef,string argVeh,string argSys,string argTyp)
         {
             HubScanResponse objResp = new HubScanResponse();
+            SqlConnection SqlCon=null;
 
             try
             {
                 bool vldtn = false;
-                SqlConnection SqlCon=null;
                 SqlTransaction SqlTran=null;              
 
                 if (VALIDATE())
@@ -72,6 +72,8 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
+                if (SqlCon != null)
+                    ConnectionDAL.closeConnection(ref SqlCon);
                 objResp.ErrorCode = "40.999";
                 objResp.ErrorMessage = ex.Message;
                 objResp.status = 0;
