@@ -124,7 +124,10 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
-                return blnExist;
+                if (sqlcon != null)
+                    ConnectionDAL.closeConnection(ref sqlcon);
+                strOutString = "Error while checking User ID " + ex.Message;
+                return true;
             }
         }
         public bool IsUserExists(tbl_OnlineUserMaster objCustDtls, SqlConnection sqlcon, SqlTransaction sqltran)
@@ -152,7 +155,9 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
-                return blnResult;
+                if (newCon)
+                    ConnectionDAL.closeConnection(ref sqlcon);
+                return true;
             }
         }
         private bool ValidateData(tbl_OnlineUserMaster objOnlineUserMast, out string strOutString)
