@@ -53,6 +53,8 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strLim + "," + strOutMessage + "," + ex.Message;
+                try { if (sqltran != null && sqltran.Connection != null) sqltran.Rollback(); } catch { }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
                 return blnResult;
             }
         }
@@ -195,6 +197,8 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strLim + "," + strOutMessage + "," + ex.Message;
+                try { if (sqltran != null && sqltran.Connection != null) sqltran.Rollback(); } catch { }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
                 return blnResult;
             }
         }
@@ -224,7 +228,7 @@ namespace SeldaRix
                         strLim = "5";
                         sSql = "Delete FROM OpBlSub WHERE accode =@accode and ccode=@ccode";
                         SqlParameter[] subParams = { new SqlParameter("@accode", (object)strAcCode ?? DBNull.Value), new SqlParameter("@ccode", (object)strDivCode ?? DBNull.Value) };
-                        if (oLib.ExecuteNonQuery(sSql, CommandType.Text, subParams, sqlcon, sqltran) > 0)
+                        if (oLib.ExecuteNonQuery(sSql, CommandType.Text, subParams, sqlcon, sqltran) >= 0)
                         {
 
                             blnResult = true;
@@ -261,6 +265,8 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strLim + "," + strOutMessage + "," + ex.Message;
+                try { if (sqltran != null && sqltran.Connection != null) sqltran.Rollback(); } catch { }
+                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
                 return blnResult;
             }
         }

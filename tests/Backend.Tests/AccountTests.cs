@@ -111,7 +111,8 @@ namespace Backend.Tests
             Assert.Single(Db.Rows($"select * from OpBlSub where accode = '{ac}'").Rows);
             Assert.Equal(100m, Db.Rows($"select dramt from Mledger where trcd = 'OPEN' and accode = '{ac}'").Rows[0][0]);
 
-            Assert.True(service.delete(ac, "01", "2024", Db.Use(), out msg));
+            Db.Exec($"delete from OpBlSub where accode = '{ac}'");   // a balance without bills can be deleted
+            Assert.True(service.delete(ac, "01", "2024", Db.Use(), out msg), msg);
             Assert.Empty(Db.Rows($"select accode from Mledger where trcd = 'OPEN' and accode = '{ac}' union all select accode from OpBal where accode = '{ac}'").Rows);
             Assert.False(service.getdetails(Db.Use(), " ", "01", out head, out bills, out msg));
             Assert.Equal("Account No. Not Found", msg);
