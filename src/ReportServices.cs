@@ -20,9 +20,24 @@ namespace SeldaRix
             strMessage =strMessage+" : " + DateTime.Now.ToString("dd/MMM/yyyy  HH:mm")+"\n";
             File.AppendAllText(strRptPath + "\\NoteError.txt", strMessage + Environment.NewLine);
         }
+
+        private string EscapeFormula(string strValue)
+        {
+            return (strValue ?? "").Replace("'", "''");
+        }
+
+        private void CloseReport(ReportDocument oReport)
+        {
+            if (oReport != null)
+            {
+                oReport.Close();
+                oReport.Dispose();
+            }
+        }
         
         public string getManifestScanPrint(GlobalReportData objGlRptData, string argMType, string argMREF, out string strError)
         {
+            ReportDocument oReport = null;
             string strManPrint;
             System.IO.Stream oStream = null;
             strError = "";
@@ -31,14 +46,14 @@ namespace SeldaRix
 
             try
             {
-                ReportDocument oReport = new ReportDocument();
+                oReport = new ReportDocument();
 
                 oReport.Load(strRptPath  +"ManifestedReport.rpt");
                 oReport = setReportDocConn(oReport);
 
-                string strWhere = "{ManifestedAWB.MType}='" + argMType + "'";
+                string strWhere = "{ManifestedAWB.MType}='" + EscapeFormula(argMType) + "'";
                 if (GlobalClass.toString(argMREF) != "")
-                    strWhere = strWhere + " and {ManifestedAWB.MREF}='" + argMREF + "'";
+                    strWhere = strWhere + " and {ManifestedAWB.MREF}='" + EscapeFormula(argMREF) + "'";
                 oReport.DataDefinition.RecordSelectionFormula = strWhere;
 
                 oReport.DataDefinition.FormulaFields["COMPANY"].Text = "'" + GlobalClass.toString(objGlRptData.Company) + "'";
@@ -69,10 +84,15 @@ namespace SeldaRix
                 strError =ex.Message;
                 return strManPrint;
             }
+            finally
+            {
+                CloseReport(oReport);
+            }
         }
 
         public string getDelvAllocPrint(GlobalReportData objGlRptData, string DSNo, string BagNo, string Route, string Courier, string DelDate, out string strError)
         {
+            ReportDocument oReport = null;
             string strDelvAllocPrint;
             System.IO.Stream oStream = null;
             strError = "";
@@ -81,18 +101,18 @@ namespace SeldaRix
 
             try
             {
-                ReportDocument oReport = new ReportDocument();
+                oReport = new ReportDocument();
 
                 oReport.Load(strRptPath  +"DeliverySheetPrinting.rpt");
                 oReport = setReportDocConn(oReport);
 
                 string strWhere = "1=1 ";
                 if (GlobalClass.toString(DSNo) != "")
-                    strWhere = strWhere + " and {DeliveryAllocatedAWB.DSheetNumb}='" + DSNo + "'";
+                    strWhere = strWhere + " and {DeliveryAllocatedAWB.DSheetNumb}='" + EscapeFormula(DSNo) + "'";
                 if (GlobalClass.toString(Route) != "")
-                    strWhere = strWhere + " and {DeliveryAllocatedAWB.Route}='" + Route + "'";
+                    strWhere = strWhere + " and {DeliveryAllocatedAWB.Route}='" + EscapeFormula(Route) + "'";
                 if (GlobalClass.toString(Courier) != "")
-                    strWhere = strWhere + " and {DeliveryAllocatedAWB.Courier}='" + Courier + "'";
+                    strWhere = strWhere + " and {DeliveryAllocatedAWB.Courier}='" + EscapeFormula(Courier) + "'";
                 if (GlobalClass.toString(DelDate) != "")
                     strWhere = strWhere + " and {DeliveryAllocatedAWB.DSheetDate}=" + GlobalClass.formatDate(DelDate, "R") ;
 
@@ -123,10 +143,15 @@ namespace SeldaRix
                 strError =ex.Message;
                 return strDelvAllocPrint;
             }
+            finally
+            {
+                CloseReport(oReport);
+            }
         }
 
         public string getPickAllocPrint(GlobalReportData objGlRptData,string PSNo, string Route, string Courier, string Service, string PickDate1, string PickDate2, out string strError)
         {
+            ReportDocument oReport = null;
             string strDelvAllocPrint;
             System.IO.Stream oStream = null;
             strError = "";
@@ -135,7 +160,7 @@ namespace SeldaRix
 
             try
             {
-                ReportDocument oReport = new ReportDocument();
+                oReport = new ReportDocument();
 
                 oReport.Load(strRptPath  +"PickupSheetPrinting.rpt");
                 oReport = setReportDocConn(oReport);
@@ -143,13 +168,13 @@ namespace SeldaRix
                 string strWhere = "1=1 " ;
                 strWhere +=" and {Courier.CodeType} ='COUR'";
                 if (GlobalClass.toString(PSNo).Trim() != "")
-                    strWhere = strWhere + " and {PickUpAllocation.PSheetNumb}='" + PSNo + "'";
+                    strWhere = strWhere + " and {PickUpAllocation.PSheetNumb}='" + EscapeFormula(PSNo) + "'";
                 if (GlobalClass.toString(Route).Trim() != "")
-                    strWhere = strWhere + " and {PickUpAllocation.Route}='" + Route + "'";
+                    strWhere = strWhere + " and {PickUpAllocation.Route}='" + EscapeFormula(Route) + "'";
                 if (GlobalClass.toString(Courier).Trim() != "")
-                    strWhere = strWhere + " and {PickUpAllocation.Courier}='" + Courier + "'";
+                    strWhere = strWhere + " and {PickUpAllocation.Courier}='" + EscapeFormula(Courier) + "'";
                 if (GlobalClass.toString(Service).Trim() != "")
-                    strWhere = strWhere + " and {EnqBookingRequest.ServiceType}='" + Service + "'";
+                    strWhere = strWhere + " and {EnqBookingRequest.ServiceType}='" + EscapeFormula(Service) + "'";
                 if (GlobalClass.toString(PickDate1).Trim() != "")
                     strWhere = strWhere + " and {PickUpAllocation.PSheetDate}>=" + GlobalClass.formatDate(PickDate1, "R");
                 if (GlobalClass.toString(PickDate2).Trim() != "")
@@ -183,10 +208,15 @@ namespace SeldaRix
                 strError =ex.Message;
                 return strDelvAllocPrint;
             }
+            finally
+            {
+                CloseReport(oReport);
+            }
         }
 
         public string getDeliveryStatementPrint(GlobalReportData objGlRptData,string AccCode, string FromDate, string ToDate, out string strError)
         {
+            ReportDocument oReport = null;
             string strManPrint;
             System.IO.Stream oStream = null;
             strError = "";
@@ -195,7 +225,7 @@ namespace SeldaRix
 
             try
             {
-                ReportDocument oReport = new ReportDocument();
+                oReport = new ReportDocument();
 
                 oReport.Load(strRptPath  +"DeliveryStatement.rpt");
                 oReport = setReportDocConn(oReport);
@@ -228,9 +258,14 @@ namespace SeldaRix
                 strError =ex.Message;
                 return strManPrint;
             }
+            finally
+            {
+                CloseReport(oReport);
+            }
         }
         public string getCODRegisterPrint(GlobalReportData objGlRptData, string AccCode, string FromDate, string ToDate, out string strError)
         {
+            ReportDocument oReport = null;
             string strManPrint;
             System.IO.Stream oStream = null;
             strError = "";
@@ -239,7 +274,7 @@ namespace SeldaRix
 
             try
             {
-                ReportDocument oReport = new ReportDocument();
+                oReport = new ReportDocument();
 
                 oReport.Load(strRptPath  +"CODRegister.rpt");
                 oReport = setReportDocConn(oReport);
@@ -272,10 +307,16 @@ namespace SeldaRix
                 strError =ex.Message;
                 return strManPrint;
             }
+            finally
+            {
+                CloseReport(oReport);
+            }
         }
 
         public string getInvoicePrint(GlobalReportData objGlRptData, string strInvoiceNo, string strReportType, out string strError)
         {
+            ReportDocument oReport = null;
+            ReportDocument oReport1 = null;
             string strInvoicePrint;
             System.IO.Stream oStream = null;
             strError = "";
@@ -284,7 +325,7 @@ namespace SeldaRix
 
             try
             {
-                ReportDocument oReport = new ReportDocument();
+                oReport = new ReportDocument();
 
                 oReport.Load(strRptPath  +"SalesInvoiceDt.rpt");
 
@@ -293,7 +334,7 @@ namespace SeldaRix
                 oReport.SetParameterValue("@BillNumbr", "");
                 oReport.SetParameterValue("@InvoiceNo", strInvoiceNo);
 
-                ReportDocument oReport1 = new ReportDocument();
+                oReport1 = new ReportDocument();
                 oReport1.Load(strRptPath  +"SaleInvoiceAddnls.rpt");
                 oReport1 = setReportDocConn(oReport1);
 
@@ -328,10 +369,16 @@ namespace SeldaRix
                 strError = strError+ex.Message;
                 return strInvoicePrint;
             }
+            finally
+            {
+                CloseReport(oReport);
+                CloseReport(oReport1);
+            }
 
         }
         public string getAWBPrint(GlobalReportData objGlRptData, string strAWBNo, string strReportType, out string strError)
         {
+            ReportDocument oReport = null;
             string strAWBPrint;
             System.IO.Stream oStream = null;
             strError = "";
@@ -346,7 +393,7 @@ namespace SeldaRix
                 {
                     if (insertIntoAWBPrintRequest(strAWBNo, objGlRptData.Login, out strError, slqcon))
                     {
-                        ReportDocument oReport = new ReportDocument();
+                        oReport = new ReportDocument();
 
 
                         switch (strReportType)
@@ -379,11 +426,11 @@ namespace SeldaRix
 
                         if (strReportType == "PROFORMA")
                         {
-                            oReport.DataDefinition.RecordSelectionFormula = "{vwAWBProformaInvoice.awbno}='" + strAWBNo + "'";
+                            oReport.DataDefinition.RecordSelectionFormula = "{vwAWBProformaInvoice.awbno}='" + EscapeFormula(strAWBNo) + "'";
                         }
                         else if (strReportType == "AWBBatch")
                         {
-                            oReport.DataDefinition.RecordSelectionFormula = "{vwAWBProformaInvoice.BatchNo}='" + strAWBNo + "'";
+                            oReport.DataDefinition.RecordSelectionFormula = "{vwAWBProformaInvoice.BatchNo}='" + EscapeFormula(strAWBNo) + "'";
                         }
                         else
                         {
@@ -422,10 +469,15 @@ namespace SeldaRix
                 strError ="2"+  ex.Message;
                 return strAWBPrint;
             }
+            finally
+            {
+                CloseReport(oReport);
+            }
 
         }
         public string getAWBBatchPrint(GlobalReportData objGlRptData, string strBatchNo, string strReportType, out string strError)
         {
+            ReportDocument oReport = null;
             string strAWBPrint;
             System.IO.Stream oStream = null;
             strError = "";
@@ -442,7 +494,7 @@ namespace SeldaRix
                     if (insertIntoAWBBatchPrintRequest(strBatchNo, objGlRptData.Login, out strError, slqcon))
                     {
 
-                        ReportDocument oReport = new ReportDocument();
+                        oReport = new ReportDocument();
 
 
                         switch (strReportType)
@@ -464,7 +516,7 @@ namespace SeldaRix
 
                         if (strReportType == "PROFORMA")
                         {
-                            oReport.DataDefinition.RecordSelectionFormula = "{vwAWBProformaInvoice.BatchNo}='" + strBatchNo  + "'";
+                            oReport.DataDefinition.RecordSelectionFormula = "{vwAWBProformaInvoice.BatchNo}='" + EscapeFormula(strBatchNo)  + "'";
                         }
                         else
                         {
@@ -506,6 +558,10 @@ namespace SeldaRix
                 strError ="2"+  ex.Message;
                 return strAWBPrint;
             }
+            finally
+            {
+                CloseReport(oReport);
+            }
 
         }
 
@@ -529,7 +585,7 @@ namespace SeldaRix
             
 
                 if (strBatchNo!="")
-                    oReport.DataDefinition.RecordSelectionFormula = "{LocMaster.areacode}='" + strBatchNo + "'"; 
+                    oReport.DataDefinition.RecordSelectionFormula = "{LocMaster.areacode}='" + EscapeFormula(strBatchNo) + "'"; 
 
 
 
@@ -605,7 +661,7 @@ namespace SeldaRix
 
             catch (Exception ex)
             {
-                
+                NoteError("InsertBarcode " + strAWBNO + " : " + ex.Message);
                 return bOk;
             }
         
@@ -647,6 +703,7 @@ namespace SeldaRix
 
             catch (Exception ex)
             {
+                NoteError("InsertBarcodeBatchWise " + strBatchNo + " : " + ex.Message);
                 return bOk;
             }
 

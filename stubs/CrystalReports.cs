@@ -86,6 +86,14 @@ namespace CrystalDecisions.CrystalReports.Engine
             FileName = path;
         }
 
+        public void Close()
+        {
+        }
+
+        public void Dispose()
+        {
+        }
+
         public void SetParameterValue(string name, object value)
         {
             parameters.Add(name + " = " + value);
