@@ -65,9 +65,8 @@ namespace SeldaRix
 
         private void PrepareCommand(SqlConnection connection, SqlTransaction transaction, SqlCommand command, CommandType commandType, string commandText, SqlParameter[] parameters)
         {
-            // Any exception while preparing the command is caught and ignored here. The execute
-            // call that follows then runs on a partly prepared command, and that call's failure is
-            // what the caller's catch sees.
+            // Any exception while preparing the command is rethrown here, so the caller's catch
+            // sees the original failure and the execute call does not run.
             try
             {
                 // The helper opens the connection only when it is not already open and never
@@ -105,6 +104,7 @@ namespace SeldaRix
             }
             catch (Exception)
             {
+                throw;
             }
             
         }
