@@ -270,10 +270,9 @@ namespace SeldaRix
                     // The header must delete at least one row, or nothing is committed.
                     if (DMCreation.delete(new tbl_OrHead() { cl_ORDNO= strReqNo, cl_ORTYP = OrType }, sqlConnection, sqlTransaction) > 0)
                     {
-                        // A request with no item rows also counts as a failure here, so such a
-                        // request can only be deleted together with its lines, and both deletes
-                        // are rolled back.
-                        if (DMCreation.delete(new tbl_OrFoot() { cl_ORDNO = strReqNo, cl_ORTYP = OrType }, sqlConnection, sqlTransaction) > 0)
+                        // A request with no item rows is still deleted; only a negative result
+                        // counts as a failure here, and then both deletes are rolled back.
+                        if (DMCreation.delete(new tbl_OrFoot() { cl_ORDNO = strReqNo, cl_ORTYP = OrType }, sqlConnection, sqlTransaction) >= 0)
                         {
                             brtn = true;
                         }

@@ -258,9 +258,8 @@ namespace Backend.Tests
 
             string empty = Db.Key("S");
             Assert.True(svc.SaveSupplyRequest(Req(empty, "AC1"), Items(), Db.Name, "u1", out reqNo, out msg), msg);
-            Assert.False(svc.DeleteSupplyRequest(empty, Db.Name, out msg));
-            Assert.Equal("Error in Supply Request Details Delete", msg);
-            Assert.Single(Db.Rows("select * from OrHead where ORDNO='" + empty + "'").Rows.Cast<object>());
+            Assert.True(svc.DeleteSupplyRequest(empty, Db.Name, out msg), msg);   // a request with no lines can be deleted
+            Assert.Empty(Db.Rows("select * from OrHead where ORDNO='" + empty + "'").Rows.Cast<object>());
         }
 
         // SUP-2
