@@ -175,6 +175,7 @@ namespace SeldaRix
                         if (Sqltrans != null)
                             Sqltrans.Rollback();
                     }
+                    ConnectionDAL.closeConnection(ref SqlCon);
                 }
                 else
                 {
@@ -233,12 +234,16 @@ namespace SeldaRix
                             lstBul.Add(objBTPUBL);
                         }
                     }
+                    sqlDRF.Close();
+                    ConnectionDAL.closeConnection(ref cnnSQLERPOLD);
                 }
                 return lstBul;
             }
             catch (Exception ex)
             {
                 lstBul = null;
+                if (cnnSQLERPOLD != null)
+                    ConnectionDAL.closeConnection(ref cnnSQLERPOLD);
                 strMessage = ex.Message;
                 return lstBul;
             }
