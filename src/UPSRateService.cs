@@ -1710,11 +1710,10 @@ namespace SeldaRix
                         DataTable table;
                         table = new DataTable();
                         table = getPiecesDetailsRate(strAwbNo, sqlcon);
-                        // The array has one slot per package row, but only slot 0 is filled, so
-                        // any further slots are serialized as null. With no package rows, writing
-                        // slot 0 throws; the catch then returns an empty string and the caller
-                        // sends nothing further.
-                        objrate.RateRequest.Shipment.Package = new UPSRateRequestClass.Package[table.Rows.Count];
+                        // The array has a single slot, filled below, however many package rows
+                        // there are. With no package rows, writing slot 0 throws; the catch then
+                        // returns an empty string and the caller sends nothing further.
+                        objrate.RateRequest.Shipment.Package = new UPSRateRequestClass.Package[Math.Min(table.Rows.Count, 1)];
                         string strGoodsDesc = "";
                         // Every quote is priced for one 10 kg package of 10 x 10 x 10 cm, whatever
                         // the stored piece details say.
@@ -1937,7 +1936,8 @@ namespace SeldaRix
                     string json4 = jResponse1["RatedShipment"].ToString();
                     JObject jResponse4 = JObject.Parse(json4);
 
-                    string json6 = jResponse4["RatedShipmentAlert"].ToString();
+                    JToken alertToken = jResponse4["RatedShipmentAlert"];
+                    string json6 = alertToken == null ? "[]" : (alertToken.Type == JTokenType.Object ? "[" + alertToken.ToString() + "]" : alertToken.ToString());
                     // RatedShipmentAlert must deserialize as a JSON list of Code/Description
                     // pairs. The serializer matches property names, so Ratedshipmentalert's
                     // property names must keep matching the reply's keys.
