@@ -711,12 +711,11 @@ namespace SeldaRix
                 // empty table gives 1 because isnull turns the missing maximum into 0. Two callers
                 // reading at the same time can compute the same number, so uniqueness rests on the
                 // insert that follows.
-                sqlstr = "select isnull(max(convert(numeric(8), CoReg  )),0) as awbnoCur from  Coreg  ";
+                sqlstr = "select isnull(max(case when ltrim(rtrim(CoReg)) not like '%[^0-9]%' and len(ltrim(rtrim(CoReg))) between 1 and 8 then convert(numeric(8), ltrim(rtrim(CoReg))) end),0) as awbnoCur from  Coreg  ";
                 sqlstr = sqlstr + " where 1=1 ";
-                // The convert runs inside the ISNUMERIC test, so a CoReg value that cannot convert
-                // to numeric(8) raises a SQL error rather than being filtered out, and the method
-                // then returns Code "0" with an empty BookingNo.
-                sqlstr = sqlstr + " AND ISNUMERIC(convert(numeric(8), CoReg  ))=1 ";
+                // Only a CoReg of one to eight digits is converted, so a non-numeric or larger
+                // one is passed over rather than failing the call.
+                sqlstr = sqlstr + " AND ISNUMERIC(CoReg)=1 ";
                 SqlDataReader dr = GlobalClass.selectDataReader(sqlstr, sqlcon, sqltran);
                 // An aggregate query always returns one row, so this branch is always taken and
                 // the else branch that sets "1" is never reached.

@@ -238,7 +238,7 @@ namespace Backend.Tests
             Assert.Equal("0", svc.getNewDutyInvoiceNo("Z", "D", Db.Use(), null, null).Code);
 
             long co = long.Parse(svc.getNewComplaintNo("x", Db.Use(), null, null).BookingNo);
-            Db.Exec("insert into CoReg (CoReg) values ('" + (co + 2) + "')");
+            Db.Exec("insert into CoReg (CoReg) values ('" + (co + 2) + "'), ('X" + co + "')");
             Assert.Equal((co + 3).ToString(), svc.getNewComplaintNo("x", Db.Use(), null, null).BookingNo);
         }
 
