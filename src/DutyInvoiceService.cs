@@ -200,7 +200,7 @@ namespace SeldaRix
                     {
                         tbl_DutyInvoiceDetails deletedtlobj = new tbl_DutyInvoiceDetails();
                         deletedtlobj.cl_InvNo = strInvoiceNo;
-                        if (DMCreation.delete(deletedtlobj, sqlcon, sqltran) > 0)
+                        if (DMCreation.delete(deletedtlobj, sqlcon, sqltran) >= 0)
                         {
                             rtnValue = true;
                         }

@@ -323,6 +323,8 @@ namespace Backend.Tests
             Assert.Equal(75m, Rows("select Amt from DutyInvoiceMast where InvNo = 'T9001'")[0][0]);
             Assert.True(svc.DeleteDuty("T9001", Db.Use(), out msg), msg);
             Assert.Empty(Rows("select * from DutyInvoiceDetails where InvNo = 'T9001'"));
+            Assert.True(svc.SaveDutyInvoiceRequest(head, lines.GetRange(1, 1), Db.Use(), "tclerk", out no, out msg), msg);
+            Assert.True(svc.DeleteDuty("T9001", Db.Use(), out msg), msg);   // an invoice saved with no item lines can be deleted
         }
 
         [Fact]
