@@ -2029,8 +2029,8 @@ create table quotattachments_MNF (
 
 -- == end BASE ==
 
--- == AWB (issue 4) ==
--- AWB jobs AWB-1..9, PKG-1..2, SPR-1. Objects another area may also define are marked "(shared)".
+-- == AWB ==
+-- Objects another area may also define are marked "(shared)".
 
 -- Destination countries (CN) an agent does not serve: an AWB for that agent and destination is
 -- refused with "Agent Service Not Available".
@@ -2259,7 +2259,7 @@ create function CODShipmentValidate(filtercondition text)
 
 -- == end AWB ==
 
--- == Booking (issue 5) ==
+-- == Booking ==
 -- Pickup bookings, their logs and number series; customer complaints (BookingServices).
 
 -- Complaint history: InsertComplaintLog also writes LAWBNO and leaves Crupdate to the table.
@@ -2295,7 +2295,7 @@ create table tempData (
 
 -- == end BKG ==
 
--- == Scan, tracking, UPS (issue 6) ==
+-- == Scan, tracking, UPS ==
 
 -- Client dates arrive as typed (dd/MM/yyyy, dd.MM.yyyy or year first); empty gives null.
 create function scn_date(v text) returns timestamp language sql immutable as $$
@@ -2607,7 +2607,7 @@ create table AWBAgentOtherChargesInitial (
 
 -- == end SCN ==
 
--- == Accounting (issue 7) ==
+-- == Accounting ==
 
 -- UNMATCH_DUE(yrcd, trcd, trno, slno): undoes the bill matching of one document line, run by
 -- BillAdjustment as "EXECUTE UNMATCH_DUE 'yrcd','trcd','trno','slno'". Each Due row of the line
@@ -2649,7 +2649,7 @@ create trigger mledger_unmatch_due after delete on Mledger
 
 -- == end ACC ==
 
--- == Cash, invoices, charges (issue 8) ==
+-- == Cash, invoices, charges ==
 
 -- Dates the callers hand to procedures as text, as the front ends send them: dd/MM/yyyy (en-GB)
 -- or ISO (yyyy-MM-dd, yyyy/MM/dd); blank gives null.
@@ -2657,7 +2657,7 @@ create function csh_date(v text) returns date language sql stable as $$
   select case when v ~ '^\s*\d{1,2}/\d{1,2}/\d{4}' then to_date(trim(v), 'DD/MM/YYYY')
               when coalesce(trim(v), '') = '' then null else trim(v)::date end $$;
 
--- CCS-1: courier cash receipts (voucher header and AWB lines).
+-- Courier cash receipts (voucher header and AWB lines).
 create table CashReceiptsMast (
   TrnNo numeric, TrnDt timestamp, Branch citext, Courier citext, Crtdby citext, CrtDate timestamp,
   ColAmt numeric, DedAmt numeric, TotalAmt numeric, DedNotes citext, Remarks citext, RcpTno citext,
@@ -2668,7 +2668,7 @@ create table AWBCashReceiptDetails (
   RcvdBy citext, ChqDtls citext, AWBRemarks citext, Refno citext, slno integer, VatApplicable integer
 );
 
--- CCS-2: COD settlements to customers (voucher header and AWB lines).
+-- COD settlements to customers (voucher header and AWB lines).
 create table CODSettleMast (
   TrnNo numeric, TrnDt timestamp, CustName citext, CustCode citext, Crtdby citext, CrtDate timestamp,
   ColAmt numeric, DedAmt numeric, TotalAmt numeric, DedNotes citext, Remarks citext, RcpTno citext,
@@ -2679,7 +2679,7 @@ create table CODSettleDetails (
   RcvdBy citext, ChqDtls citext, AWBRemarks citext, Refno citext, slno integer
 );
 
--- CSH-1: cash a courier owes for the AWBs allocated to him in the period and not yet received
+-- Cash a courier owes for the AWBs allocated to him in the period and not yet received
 -- on a cash receipt. Typ 'P': cash-on-pickup AWBs (PaymentMethod CH, COPAmt) by pickup
 -- allocation; otherwise COD AWBs (ServiceType COD, CustomerCash) by delivery allocation. A blank
 -- Courier gives every courier. The columns are the JSON keys the caller hands on.
@@ -2702,7 +2702,7 @@ language sql stable as $$
     and not exists (select from AWBCashReceiptDetails r where r.AWBNo = a.AWBNo)
   order by x.cr, a.AWBNo $$;
 
--- CCS-1: posts a courier cash receipt. Mode 'A' adds a voucher under TrnNo (the next number when
+-- Posts a courier cash receipt. Mode 'A' adds a voucher under TrnNo (the next number when
 -- TrnNo is blank or taken); any other mode rewrites the unapproved voucher TrnNo. The lines come
 -- as GlobalClass.dtCODSETTLEMENT rows; the voucher number is answered in Batch_No.
 create function AWBCashReceiptsPosting(awbdtls json, mode text, trnno text, trndt text, branch text,
@@ -2741,7 +2741,7 @@ begin
   batch_no := no::text;
 end $$;
 
--- CCS-2: COD cash received from couriers (on a cash receipt) and not yet settled to the customer.
+-- COD cash received from couriers (on a cash receipt) and not yet settled to the customer.
 -- Courier is the customer's account (blank: all), the period is the cash receipt's date and Typ
 -- the receipt type (blank: COD).
 create function CustomerCashPendingAgainstAllocationConditional(fdate text, tdate text, courier text default '', typ text default '')
@@ -2757,7 +2757,7 @@ language sql stable as $$
     and not exists (select from CODSettleDetails s where s.AWBNo = a.AWBNo)
   order by a.AccountNo, a.AWBNo $$;
 
--- CCS-2: posts a customer COD settlement: Branch is the customer's name, Courier his code. The
+-- Posts a customer COD settlement: Branch is the customer's name, Courier his code. The
 -- lines name only the AWBs; each is settled for the COD cash received on it (else its COD amount),
 -- less no COD charge or tax (no table holds them). Numbering as AWBCashReceiptsPosting, from
 -- 1001 (getNewCODVoucherNo).
@@ -2800,11 +2800,11 @@ begin
   batch_no := no::text;
 end $$;
 
--- AGI-1: imported lines of the agents whose sheets carry package detail (EXPERT, EXPBFS, EELS).
+-- Imported lines of the agents whose sheets carry package detail (EXPERT, EXPBFS, EELS).
 alter table AgentInvoiceImport add column ShipDate citext, add column NCCharges numeric;
 create table AgentInvoiceImportDetailed (like AgentInvoiceImport);
 
--- AGI-4: an invoice's imported lines for verification, in sheet order. AwbNo is the line's own
+-- An invoice's imported lines for verification, in sheet order. AwbNo is the line's own
 -- AWB, else ours booked under the agent's AWB.
 create function AgentInvoiceDetailsForVerify(invoiceno text)
 returns table (AwbNo citext, Slno integer, Approved integer, AgentAWB citext, FreightAmount numeric,
@@ -2815,7 +2815,7 @@ language sql stable as $$
          i.InvoiceNumber, i.Batchno
   from AgentInvoiceImport i where i.InvoiceNumber = $1 order by i.Slno $$;
 
--- AGI-4: the same with Pieces, narrowed by St ('A' approved lines, 'P' lines not approved, else
+-- The same with Pieces, narrowed by St ('A' approved lines, 'P' lines not approved, else
 -- all) and Filter (text in the agent's AWB or ours; blank: all).
 create function AgentInvoiceDetailsForVerifyFilter(invoiceno text, st text default '', filter text default '')
 returns table (AwbNo citext, Slno integer, Approved integer, AgentAWB citext, Pieces numeric, FreightAmount numeric,
@@ -2829,14 +2829,14 @@ language sql stable as $$
     and (coalesce($3, '') = '' or v.AgentAWB ilike '%' || $3 || '%' or v.AwbNo ilike '%' || $3 || '%')
   order by v.Slno $$;
 
--- BEL-1: a sort run of the out-scan manifests (Scan section), as the clearance charges screen
+-- A sort run of the out-scan manifests (Scan section), as the clearance charges screen
 -- starts from it.
 create view ManifestATAView as
   select max(Carrier) as Carrier, max(TRemarks) as TRemarks, sum(TotalBags) as TotalBags, max(Vehicle) as vehicle,
          sum(TotalWeight) as TotalWeight, max(ToLoc) as ToLoc, max(Mawbno) as MAWBNo, SortNo
   from ManifestOutScanMast where coalesce(SortNo, '') <> '' group by SortNo;
 
--- INV-1: customer invoices (tbl_InvoiceMaster) and the portal's summary of them.
+-- Customer invoices (tbl_InvoiceMaster) and the portal's summary of them.
 create table InvoiceMaster (
   InvoiceNo citext, InvoiceDate timestamp, AccountNo citext, AccCode citext, InvFrDate timestamp,
   InvToDate timestamp, ActAmount numeric, FSCRate numeric, FSCAmt numeric, GPAAmt numeric, TaxAmt numeric,
@@ -2846,7 +2846,7 @@ create table InvoiceMaster (
 create view iCoInvoiceSmry as
   select InvoiceNo, InvoiceDate, InvFrDate, InvToDate, AccountNo, ActAmount, TaxAmt, DueDate from InvoiceMaster;
 
--- INV-2: AWBs billed in the period and not yet invoiced. Courier is the customer's account and
+-- AWBs billed in the period and not yet invoiced. Courier is the customer's account and
 -- Typ the AWB type (blank: all). The columns are the JSON keys the caller hands on.
 create function CustomerInvoicePendingConditional(fdate text, tdate text, courier text default '', typ text default '')
 returns table ("AWBNo" citext, "BillDate" text, "AccountNo" citext, "AWBType" citext, "Origin" citext,
@@ -2862,11 +2862,11 @@ language sql stable as $$
 
 -- == end CSH ==
 
--- == Masters, tariffs, users (issue 9) ==
--- Jobs CLI-1, MST-2..4, LOC-1, TRF-1..9, ICU-1, OUM-1. Their tbl_* tables are in the shared
+-- == Masters, tariffs, users ==
+-- Their tbl_* tables are in the shared
 -- section above; what they need besides is here.
 
--- MST-4: the routes with the courier each is given to (AreaCourierMaster, written by
+-- The routes with the courier each is given to (AreaCourierMaster, written by
 -- Masters.SaveAreaCourier), with the names of both from CodeMast (couriers are code type COUR,
 -- routes ROUT).
 create view AreaDlvTiming as
@@ -2875,7 +2875,7 @@ create view AreaDlvTiming as
   left join CodeMast r on r.CodeType = 'ROUT' and r.CodeID = a.Route
   left join CodeMast c on c.CodeType = 'COUR' and c.CodeID = a.Courier;
 
--- TRF-9: rate sheets uploaded as JSON (TariffMaster.UploadRate / UploadCostRate), one table per
+-- Rate sheets uploaded as JSON (TariffMaster.UploadRate / UploadCostRate), one table per
 -- sheet, each row Acc, Dated (the effective date as sent) and the sheet's cells in order. Every
 -- value arrives as quoted text, so every column is text.
 create table RateImportDUK (Acc citext, Dated citext, wghtRange citext, AmountDescr citext, RateDescr citext);
@@ -2902,9 +2902,9 @@ create table RateImportCostDHL (Acc citext, Dated citext, wghtRange citext, Wght
 
 -- == end MST ==
 
--- == Import, notes, supply, reports (issue 10) ==
+-- == Import, notes, supply, reports ==
 
--- IMP-1, IMP-2: import column-mapping formats. The import reads `select *` rows by position
+-- Import column-mapping formats. The import reads `select *` rows by position
 -- (0 = the column imported into, 2 = its table), so the column order here matters.
 create table ImportFormatDesign (
   ColumnName citext,
@@ -2916,10 +2916,10 @@ create table ImportFormatDesign (
   DataType citext
 );
 
--- SUP-2: a supply request marked delivered.
+-- A supply request marked delivered.
 alter table OrHead add column Approved integer;
 
--- RPT-6: the AWBs of one print request, keyed by the login, and the barcode images of AWBs.
+-- The AWBs of one print request, keyed by the login, and the barcode images of AWBs.
 create table AWBPrintRequest (
   batchno citext,
   awbnumb citext

@@ -10,7 +10,7 @@ using SqlTransaction = backend::System.Data.SqlClient.SqlTransaction;
 
 namespace Backend.Tests
 {
-    /// <summary>AWB-1..9, PKG-1..2, SPR-1: waybills, their packages, charges and lists.</summary>
+    /// <summary>Waybills, their packages, charges and lists.</summary>
     public class AwbTests
     {
         static readonly GlobalClass.UserCredentials User = new GlobalClass.UserCredentials { UserID = "u1" };

@@ -15,7 +15,7 @@ namespace Backend.Tests
         {
             string code = Db.Key("K");
             CustomerCreationResponse created;
-            if (blocked == 0)   // made as CUS-1 makes it, without a Blocked flag
+            if (blocked == 0)   // made as CustomerMast.insert makes it, without a Blocked flag
                 Assert.True(new CustomerMast().insert(new tbl_CustomerMast { cl_CustCode = code, cl_CustName = "Acme" }, Db.Use(), "bkgu", out created), created.ErrorMessage);
             else
                 Db.Exec("insert into CustomerMast (CustCode, Blocked) values ('" + code + "', " + blocked + ")");

@@ -33,7 +33,6 @@ namespace Backend.Tests
             return list.Single(o => string.Equals(o.cl_ColumnName, column, StringComparison.OrdinalIgnoreCase));
         }
 
-        // IMP-1
         [Fact]
         public void ImportFormatMadeFromTheAWBProformaIsReplacedAndReadBack()
         {
@@ -82,7 +81,6 @@ namespace Backend.Tests
             Assert.Null(new ImportFormat().SelectImportFormat(new ImportFormatRequest { ImportFormat = Db.Key("F") }).ImportFormatList);
         }
 
-        // IMP-2
         [Fact]
         public void ImportDataWritesAWBMasterAndDetailRows()
         {
@@ -121,7 +119,6 @@ namespace Backend.Tests
             return new tbl_DocNotes { cl_NoteComp = "01", cl_NoteType = "AWB", cl_NoteCode = code, cl_NoteDetail = detail, cl_NoteDate = date, cl_CreatedBy = user, cl_NoteGrp = "G" };
         }
 
-        // NOTE-1
         [Fact]
         public void NotesAreAddedEditedAndDeletedOnlyByTheirCreator()
         {
@@ -147,7 +144,6 @@ namespace Backend.Tests
             Assert.Equal("Invalid Notes", msg);
         }
 
-        // NOTE-2
         [Fact]
         public void ExpensesAreBookedAndListedNewestFirst()
         {
@@ -166,7 +162,6 @@ namespace Backend.Tests
             Assert.Equal("Notes. not Found", msg);
         }
 
-        // NOTE-3
         [Fact]
         public void AttachmentsAreRecordedListedAndDeleted()
         {
@@ -185,7 +180,6 @@ namespace Backend.Tests
             Assert.Equal("b.jpg", svc.selectAttachments(new tbl_quotattachments_MNF { cl_TRNO = no, cl_TRTYPE = "AWB" }, Db.Name, out msg).Single().cl_FILENAME);
         }
 
-        // NOTE-4
         [Fact]
         public void AuditTrailListsTheUserWorkOfOneDocument()
         {
@@ -213,7 +207,6 @@ namespace Backend.Tests
             return codes.Select((c, i) => new SupplyReqDtls { ItemCode = c, Qty = (i + 1).ToString(), Remarks = "line" }).ToList();
         }
 
-        // SUP-1
         [Fact]
         public void SupplyRequestIsSavedReadUpdatedAndDeleted()
         {
@@ -262,7 +255,6 @@ namespace Backend.Tests
             Assert.Empty(Db.Rows("select * from OrHead where ORDNO='" + empty + "'").Rows.Cast<object>());
         }
 
-        // SUP-2
         [Fact]
         public void SupplyRequestIsMarkedDelivered()
         {
@@ -280,7 +272,6 @@ namespace Backend.Tests
 
         static readonly GlobalReportData RptData = new GlobalReportData { Company = "Acme", Title = "T", Login = "u9", Address1 = "Street 1" };
 
-        // RPT-1
         [Fact]
         public void ManifestPrintListsItsSelection()
         {
@@ -291,7 +282,6 @@ namespace Backend.Tests
             Assert.Contains("Formula COMPANY = 'Acme'", pdf);
         }
 
-        // RPT-2
         [Fact]
         public void DeliverySheetPrintSelectsByDate()
         {
@@ -301,7 +291,6 @@ namespace Backend.Tests
             Assert.Contains("{DeliveryAllocatedAWB.DSheetNumb}='DS1' and {DeliveryAllocatedAWB.Courier}='C1' and {DeliveryAllocatedAWB.DSheetDate}=Date(2024,01,31)", pdf);
         }
 
-        // RPT-3
         [Fact]
         public void PickupSheetPrintSelectsByDateRange()
         {
@@ -312,7 +301,6 @@ namespace Backend.Tests
                 + " and {PickUpAllocation.PSheetDate}>=Date(2024,01,01) and {PickUpAllocation.PSheetDate}<=Date(2024,01,31)", pdf);
         }
 
-        // RPT-4
         [Fact]
         public void StatementAndCODRegisterTakeDateParameters()
         {
@@ -329,7 +317,6 @@ namespace Backend.Tests
             Assert.NotEqual("", err);
         }
 
-        // RPT-5
         [Fact]
         public void InvoicePrintSetsTheSubreportParameters()
         {
@@ -340,7 +327,6 @@ namespace Backend.Tests
             Assert.Contains("Formula BCurrency = 'PKR'", pdf);
         }
 
-        // RPT-6
         [Fact]
         public void AWBPrintWritesTheRequestAndABarcode()
         {
@@ -374,7 +360,6 @@ namespace Backend.Tests
             Assert.Equal("Records not Found for Print", err);
         }
 
-        // RPT-7
         [Fact]
         public void TestPrintExportsAReportOfTheFolderOnly()
         {

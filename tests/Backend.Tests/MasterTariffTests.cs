@@ -9,7 +9,7 @@ using SqlConnection = backend::System.Data.SqlClient.SqlConnection;
 
 namespace Backend.Tests
 {
-    /// <summary>Client, master, tariff and user jobs (CLI-1, MST-2..4, LOC-1, TRF-1..9, ICU-1, OUM-1).</summary>
+    /// <summary>Client, master, tariff and user jobs.</summary>
     public class MasterTariffTests
     {
         static int Count(string strSql)
@@ -25,7 +25,6 @@ namespace Backend.Tests
             return strUser;
         }
 
-        // CLI-1
         [Fact]
         public void ClientsTakeTheNextCodeAndAreReadBackByAccount()
         {
@@ -55,7 +54,6 @@ namespace Backend.Tests
             ConnectionDAL.closeConnection(ref con);
         }
 
-        // MST-2
         [Fact]
         public void LocationMasterNeedsAValidLogin()
         {
@@ -78,7 +76,6 @@ namespace Backend.Tests
             Assert.Equal("Invalid User", m.deleteLocation(new LocationMastersRequest { UserID = Db.Key("N"), Password = "pw", RequestData = upd.RequestData }).Message);
         }
 
-        // MST-3
         [Fact]
         public void CodeAndLocationLookUps()
         {
@@ -102,7 +99,6 @@ namespace Backend.Tests
             Assert.Equal("Fragile", m.selectDistinctValues(user, "S", out msg).codeMastList.Single().cl_CodeName);
         }
 
-        // MST-4
         [Fact]
         public void AreaCourierAssignmentIsReadBackWithNames()
         {
@@ -126,7 +122,6 @@ namespace Backend.Tests
             Assert.Equal(2, Count("select * from AreaCourierMaster"));
         }
 
-        // LOC-1
         [Fact]
         public void CityAndCountryLookUps()
         {
@@ -141,7 +136,6 @@ namespace Backend.Tests
             Assert.Equal("Town " + city, loc.GetCityListFilterWise("CodeID='" + city + "'").Single().cl_CodeName);
         }
 
-        // TRF-1
         [Fact]
         public void SellTariffIsSavedPerDateSkippingZeroAmountsAndDeleted()
         {
@@ -178,7 +172,6 @@ namespace Backend.Tests
             Assert.Equal(1, Count("select * from TariffMastInt where AcCode='" + acc + "'"));
         }
 
-        // TRF-2
         [Fact]
         public void AgentAndCarrierCostTariffs()
         {
@@ -196,7 +189,6 @@ namespace Backend.Tests
             Assert.Equal(0, Count("select * from TariffMastAgentInt where AcCode='" + ag + "'"));
         }
 
-        // TRF-3
         [Fact]
         public void AncillaryChargeTariffsReplaceTheAccountsLines()
         {
@@ -213,7 +205,6 @@ namespace Backend.Tests
             Assert.Equal("8", t.GetTariffMastOtherDetails(acc, Db.Name, "", "REM", out msg).Single().cl_Amount);
         }
 
-        // TRF-4
         [Fact]
         public void ZonesCarryTheCountryName()
         {
@@ -231,7 +222,6 @@ namespace Backend.Tests
             Assert.Equal(1, Count("select * from AgentZoneMaster where CustCode::text = '" + acc.ToUpper() + "'"));
         }
 
-        // TRF-5
         [Fact]
         public void ChargeMastersAreKeptPerDocType()
         {
@@ -243,7 +233,6 @@ namespace Backend.Tests
             Assert.Equal("AG1", t.GetAgentOtherChargesMasterDetails(doc, Db.Name, "", "", out msg).Single().cl_Accode);
         }
 
-        // TRF-6
         [Fact]
         public void CurrencyAndFuelRatesAreKeptPerDate()
         {
@@ -257,7 +246,6 @@ namespace Backend.Tests
             Assert.Equal(new[] { "ARX", "DHL" }, t.GetFSCDetails("", Db.Name, date, "", out msg).Select(x => x.cl_AgCode));
         }
 
-        // TRF-7
         [Fact]
         public void AgentStatusMapping()
         {
@@ -270,7 +258,6 @@ namespace Backend.Tests
             Assert.Equal("Delivered", got.cl_AgStatusDesc);
         }
 
-        // TRF-8
         [Fact]
         public void SpecialDimensionFactorsWithAccountNames()
         {
@@ -284,7 +271,6 @@ namespace Backend.Tests
             Assert.Equal("4000", got.cl_Dim);
         }
 
-        // TRF-9
         [Fact]
         public void RateSheetsAreUploadedIntoTheirTablesAndABadSheetKeepsTheOldRates()
         {
@@ -306,7 +292,6 @@ namespace Backend.Tests
             Assert.Equal(1, Count("select * from RateImportCostUEX where Acc='" + acc + "' and z12='12'"));
         }
 
-        // ICU-1
         [Fact]
         public void PortalUsersAreCreatedChangedListedAndDeleted()
         {
@@ -325,7 +310,6 @@ namespace Backend.Tests
             Assert.False(svc.delete(new tbl_IConnectUsermast { cl_UserId = u2 }, out msg));
         }
 
-        // OUM-1
         [Fact]
         public void OnlineRegistrationRefusesAnExistingUser()
         {

@@ -50,7 +50,6 @@ namespace Backend.Tests
                 "", "", strMode, "DXB", "LHR", "", "LHR", "1", "30", "1", "30", "", "", strTrnType, out strBatch, out msg);
         }
 
-        // SCN-4
         [Fact]
         public void AgentSortingPutsTheAwbsInOneExportBatch()
         {
@@ -63,7 +62,6 @@ namespace Backend.Tests
             Assert.Equal("", Db.Rows("select EBatch from AWBMaster where AWBNo = 'SC4A'").Rows[0][0]);
         }
 
-        // SCN-3 and the pre-alert load of SCN-5
         [Fact]
         public void PreAlertTagsBagsPer30KgAndSortingBagsThem()
         {
@@ -88,7 +86,6 @@ namespace Backend.Tests
             Assert.Equal(new[] { "SC3A" }, new StationScan().GetMPSDetails(strBatch, "", "", "", out msg).Select(l => l.AWB_No).ToArray());
         }
 
-        // SCN-2
         [Fact]
         public void SortedBagsGoOutOnceAndOnlyWhenAllPiecesAreBagged()
         {
@@ -113,7 +110,6 @@ namespace Backend.Tests
             Assert.Equal("OUTSCAN", msg);
         }
 
-        // SCN-1 and the in-scan loads of SCN-5
         [Fact]
         public void InScanAtTheDestinationClosesTheOutScan()
         {
@@ -134,7 +130,6 @@ namespace Backend.Tests
             Assert.Equal("Already In Scan Done", msg);
         }
 
-        // SCN-6, SCN-7, SCN-8
         [Theory]
         [InlineData("AgentScan", "AGENT")]
         [InlineData("HubScan", "HUB")]
@@ -157,7 +152,6 @@ namespace Backend.Tests
             Assert.Equal(new object[] { "U", "HI", new DateTime(2024, 3, 7) }, row.ItemArray);
         }
 
-        // SCN-9
         [Fact]
         public void LogUpdateWritesTodaysStatusRows()
         {
@@ -172,7 +166,6 @@ namespace Backend.Tests
             Assert.Equal("Log Update Failure", new LogUpdate().Save(new LogDataList { Log_Data = new List<cl_LogData>() }).ErrorMessage);
         }
 
-        // SCN-10
         [Fact]
         public void CheckInWritesArrivedRows()
         {
@@ -187,7 +180,7 @@ namespace Backend.Tests
             Assert.Equal("CheckIn Creation Failure", msg);
         }
 
-        // TRK-1: its own database, schema ixverenontrack (db/start.sh loads it)
+        // Its own database, schema ixverenontrack (db/start.sh loads it)
         [Fact]
         public void TrackingListsTheStatusRowsOfTheShipment()
         {
@@ -204,7 +197,6 @@ namespace Backend.Tests
             Assert.Null(new Tracking().GetTrackDetails("SCT-NONE", out msg));
         }
 
-        // TRK-2
         [Fact]
         public void BulkTrackingUploadIsReadBackByBatch()
         {
@@ -221,7 +213,7 @@ namespace Backend.Tests
             Assert.Empty(Db.Rows("select * from BulkUploadTrack where AwbNo = 'SCB3'").Rows);
         }
 
-        // UPS-1: the rating API is the stand-in of stubs/UpsRateStandIn.cs
+        // The rating API is the stand-in of stubs/UpsRateStandIn.cs
         [Fact]
         public void UpsRateCheckReplacesTheAwbsInitialCharges()
         {
