@@ -57,7 +57,7 @@ namespace SeldaRix
                 // survives next to the exception text, which gives a leading comma when the
                 // message was empty.
                 strOutMessage = strOutMessage + "," + ex.Message;
-                ReleaseOnError(ref sqlcon, sqltran);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return isTrue;
             }
         }
@@ -106,7 +106,7 @@ namespace SeldaRix
             catch (System.Exception ex)
             {
                 strOutMessage = strOutMessage + "," + ex.Message;
-                ReleaseOnError(ref sqlcon, sqltran);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return isTrue;
             }
         }
@@ -149,27 +149,8 @@ namespace SeldaRix
             catch (System.Exception ex)
             {
                 strOutMessage = strOutMessage + "," + ex.Message;
-                ReleaseOnError(ref sqlcon, sqltran);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return isTrue;
-            }
-        }
-        private void ReleaseOnError(ref SqlConnection sqlcon, SqlTransaction sqltran)
-        {
-            try
-            {
-                if (sqltran != null && sqltran.Connection != null)
-                    sqltran.Rollback();
-            }
-            catch (System.Exception)
-            {
-            }
-            try
-            {
-                if (sqlcon != null)
-                    ConnectionDAL.closeConnection(ref sqlcon);
-            }
-            catch (System.Exception)
-            {
             }
         }
         /// <summary>

@@ -162,8 +162,7 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strProcessString + "," + strOutMessage + "," + ex.Message;
-                if (sqltran != null && sqltran.Connection != null) { try { sqltran.Rollback(); } catch { } sqltran.Dispose(); }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return bIns;
             }
         }
@@ -265,8 +264,7 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strProcessString + "," + strOutMessage + "," + ex.Message;
-                if (sqltran != null && sqltran.Connection != null) { try { sqltran.Rollback(); } catch { } sqltran.Dispose(); }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return bUpd;
             }
         }
@@ -322,8 +320,7 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strProcessString + "," + strOutMessage + "," + ex.Message;
-                if (sqltran != null && sqltran.Connection != null) { try { sqltran.Rollback(); } catch { } sqltran.Dispose(); }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return bUpd;
             }
         }

@@ -77,6 +77,19 @@ namespace SeldaRix
                 return false;
                 }
             }
+        public static void releaseConnection(ref SqlConnection sqlcon, SqlTransaction sqltran)
+            {
+            try
+                {
+                if (sqltran != null && sqltran.Connection != null)
+                    sqltran.Rollback();
+                }
+            catch (Exception)
+                {
+
+                }
+            closeConnection(ref sqlcon);
+            }
         public static void closeConnection(ref SqlConnection sqlcon)
             {
             try

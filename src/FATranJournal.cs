@@ -115,8 +115,7 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = str1 + "," + strOutMessage + "," + ex.Message;
-                try { if (sqltran != null) sqltran.Rollback(); } catch { }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return blnResult;
             }
         }
@@ -197,8 +196,7 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strOutMessage + "," + ex.Message;
-                try { if (sqltran != null) sqltran.Rollback(); } catch { }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return blnResult;
             }
         }
@@ -290,8 +288,7 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = str1 + "," + strOutMessage + "," + ex.Message;
-                try { if (sqltran != null) sqltran.Rollback(); } catch { }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return blnResult;
             }
         }
@@ -369,8 +366,7 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strOutMessage + "," + ex.Message;
-                try { if (sqltran != null) sqltran.Rollback(); } catch { }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return blnResult;
             }
         }
@@ -439,8 +435,7 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strOutMessage + "," + ex.Message;
-                try { if (sqltran != null) sqltran.Rollback(); } catch { }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return blnResult;
             }
         }

@@ -94,8 +94,7 @@ namespace SeldaRix
             catch (Exception e)
             {
                 strOutMessage =  cStep  + "," + strOutMessage + "," + e.Message;
-                try { if (sqltran != null && sqltran.Connection != null) sqltran.Rollback(); } catch { }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return bReturn;
             }
         }
@@ -161,8 +160,7 @@ namespace SeldaRix
             catch (Exception e)
             {
                 strOutMessage = strOutMessage + "," +e.Message;
-                try { if (sqltran != null && sqltran.Connection != null) sqltran.Rollback(); } catch { }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return bReturn;
             }
         }
@@ -217,8 +215,7 @@ namespace SeldaRix
             catch (Exception e)
             {
                 strOutMessage = strOutMessage + "," + e.Message;
-                try { if (sqltran != null && sqltran.Connection != null) sqltran.Rollback(); } catch { }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return bReturn;
             }
         }

@@ -53,8 +53,7 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strLim + "," + strOutMessage + "," + ex.Message;
-                try { if (sqltran != null && sqltran.Connection != null) sqltran.Rollback(); } catch { }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return blnResult;
             }
         }
@@ -197,8 +196,7 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strLim + "," + strOutMessage + "," + ex.Message;
-                try { if (sqltran != null && sqltran.Connection != null) sqltran.Rollback(); } catch { }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return blnResult;
             }
         }
@@ -265,8 +263,7 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 strOutMessage = strLim + "," + strOutMessage + "," + ex.Message;
-                try { if (sqltran != null && sqltran.Connection != null) sqltran.Rollback(); } catch { }
-                if (sqlcon != null) ConnectionDAL.closeConnection(ref sqlcon);
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 return blnResult;
             }
         }
