@@ -9,10 +9,9 @@ namespace SeldaRix
         private string _stateOrProvinceCode;
 
         /// <summary>
-        /// Held as an int: unset it is 0, only digits fit, and a leading zero drops, so 02134
-        /// becomes 2134.
+        /// Held as a string, as in Address1, so leading zeros and letters survive.
         /// </summary>
-        private int _postalCode;
+        private string _postalCode;
 
         private string _countryCode;
 
@@ -34,7 +33,7 @@ namespace SeldaRix
             set => _stateOrProvinceCode = value;
         }
 
-        public int postalCode
+        public string postalCode
         {
             get => _postalCode;
             set => _postalCode = value;
