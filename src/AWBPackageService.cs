@@ -73,11 +73,10 @@ namespace SeldaRix
             catch (Exception ex)
             {
                 // ErrorCode stays "1" on an exception, so callers must check status or the return
-                // value, not ErrorCode alone. The return value is whatever bol held when the
-                // exception was thrown, which can be true.
+                // value, not ErrorCode alone.
                 objResponse.ErrorMessage = "2" + ex.Message;
                 objResponse.status = 0;
-                return bol;
+                return false;
             }
           
         }
@@ -136,7 +135,7 @@ namespace SeldaRix
             {
                 objResponse.ErrorMessage = "2" + ex.Message;
                 objResponse.status = 0;
-                return bol;
+                return false;
             }
 
         }
@@ -239,8 +238,6 @@ namespace SeldaRix
                     {
                         if (trn != null) trn.Commit();
                     }
-                    // The locally opened connection is closed only on this path. An exception
-                    // leaves it open and its transaction uncommitted.
                     if (localConn) ConnectionDAL.closeConnection(ref cn);
                 }
                 else
@@ -255,9 +252,9 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
-              
+                if (localConn) ConnectionDAL.releaseConnection(ref cn, trn);
                 strErrorMessage = "2" + ex.Message;
-                return bol;
+                return false;
             }
 
         }
