@@ -39,18 +39,18 @@ namespace SeldaRix
                 if (ConnectionDAL.openConnection(ref Con))
                 {
                     transaction = Con.BeginTransaction();
+                    QS = "delete from AgentInvoiceImport where Agent=" + GlobalClass.C(strAgent, 0) + " and Batchno="+ GlobalClass.C(Invoiceno,0);
+                    SqlCommand sc1 = new SqlCommand(QS, Con, transaction);
+
+                    sc1.ExecuteNonQuery();
+
+                    QS = "delete from AgentInvoiceImportDetailed where Agent=" + GlobalClass.C(strAgent, 0) + " and Batchno=" + GlobalClass.C(Invoiceno, 0);
+                    sc1 = new SqlCommand(QS, Con, transaction);
+
+                    sc1.ExecuteNonQuery();
+
                     foreach (DataTable table in ds.Tables)
                     {
-                        QS = "delete from AgentInvoiceImport where Agent=" + GlobalClass.C(strAgent, 0) + " and Batchno="+ GlobalClass.C(Invoiceno,0);
-                        SqlCommand sc1 = new SqlCommand(QS, Con, transaction);
-
-                        sc1.ExecuteNonQuery();
-
-                        QS = "delete from AgentInvoiceImportDetailed where Agent=" + GlobalClass.C(strAgent, 0) + " and Batchno=" + GlobalClass.C(Invoiceno, 0);
-                        sc1 = new SqlCommand(QS, Con, transaction);
-
-                        sc1.ExecuteNonQuery();
-
                         foreach (DataRow dtRow in table.Rows)
                         {
                             if (GlobalClass.toString(dtRow["AgentAWB"]) != "" && GlobalClass.toString(dtRow["AgentAWB"]).ToUpper() != "BLANKLINE")
@@ -554,6 +554,11 @@ namespace SeldaRix
                         transaction.Commit();
                     else
                         transaction.Rollback();
+                }
+                else
+                {
+                    blnretValue = false;
+                    strOutString = "Error in DB Connection";
                 }
                 ConnectionDAL.closeConnection(ref Con);
                 return blnretValue;

@@ -162,6 +162,14 @@ namespace Backend.Tests
 
             Assert.False(svc.UploadAgentInvoice("{\"Sheet1\":[{\"AgentAWB\":\"1ZT9\"}]}", "15/05/2024", "TAG5", "TB5", Db.Use(), "u1", out msg));
             Assert.Equal(2, Rows("select * from AgentInvoiceImport where Batchno = 'TB5'").Count);
+
+            // a workbook of two sheets: the rows of both are kept
+            string twoSheets = Sheet(new[] { "1ZS1", "", "", "10" }).TrimEnd('}') + "," + Sheet(new[] { "1ZS2", "", "", "20" }).Substring(1).Replace("Sheet1", "Sheet2");
+            Assert.True(svc.UploadAgentInvoice(twoSheets, "15/05/2024", "TAG5", "TB5S", Db.Use(), "u1", out msg), msg);
+            Assert.Equal(2, Rows("select * from AgentInvoiceImport where Batchno = 'TB5S'").Count);
+
+            Db.WithWrongPassword(() => Assert.False(svc.UploadAgentInvoice(twoSheets, "15/05/2024", "TAG5", "TB5S", Db.Name, "u1", out msg)));
+            Assert.Equal("Error in DB Connection", msg);
         }
 
         [Fact]

@@ -44,6 +44,15 @@ namespace Backend.Tests
             return GlobalClass.selectDataTable(strSql);
         }
 
+        /// <summary>Runs a call while the login's password is wrong, so no connection opens.</summary>
+        public static void WithWrongPassword(Action call)
+        {
+            string strPassword = GlobalClass.SQLPWD;
+            GlobalClass.SQLPWD = "wrong";
+            try { call(); }
+            finally { GlobalClass.SQLPWD = strPassword; }
+        }
+
         /// <summary>Runs set-up SQL on the test schema; answers the rows changed.</summary>
         public static int Exec(string strSql)
         {
