@@ -222,11 +222,17 @@ namespace SeldaRix
 
 
                 }
+                else
+                {
+                    blnCreateAcc = false;
+                    strOutString = "Error in DB Connection";
+                }
                 ConnectionDAL.closeConnection(ref sqlCon);
                 return blnCreateAcc;
             }
             catch (Exception e)
             {
+                ConnectionDAL.releaseConnection(ref sqlCon, sqlTran);
                 blnCreateAcc = false;
                 strOutString = e.Message;
                 return false;

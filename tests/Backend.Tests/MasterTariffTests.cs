@@ -120,6 +120,10 @@ namespace Backend.Tests
             // nothing complete to save: refused, the assignment stays
             Assert.False(m.SaveAreaCourier(new List<tbl_AreaCourierMaster> { new tbl_AreaCourierMaster { cl_Route = r1 } }, "CUST", Db.Name, "tester", out msg));
             Assert.Equal(2, Count("select * from AreaCourierMaster"));
+
+            // no connection: refused, not reported saved
+            Db.WithWrongPassword(() => Assert.False(m.SaveAreaCourier(rows, "CUST", Db.Name, "tester", out msg)));
+            Assert.Equal("Error in DB Connection", msg);
         }
 
         [Fact]
