@@ -1488,8 +1488,7 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
-                // Unlike insert, this catch does not roll back or close, so an exception leaves
-                // the transaction and connection to be cleaned up when the connection is disposed.
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 objResponse.ErrorCode = "99";
                 objResponse.ErrorMessage = ex.Message;
                 objResponse.status = 0;

@@ -206,6 +206,9 @@ namespace Backend.Tests
             Assert.False(svc.updateComplaintDetails(c, User, Db.Use(), out resp));
             Assert.Equal("Please mention the Action", resp.ErrorMessage);
             c.cl_Act = "Refunded";
+            // a failed update leaves the complaint unlocked for the next one
+            Assert.False(svc.updateComplaintDetails(c, null, Db.Use(), out resp));
+            Assert.Equal(1, Db.Exec("set lock_timeout = '2s'; update CoReg set Remarks = Remarks where CoReg = '" + no + "' and ClientCode = '" + cust + "'"));
             Assert.True(svc.updateComplaintDetails(c, User, Db.Use(), out resp), resp.ErrorMessage);
 
             tbl_CoReg found = svc.selectComplaint(no, "", Db.Use(), out resp);
