@@ -140,7 +140,8 @@ namespace SeldaRix
             }
             catch (System.Exception eX)
             {
-                return isAlreadyExist;
+                if (isNew) ConnectionDAL.closeConnection(ref mycon);
+                throw;
             }
         }
         public bool IsAccountExists(tbl_AccMst objAccDtls, SqlConnection sqlcon, SqlTransaction sqltran)
@@ -247,6 +248,7 @@ namespace SeldaRix
             }
             catch (System.Exception eX)
             {
+                ConnectionDAL.releaseConnection(ref sqlCon, sqlTran);
                 strOutMessage = strOutMessage + "," + eX.Message;
                 return blnRetValue;
             }
@@ -295,6 +297,7 @@ namespace SeldaRix
             }
             catch (System.Exception eX)
             {
+                ConnectionDAL.releaseConnection(ref sqlCon, sqlTran);
                 strOutMessage = strOutMessage + "," + eX.Message;
                 return blnRetValue;
             }
@@ -342,6 +345,7 @@ namespace SeldaRix
             }
             catch (System.Exception eX)
             {
+                ConnectionDAL.releaseConnection(ref sqlCon, sqlTran);
                 strOutMessage = strOutMessage + "," + eX.Message;
                 return blnRetValue;
             }
