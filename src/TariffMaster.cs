@@ -131,6 +131,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -179,6 +180,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -826,6 +828,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cn, tr);
 				bReturn = false;
 				GlobalClass.NoteError(ex.Message);
 				strOutString = ex.Message;
@@ -864,6 +867,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -901,6 +905,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -939,6 +944,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -985,6 +991,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -1033,6 +1040,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -1079,6 +1087,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -1125,6 +1134,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -1176,6 +1186,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -1228,6 +1239,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -1976,6 +1988,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -2023,6 +2036,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -2072,6 +2086,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -2120,6 +2135,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -2169,6 +2185,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -2217,6 +2234,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -2265,6 +2283,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -2312,6 +2331,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
@@ -2359,6 +2379,7 @@ namespace SeldaRix
 			}
 			catch (Exception ex)
 			{
+				ConnectionDAL.releaseConnection(ref cnApp, sqlTrans);
 				bReturn = false;
 				strOutString = ex.Message;
 				return false;
