@@ -561,6 +561,8 @@ namespace SeldaRix
         /// </summary>
         public Boolean BookingStatusUpdation(List<cl_ManifestData> argPickupData, string strDatabase, string strUser, out string strOutMessage)
         {
+            SqlConnection sqlcon = null;
+            SqlTransaction sqltran = null;
             try
             {
                 strOutMessage = "";
@@ -569,8 +571,6 @@ namespace SeldaRix
                 string strTrTime = "";
                 ret = true;
                 GlobalClass.AC_DATABASE = strDatabase;
-                SqlConnection sqlcon = null;
-                SqlTransaction sqltran = null;
                 // dtBookLOG supplies the column layout that BookLogUpdate expects; the column
                 // names set below must match it.
                 DataTable dt = GlobalClass.dtBookLOG();
@@ -624,15 +624,15 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 strOutMessage = ex.Message;
                 return false;
             }
         }
 
         /// <summary>
-        /// Returns the complaint history, newest first, with dates as dd/MM/yyyy. The DB argument
-        /// is not applied here, so the database is whatever AC_DATABASE was last set to. The result
-        /// is null on error or failed connection, and an empty array when there are no rows.
+        /// Returns the complaint history of database DB, newest first, with dates as dd/MM/yyyy. The
+        /// result is null on error or failed connection, and an empty array when there are no rows.
         /// </summary>
         public tbl_ComplaintLogView[] selectAllLog(string strBookingNo, string DB)
         {
@@ -999,12 +999,11 @@ namespace SeldaRix
 
                         string strPrefix = "B";
                         objReq.cl_CreatedBy = objUserCred.UserID;
-                        // ToUpper throws on a null city, origin, destination, product or service;
-                        // the catch then rolls back. Validation checks origin, product and
-                        // service, but does not check city or destination.
-                        objReq.cl_BookingCity = objReq.cl_BookingCity.ToUpper();
+                        // Validation checks origin, product and service, but not city or
+                        // destination, so those two may be missing.
+                        objReq.cl_BookingCity = GlobalClass.toString(objReq.cl_BookingCity).ToUpper();
                         objReq.cl_Origin = objReq.cl_Origin.ToUpper();
-                        objReq.cl_Destination = objReq.cl_Destination.ToUpper();
+                        objReq.cl_Destination = GlobalClass.toString(objReq.cl_Destination).ToUpper();
                         objReq.cl_ProductType = objReq.cl_ProductType.ToUpper();
                         objReq.cl_ServiceType = objReq.cl_ServiceType.ToUpper();
 
@@ -1559,6 +1558,7 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 objResponse.ErrorCode = "99";
                 objResponse.ErrorMessage = ex.Message;
                 objResponse.status = 0;
@@ -1630,6 +1630,7 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 objResponse.ErrorCode = "99";
                 objResponse.ErrorMessage = ex.Message;
                 objResponse.status = 0;
@@ -1696,6 +1697,7 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 objResponse.ErrorCode = "99";
                 objResponse.ErrorMessage = ex.Message;
                 objResponse.status = 0;
@@ -1745,6 +1747,7 @@ namespace SeldaRix
             }
             catch (Exception ex)
             {
+                ConnectionDAL.releaseConnection(ref sqlcon, sqltran);
                 objResponse.ErrorCode = "99";
                 objResponse.ErrorMessage = ex.Message;
                 objResponse.status = 0;

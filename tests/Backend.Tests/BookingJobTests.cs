@@ -62,6 +62,10 @@ namespace Backend.Tests
             var log = Rows("select TRCD, Status, Remarks, BranchCode, BagNo, CrSystem from LogFileBooking where BOOKNo = '" + no + "'");
             Assert.Single(log);
             Assert.Equal(new object[] { "C", "CRD", "Booking Created", "DXB", cust, "ONLINE" }, log[0].ItemArray);
+
+            var b = Booking(cust);
+            b.cl_Destination = null;    // not required
+            Insert(b);
         }
 
         [Fact]
@@ -103,6 +107,12 @@ namespace Backend.Tests
             b.cl_BookingRefNo = no;
             b.cl_ShipmentWeight = "7.25";
             Assert.True(svc.updateDetails(b, User, Db.Use(), out resp));
+            // a failed edit or cancel leaves the booking unlocked for the next one
+            string probe = "set lock_timeout = '2s'; update BookingRegister set PRemarks = PRemarks where BookingRefNo = '" + no + "'";
+            Assert.False(svc.updateDetails(b, null, Db.Use(), out resp));
+            Assert.Equal(1, Db.Exec(probe));
+            Assert.False(svc.updateasDelete(b, null, Db.Use(), out resp));
+            Assert.Equal(1, Db.Exec(probe));
             b.cl_ShipmentWeight = "8";
             Assert.True(svc.update(b, Db.Use(), out resp));
             Assert.Equal(8m, Rows("select ShipmentWeight from BookingRegister where BookingRefNo = '" + no + "'")[0][0]);
