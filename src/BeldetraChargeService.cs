@@ -269,8 +269,8 @@ namespace SeldaRix
             }
         }
         /// <summary>
-        /// Deletes the header, then the run's charge lines, in one transaction. Both must affect at
-        /// least one row, or everything rolls back.
+        /// Deletes the header, then the run's charge lines, in one transaction. The header must
+        /// affect at least one row, or everything rolls back; a run may have no charge lines.
         /// </summary>
         public bool delete(string strTrNo, string strDatabase, out string strOutMessage)
         {
@@ -302,9 +302,7 @@ namespace SeldaRix
                     {
                         strProcessString = "5";
                         strQuery = "Delete FROM BeldetraChargeDetails WHERE CoReg = @CoReg";
-                        // A run saved with no charge lines deletes zero rows here, so deleting it
-                        // fails and the header delete is rolled back.
-                        if (ClsSqlServer.ExecuteNonQuery(strQuery, CommandType.Text, new SqlParameter[] { new SqlParameter("@CoReg", (object)strTrNo ?? DBNull.Value) }, sqlcon, sqltran) > 0) { bUpd = true; }
+                        if (ClsSqlServer.ExecuteNonQuery(strQuery, CommandType.Text, new SqlParameter[] { new SqlParameter("@CoReg", (object)strTrNo ?? DBNull.Value) }, sqlcon, sqltran) >= 0) { bUpd = true; }
                         else strOutMessage = "Error in Beldetra Charge Details";
                     }
                     else strOutMessage = "Error in Agent Invoice Master Creation";

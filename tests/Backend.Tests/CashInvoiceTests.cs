@@ -287,6 +287,11 @@ namespace Backend.Tests
             Assert.True(svc.delete("TS9", Db.Use(), out msg), msg);
             Assert.Empty(Rows("select * from AirlineWeightMaster where RunNo = 'TS9'"));
             Assert.False(svc.delete("TS9", Db.Use(), out msg));
+
+            // a run saved without charge lines is deleted as well
+            Assert.True(svc.insert(head, new List<tbl_BeldetraChargeDetails>(), Db.Use(), "u1", out run, out msg), msg);
+            Assert.True(svc.delete("TS9", Db.Use(), out msg), msg);
+            Assert.Empty(Rows("select * from AirlineWeightMaster where RunNo = 'TS9'"));
         }
 
         [Fact]
