@@ -432,7 +432,7 @@ namespace SeldaRix
                         {
                             oReport.DataDefinition.RecordSelectionFormula = "{vwAWBProformaInvoice.BatchNo}='" + EscapeFormula(strAWBNo) + "'";
                         }
-                        else
+                        if (strReportType != "PROFORMA")
                         {
 
                             oReport.SetParameterValue("@BatchNo", GlobalClass.toString(objGlRptData.Login));

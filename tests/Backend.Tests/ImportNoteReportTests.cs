@@ -342,6 +342,10 @@ namespace Backend.Tests
 
             pdf = Pdf(new ReportServices().getAWBPrint(data, awb, "PROFORMA", out err));
             Assert.Contains("{vwAWBProformaInvoice.awbno}='" + awb + "'", pdf);
+
+            // the batch waybill gets the parameters of every waybill report
+            pdf = Pdf(new ReportServices().getAWBPrint(data, Db.Key("B"), "AWBBatch", out err));
+            Assert.Contains("Parameter @BatchNo = " + user, pdf);
         }
 
         [Fact]
