@@ -302,8 +302,8 @@ namespace SeldaRix
                     {
                         strProcessString = "5";
                         strQuery = "Delete FROM BeldetraChargeDetails WHERE CoReg = @CoReg";
-                        if (ClsSqlServer.ExecuteNonQuery(strQuery, CommandType.Text, new SqlParameter[] { new SqlParameter("@CoReg", (object)strTrNo ?? DBNull.Value) }, sqlcon, sqltran) >= 0) { bUpd = true; }
-                        else strOutMessage = "Error in Beldetra Charge Details";
+                        ClsSqlServer.ExecuteNonQuery(strQuery, CommandType.Text, new SqlParameter[] { new SqlParameter("@CoReg", (object)strTrNo ?? DBNull.Value) }, sqlcon, sqltran);
+                        bUpd = true;
                     }
                     else strOutMessage = "Error in Agent Invoice Master Creation";
 
